@@ -7,9 +7,6 @@ using CoreLib.CentraleLIB;
 using CoreLib.EEProm;
 using Raptor.EEprom;
 using Raptor.EEprom.CustomBitmaps;
-using CoreLib.Class;
-using CoreLib.Forms.ManutenzioneUtenti;
-using CoreLib.Forms.ManutenzioneUtenti.ManDati;
 using System.Collections.Generic;
 
 

@@ -5,28 +5,15 @@ using System.Timers ;
 
 using Raptor ;
 using Raptor.EEprom.CustomBitmaps ;
-using Raptor.Windows.Panels . Persiane;
 
-using QDB3 ;
-using QPrint ;
-using QSoft . DataBase ;
 
-using QSoft ;
-using QSoft . Windows ;
-using QSoft . Windows . Panels ;
 
-using CoreLib ;
 using CoreLib . Class . Utils ;
-using CoreLib . Class . Utils . RiconoscimentoVoce ;
 
 using CoreLib . EEProm ;
 using Raptor . EEprom ;
 
-using CoreLib . Devices ;
-using Raptor . WebCam ;
-using Raptor . Pop3_SMTP ;
 
-using Raptor . DeviceDriver . Driver2012 ;
 
 namespace Raptor . Windows . Panels
 {
@@ -116,7 +103,7 @@ namespace Raptor . Windows . Panels
                 // takes effect if it happens before that first fill.
                 if  ( cmbNetlProto . Items . Count  ==  0 )
                 {
-                if  ( RaptorClass . FORCE_MIROZA_MODE  ||  isRaptorLC () )
+                if  ( RaptorClass . FORCE_FSOFT_MODE  ||  isRaptorLC () )
                 {
                 // This guards the index, because FLAG_PROTOCOLLI can have six items or fewer.
                 if  (currentNtel . FLAG_PROTOCOLLI. Length  >  6)

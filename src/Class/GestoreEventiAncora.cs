@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using QDBManager.Classi;
-using Qstyle.TipiDato;
 using Raptor.MyUserControls;
-using Raptor.Form.CollegamentiCE;
 
 using CoreLib.Class.Utils;
 
@@ -64,6 +61,11 @@ namespace Raptor.Class
                 return default_value;
             }
             return app_rit;
+        }
+
+        public object GetParametro(Control c, string nomeParametro)
+        {
+            return GetParametro(c, nomeParametro, null);
         }
 
         // ITEMCHECK

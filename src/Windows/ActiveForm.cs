@@ -83,7 +83,7 @@ namespace Raptor.Windows
 
 			// In this mode SPOT alignment is hidden and the main voice update button is removed
 			// from the Service group, not just hidden.
-			if (RaptorClass.FORCE_MIROZA_MODE)
+			if (RaptorClass.FORCE_FSOFT_MODE)
 			{
 				btnMonitor.Hide();
 				this.expService.Controls.Remove(this.btnUpdateMainFonie);
@@ -368,7 +368,7 @@ namespace Raptor.Windows
 					// Recording the CRC marks the current contents as saved, so "Allinea PC" stops
 					// warning until the next edit.
 					RaptorClass.last_save_crc = eeprom.GetGCRC();
-					RaptorClass.mainP.CurrentPID = CoreLib.EEProm.BITMAP8.GetAsciiString(eeprom.dramevan_manager_pid);
+					RaptorClass.mainP.CurrentPID = CoreLib.EEProm.BITMAP8.GetAsciiString(eeprom.avs_manager_pid);
 					
 					//salva il nome utente
 					SaveRealTimeNameFromEEprom();

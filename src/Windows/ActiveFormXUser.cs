@@ -10,7 +10,6 @@ using System.ComponentModel;
 
 using Raptor.EEprom;
 using Raptor.Windows.Panels;
-using Raptor.EEPROM;
 using CoreLib.Forms;
 
 namespace Raptor.Windows

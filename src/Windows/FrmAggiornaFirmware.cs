@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using GestioneFonie = CoreLib.Connections.ProtocolloA4.GestioneFonie;
 using StabilisciConnessione_Async = CoreLib.Connections.ProtocolloA4.StabilisciConnessione_Async;
 using CoreLib.Forms;
-using QDB3;
 using CoreLib.Connections;
 using QSoft;
 using System.IO;
@@ -67,9 +66,9 @@ namespace Raptor.Windows
         {
             InitializeComponent();
             Text = _TL("Aggiorna firmware");
-            // In FORCE_MIROZA_MODE some device buttons and the access code group are hidden, and
+            // In FORCE_FSOFT_MODE some device buttons and the access code group are hidden, and
             // three buttons get other labels.
-            if (RaptorClass.FORCE_MIROZA_MODE)
+            if (RaptorClass.FORCE_FSOFT_MODE)
             {
                 btnUpgradeSirenaHP.Hide();
                 btnUpgradeXGSM485.Hide();
@@ -606,7 +605,7 @@ namespace Raptor.Windows
         private void FrmAggiornaFirmware_Load(object sender, EventArgs e)
         {
             // Load runs after the constructor, so this text replaces the one set there in
-            // FORCE_MIROZA_MODE.
+            // FORCE_FSOFT_MODE.
             btnUpgradeXsatWS4.Text = "XSATWS 4 VIDEO";
         }
 

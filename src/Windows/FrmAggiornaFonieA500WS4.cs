@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Raptor;
 using Raptor.Windows.Panels;
 using Raptor.Class;
-using QSoft;
 
 namespace Raptor.Windows
 {

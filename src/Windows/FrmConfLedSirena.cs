@@ -7,7 +7,6 @@ using CoreLib.Class.Utils;
 using CoreLib.EEProm;
 using Raptor.Class;
 using Raptor.EEprom;
-using Xgsm.MyUserControls;
 using EE = CoreLib.EEProm;
 
 namespace Raptor.Windows
@@ -97,7 +96,7 @@ namespace Raptor.Windows
         void InitControlli()
         {
             cmbPosizioneOc.Items.Clear();
-            CustomBitmaps.Oc oc = eeprom.oc[numOcLogico];
+            Raptor.EEprom.CustomBitmaps.Oc oc = eeprom.oc[numOcLogico];
 
             foreach (GestoreOc.PosizioniOc pos in Enum.GetValues(typeof(GestoreOc.PosizioniOc)))
             {

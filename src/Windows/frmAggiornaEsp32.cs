@@ -61,7 +61,7 @@ namespace Raptor.Windows
                 // The updater is unpacked from esp32.zarc on every run when the archive exists.
                 // Without it, a copy extracted earlier is used.
                 if (File.Exists(zarc_file))
-                    CoreLib.Class.Utils.DeflateZarcFile(zarc_file, extract_path);
+                    CoreLib.Class.UtilsF.DeflateZarcFile(zarc_file, extract_path);
 
                 //parte la procedura di aggiornamento
                 string exeName = "DRAMEVANEsp32Module.exe";

@@ -4,24 +4,17 @@ using System.Data;
 using System.Windows.Forms;
 using Raptor.MyUserControls;
 
-using Xgsm;
 using Raptor;
 using Raptor.Class;
 using CoreLib.Class;
 using QSoft;
 using CoreLib.Class.Utils;
-using QDB3;
-using Raptor.Programmazione;
 using System.Text;
 using Raptor.EEprom.CustomBitmaps;
 using CoreLib.EEProm;
 using ICSharpCode.SharpZipLib.Zip;
-using Raptor.Programmazione.ProgrammazioneRapidaDlg;
 using System.Collections.Generic;
 using Raptor.Windows;
-using Raptor.Widgets.Cameo;
-using Raptor.Programmazione.WindowsDialogs;
-using Raptor.Programmazione.Pannelli;
 
 namespace Raptor.Windows.Panels
 {

@@ -2243,8 +2243,8 @@ namespace Raptor.Windows.Panels
                     tiff.SelectActiveFrame(System.Drawing.Imaging.FrameDimension.Page, i);
 
                     // SelectActiveFrame changes which frame the bitmap shows, so the active frame
-                    // is cloned before it is drawn.
-                    System.Drawing.Bitmap stampImage = (Bitmap)tiff.Clone();
+                    // is copied before it is drawn.
+                    System.Drawing.Bitmap stampImage = new Bitmap(tiff);
 
                     PdfPage page = output.AddPage();
                     // Pages wider than tall become landscape, and the image is then stretched over
@@ -2253,10 +2253,11 @@ namespace Raptor.Windows.Panels
 
                     XGraphics g = XGraphics.FromPdfPage(page);
                     g.SmoothingMode = XSmoothingMode.HighQuality;
-                    g.Graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
 
-                    XImage xStamp = XImage.FromGdiPlusImage(stampImage);
-                    g.DrawImage(xStamp, new Rectangle(0, 0, (int)page.Width.Point, (int)page.Height.Point));
+                    MemoryStream ms = new MemoryStream();
+                    stampImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                    XImage xStamp = XImage.FromStream(ms);
+                    g.DrawImage(xStamp, 0, 0, page.Width.Point, page.Height.Point);
                     
                     stampImage.Dispose();
                     

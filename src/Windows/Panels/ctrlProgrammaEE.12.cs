@@ -1,20 +1,13 @@
 namespace Raptor.Windows.Panels
 {
-    using CoreLib;
-    using CoreLib.Class.EeUtilis;
     using CoreLib.Class.Utils;
-    using CoreLib.Class.Xml;
-    using CoreLib.Connections;
     using CoreLib.EEProm;
-    using CoreLib.Forms.FormPassWord1;
     using Dotnetrix.Controls;
     using Raptor;
     using Raptor.EEprom;
     using Raptor.EEprom.CustomBitmaps;
     using Raptor.MyUserControls;
     using Raptor.Windows.Forms;
-    using QSoft;
-    using QPrint;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -25,7 +18,6 @@ namespace Raptor.Windows.Panels
 
     public partial class ctrlProgrammaEE : UserControl, PreShowMethod
     {
-        private static bool ModeViewSimply;
 
         /// <summary>
         /// Runs when a live sync completes. The snapshot is refreshed from the current EEPROM

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Raptor;
 using Raptor.MyUserControls;
 using Raptor.Windows;
-using Dotnetrix.Controls;
 
 namespace Raptor.Windows.Panels
 {
@@ -279,13 +278,13 @@ namespace Raptor.Windows.Panels
             this.lblDomAppComandoI3 = new System.Windows.Forms.Label();
             this.lblDomAppComandoI2 = new System.Windows.Forms.Label();
             this.lblDomAppComandoI1 = new System.Windows.Forms.Label();
-            this.chkLstDomAssStanze = new Xgsm.MyUserControls.QCheckedListBox();
+            this.chkLstDomAssStanze = new Raptor.MyUserControls.QCheckedListBox();
             this.txtStringaDom = new System.Windows.Forms.TextBox();
             this.lblStringaDom = new System.Windows.Forms.Label();
             this.lblDomAssStanze = new System.Windows.Forms.Label();
             this.chkDomComunicaStato = new System.Windows.Forms.CheckBox();
             this.lblDomAssSettori = new System.Windows.Forms.Label();
-            this.chkLstDomAssSett = new Xgsm.MyUserControls.QCheckedListBox();
+            this.chkLstDomAssSett = new Raptor.MyUserControls.QCheckedListBox();
             this.qTimeDom = new Raptor.MyUserControls.QTime();
             this.tabPageSubStanze = new Dotnetrix.Controls.TabPageEX();
             this.tableLayoutPanel10 = new System.Windows.Forms.TableLayoutPanel();
@@ -295,7 +294,7 @@ namespace Raptor.Windows.Panels
             this.txtDomStringaStanza = new System.Windows.Forms.TextBox();
             this.panel29 = new System.Windows.Forms.Panel();
             this.panel30 = new System.Windows.Forms.Panel();
-            this.chkLstDomStanzeOc = new Xgsm.MyUserControls.QCheckedListBox();
+            this.chkLstDomStanzeOc = new Raptor.MyUserControls.QCheckedListBox();
             this.tabPageSubImpostazioni = new Dotnetrix.Controls.TabPageEX();
             this.tableLayoutPanel9 = new System.Windows.Forms.TableLayoutPanel();
             this.lstDomParam = new System.Windows.Forms.ListBox();
@@ -429,10 +428,10 @@ namespace Raptor.Windows.Panels
             this.lblDomParam = new System.Windows.Forms.Label();
             this.panel36 = new System.Windows.Forms.Panel();
             this.lblDomParamAttiv = new System.Windows.Forms.Label();
-            this.chkDomTipologia_3 = new Xgsm.MyUserControls.QCheckedListBox();
-            this.chkDomTipologia_2 = new Xgsm.MyUserControls.QCheckedListBox();
-            this.chkDomTipologia_1 = new Xgsm.MyUserControls.QCheckedListBox();
-            this.chkDomTipologia_0 = new Xgsm.MyUserControls.QCheckedListBox();
+            this.chkDomTipologia_3 = new Raptor.MyUserControls.QCheckedListBox();
+            this.chkDomTipologia_2 = new Raptor.MyUserControls.QCheckedListBox();
+            this.chkDomTipologia_1 = new Raptor.MyUserControls.QCheckedListBox();
+            this.chkDomTipologia_0 = new Raptor.MyUserControls.QCheckedListBox();
             this.tabPageSubTermo = new Dotnetrix.Controls.TabPageEX();
             this.tableLayoutPanel21 = new System.Windows.Forms.TableLayoutPanel();
             this.lstDomTermoZona = new System.Windows.Forms.ListBox();

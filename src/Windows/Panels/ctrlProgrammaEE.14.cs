@@ -7,19 +7,10 @@ using System.Speech.Synthesis;
 using System.Xml.XPath;
 
 using Raptor.Windows;
-using Raptor.Classi;
-using Raptor.Windows.Classes;
-using CalvaTix;
 using Raptor;
-using Raptor.Windows.Forms;
-using Raptor.Properties;
-using Raptor.Xml;
 using Raptor.Windows.Panels;
-using Raptor.Windows.Classes.LostArtForResX;
 
-using ICSharpCode.SharpZipLib.Zip;
 
-using MWB70;
 
 namespace Raptor.Windows.Panels
 {

@@ -1,26 +1,10 @@
 using Dotnetrix.Controls;
-using Calvatix.Bios;
-using Calvatix.Database;
-using Calvatix.Database.Gsm;
-using Calvatix.DBAccess.Components.BIOS;
-using Calvatix.DBAccess.Components.Gsm;
-using Calvatix.Gsm;
-using Calvatix.Utility;
-using Calvatix.Windows.Controls;
-using Calvatix.Windows.Forms;
-using Raptor.Classes;
-using Raptor.Data.InMemory;
-using Raptor.OLD_Data;
 using Raptor.Windows.Panels;
-using SocketsHandler;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Net.Sockets;
 using System.Resources;
 using System.Windows.Forms;
-using Talvonex.Qdb.Query;
-using Talvonex.Qdb3.BIOS;
-using Talvonex.Qdb3.Settings;
 
 namespace Raptor.Windows.Panels
 {

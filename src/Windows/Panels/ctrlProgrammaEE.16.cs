@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Raptor.Windows.DrawingControls;
-using Qsoft95;
-using Raptor.Windows.Forms;
-using Raptor.Configurator;
 
 namespace Raptor.Windows.Panels
 {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using QSoft.Windows.Controls;
 using Raptor;
-using Raptor.Theme;
 
 namespace Raptor.Windows.Panels
 {

@@ -2,12 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using XPExplorerBar;
-using QSoft;
-using QSoft.QAttributi;
-using QSoft.QAttributi.QEventArgs;
-using Xgsm.LibEEPDrv;
-using QSoft.Windows;
 
 namespace Raptor.Windows.Panels
 {

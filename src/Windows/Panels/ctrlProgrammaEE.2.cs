@@ -1,27 +1,10 @@
 using System;
 using System.Windows.Forms;
-using QDB3;
-using QPrint;
-using QInformazioni;
 using Raptor.EEprom;
-using Raptor.Finestre;
-using QSoft;
-using CoreLib;
-using CoreLib.Class;
-using CoreLib.Class.CAN;
-using CoreLib.Language;
 using CoreLib.Class.Utils;
 using CoreLib.EEProm;
-using Raptor.Properties;
-using Raptor.Interface;
-using Raptor.Class.Uploader;
 using Raptor.Windows;
 using Raptor.Class;
-using Raptor.Agata;
-using Raptor.Bazar;
-using Raptor.Remote;
-using Raptor.Class.Reports;
-using QDatabase;
 using System.Drawing;
 
 

@@ -1,22 +1,11 @@
 namespace Raptor.Windows.Panels
 {
-    using CoreLib;
-    using CoreLib.Lorvetra;
-    using CoreLib.Class;
     using CoreLib.Class.Utils;
     using CoreLib.EEProm;
     using Raptor;
     using Raptor.EEprom;
     using Raptor.EEprom.CustomBitmaps;
-    using Raptor.EEprom.GPRS;
-    using Raptor.Funzioni;
-    using Raptor.MIMI;
-    using Raptor.UserControls;
     using Raptor.Windows;
-    using dalbeRia;
-    using dalbeRia.Database;
-    using dalbeRia.Miscellaneous;
-    using QPrint;
     using System;
     using System.Collections.Generic;
     using System.Drawing;
@@ -30,7 +19,7 @@ namespace Raptor.Windows.Panels
             if (sel2 == null) return;
             // The list keys are 1-based zone numbers, so subtracting 1 gives the index into
             // sensoriR.
-            int zonaLogica = (int)((Utils.CmbItem)sel2).chiave - 1;
+            int zonaLogica = (int)((CmbItem)sel2).chiave - 1;
             if (zonaLogica < 0 || zonaLogica >= eeprom.sensoriR.Length) return;
             // The sensor data is initialised before it is read, so GetDatiSensoriAsArray works on
             // prepared data.
@@ -38,7 +27,7 @@ namespace Raptor.Windows.Panels
             byte[] sensori = eeprom.GetDatiSensoriAsArray();
             if (sensori.Length > zonaLogica)
             {
-                int sel = (int)((Utils.CmbItem)this.cmbTipoSensoreRadio.SelectedItem).chiave;
+                int sel = (int)((CmbItem)this.cmbTipoSensoreRadio.SelectedItem).chiave;
                 // The array is written back only when the type actually changes, which leaves the
                 // EEPROM untouched when LoadCurrentZonaW reselects the stored item.
                 if (sel != sensori[zonaLogica])
@@ -187,7 +176,7 @@ namespace Raptor.Windows.Panels
                 // does not run their CheckedChanged logic as if the user had clicked.
                 this.chkZoneWAbSensVib.CheckedChanged -= new System.EventHandler(this.chkZoneWAbSensVib_CheckedChanged);
                 this.chkZoneWAcc.CheckedChanged -= new System.EventHandler(this.chkZoneWAcc_CheckedChanged);
-                int zonaLogica = (int)((Utils.CmbItem)sel).chiave - 1;
+                int zonaLogica = (int)((CmbItem)sel).chiave - 1;
                 if (zonaLogica >= 0 && zonaLogica < this.eeprom.sensoriR.Length)
                 {
                     this.pnlZoneW.Enabled = true;
@@ -203,7 +192,7 @@ namespace Raptor.Windows.Panels
 
                         //Seleziono il sensore selezionato nella combo box dei sensori radio
                         bool trovato = false;
-                        foreach (Utils.CmbItem item in this.cmbTipoSensoreRadio.Items)
+                        foreach (CmbItem item in this.cmbTipoSensoreRadio.Items)
                         {
                             if ((int)item.chiave == sensEeprom)
                             {
@@ -358,7 +347,7 @@ namespace Raptor.Windows.Panels
             var sel = this.lstZoneLogiche.SelectedItem;
             if (sel != null)
             {
-                Zona zona = (Zona)((Utils.CmbItem)sel).chiave;
+                Zona zona = (Zona)((CmbItem)sel).chiave;
                 // The pulse count is bounded to 1..MAX_NUM_IMPULSI.
                 this.FillNumericUD(this.numZonanumImp, zona.num_impulsi, 1, RaptorEEprom.MAX_NUM_IMPULSI);
             }

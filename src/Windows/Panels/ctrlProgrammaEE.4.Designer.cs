@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Raptor;
-using Raptor.Properties;
 using System.ComponentModel;
 using Raptor.Windows.Panels;
 using System.Collections.Generic;

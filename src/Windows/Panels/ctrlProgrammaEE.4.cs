@@ -3,7 +3,6 @@ using CoreLib.EEProm;
 using Raptor.Class;
 using Raptor.EEprom;
 using Raptor.EEprom.CustomBitmaps;
-using Raptor.Windows.Dialogs;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

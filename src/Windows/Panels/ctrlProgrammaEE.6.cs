@@ -6,8 +6,6 @@ using Raptor.Class;
 using Raptor.EEprom.CustomBitmaps;
 using CoreLib.EEProm;
 using CoreLib.Class.Utils;
-using Raptor.External.Classes;
-using Raptor.PC;
 
 namespace Raptor.Windows.Panels
 {

@@ -6,12 +6,8 @@ using CoreLib.Class.Utils;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Raptor.Communication;
-using CoreLib;
 using Raptor.EEprom;
 using Raptor.EEprom.CustomBitmaps;
-using Raptor.EEprom.Parser;
-using Raptor.EEprom.VisualEditor;
 
 #endregion Using directives
 
@@ -446,7 +442,7 @@ namespace Raptor.Windows.Panels
             {
                 txtGprsAppMPid.Text = "";
                 // Every byte of the PID is set to zero, as well as the text box being cleared.
-                foreach (BITMAP8 p in eeprom.dramevan_manager_pid)
+                foreach (BITMAP8 p in eeprom.avs_manager_pid)
                     p.FromInt(0);
             }
         }

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using CoreLib.Classi;
 using CoreLib.Class.Utils;
-using QDB3.UtilityD3;
 
 using CoreLib.EEProm;
-using CoreLib.EEProm.Specializzati_T;
 
 using Raptor.EEprom;
 using Raptor.EEprom.CustomBitmaps;

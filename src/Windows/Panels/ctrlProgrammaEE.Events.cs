@@ -1,15 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-using QDB3;
-using QSoft;
-using QDB3.Code;
 using Raptor.Class;
 using Raptor.EEprom;
 using CoreLib.Class.Utils;
 using CoreLib.EEProm;
-using RaptorClass;
-using Xgsm;
+using static Raptor.RaptorClass;
 
 namespace Raptor.Windows.Panels
 {

@@ -1,15 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Dotnetrix.Controls.Localization;
 using System.Threading;
 using Raptor;
 using Raptor.MyUserControls;
 using Raptor.EEprom;
 using CoreLib.Class;
-using Dotnetrix.Controls;
-using Raptor.RaptorCore.RaptorWeb.Json;
-using Raptor.RaptorCore.RaptorWeb.Boot;
-using Raptor.RaptorCore.RaptorWeb;
 using CoreLib.Connections;
 
 
@@ -683,14 +678,14 @@ namespace Raptor.Windows.Panels
 		/// from Raptor.MyUserControls.QCheckedListBox used elsewhere in this file, so the two
 		/// cannot be swapped or handled by code written for the other.
 		/// </summary>
-		private Xgsm.MyUserControls.QCheckedListBox chkOcTipologia_0;
-		private Xgsm.MyUserControls.QCheckedListBox chkOcTipologia_3;
-		private Xgsm.MyUserControls.QCheckedListBox chkOcTipologia_2;
-		private Xgsm.MyUserControls.QCheckedListBox chkOcTipologia_1;
+		private Raptor.MyUserControls.QCheckedListBox chkOcTipologia_0;
+		private Raptor.MyUserControls.QCheckedListBox chkOcTipologia_3;
+		private Raptor.MyUserControls.QCheckedListBox chkOcTipologia_2;
+		private Raptor.MyUserControls.QCheckedListBox chkOcTipologia_1;
 		private System.Windows.Forms.CheckBox chkOcLampeggia;
 		private System.Windows.Forms.CheckBox chkOcNormAttivo;
 		private Raptor.MyUserControls.QTime qTimeOc;
-		private Xgsm.MyUserControls.QCheckedListBox chkLstOcAssSett;
+		private Raptor.MyUserControls.QCheckedListBox chkLstOcAssSett;
 		private System.Windows.Forms.Label lblOcAssociaSett;
 		private System.Windows.Forms.Label lblCodiciUtenteMacroA;
 		private System.Windows.Forms.NumericUpDown numUtenteScenarioB;
@@ -1212,13 +1207,13 @@ namespace Raptor.Windows.Panels
 		private System.Windows.Forms.Panel panel25;
 		private System.Windows.Forms.Label lblNumModulo;
 		private System.Windows.Forms.Panel panel26;
-		private Xgsm.MyUserControls.QCheckedListBox chkLstDomAssStanze;
+		private Raptor.MyUserControls.QCheckedListBox chkLstDomAssStanze;
 		private System.Windows.Forms.TextBox txtStringaDom;
 		private System.Windows.Forms.Label lblStringaDom;
 		private System.Windows.Forms.Label lblDomAssStanze;
 		private System.Windows.Forms.CheckBox chkDomComunicaStato;
 		private System.Windows.Forms.Label lblDomAssSettori;
-		private Xgsm.MyUserControls.QCheckedListBox chkLstDomAssSett;
+		private Raptor.MyUserControls.QCheckedListBox chkLstDomAssSett;
 		private Raptor.MyUserControls.QTime qTimeDom;
 		private Dotnetrix.Controls.TabPageEX tabPageSubStanze;
 		private Dotnetrix.Controls.TabPageEX tabPageSubRegole;
@@ -1277,7 +1272,7 @@ namespace Raptor.Windows.Panels
 		private System.Windows.Forms.TextBox txtDomStringaStanza;
 		private System.Windows.Forms.Panel panel29;
 		private System.Windows.Forms.Panel panel30;
-		private Xgsm.MyUserControls.QCheckedListBox chkLstDomStanzeOc;
+		private Raptor.MyUserControls.QCheckedListBox chkLstDomStanzeOc;
 		private System.Windows.Forms.Panel pnlDomParamU1segueStatoI1;
 		private System.Windows.Forms.Label lblParamDomU1SegueI1;
 		private System.Windows.Forms.CheckBox chkParamDomU1segueI1;
@@ -1310,10 +1305,10 @@ namespace Raptor.Windows.Panels
 		private System.Windows.Forms.Panel panel35;
 		private System.Windows.Forms.Label lblDomParam;
 		private System.Windows.Forms.Panel panel36;
-		private Xgsm.MyUserControls.QCheckedListBox chkDomTipologia_3;
-		private Xgsm.MyUserControls.QCheckedListBox chkDomTipologia_2;
-		private Xgsm.MyUserControls.QCheckedListBox chkDomTipologia_1;
-		private Xgsm.MyUserControls.QCheckedListBox chkDomTipologia_0;
+		private Raptor.MyUserControls.QCheckedListBox chkDomTipologia_3;
+		private Raptor.MyUserControls.QCheckedListBox chkDomTipologia_2;
+		private Raptor.MyUserControls.QCheckedListBox chkDomTipologia_1;
+		private Raptor.MyUserControls.QCheckedListBox chkDomTipologia_0;
 		private System.Windows.Forms.Label lblDomTypeDom;
 		private System.Windows.Forms.ComboBox cmbDomTypeDom;
 		private System.Windows.Forms.Label lblDomType;

@@ -4,14 +4,6 @@ using System.Windows.Forms;
 using QSoft.QDB3;
 using QSoft;
 using System.Data;
-using Raptor.Windows.Panels.SottoPannelli;
-using Xgsm.Windows.Panels;
-using Xgsm;
-using Xgsm.Class.SMS;
-using Xgsm.Windows;
-using Xgsm.Enum;
-using QSoft.Security.Cryptography;
-using Raptor.ToUpload;
 
 namespace Raptor.Windows.Panels
 {
@@ -221,9 +213,9 @@ namespace Raptor.Windows.Panels
 
                         // The touch and sensor dictionaries are set after decoding and before the
                         // final conversion, so they pass through the upgrade or downgrade.
-                        this.eeprom.SetDatiTouch(CoreLib.Class.Utils.DictIntByteArrayFromString(sql.GetRecordString(0, "TouchNfc")));
-                        this.eeprom.SetDatiSensori(CoreLib.Class.Utils.DictIntByteArrayFromString(sql.GetRecordString(0, "SensoriList")));
-                        this.eeprom.SetDatiSensoriRaptor(CoreLib.Class.Utils.DictIntByteArrayFromString(sql.GetRecordString(0, "SensoriListRaptor")));
+                        this.eeprom.SetDatiTouch(CoreLib.Class.UtilsF.DictIntByteArrayFromString(sql.GetRecordString(0, "TouchNfc")));
+                        this.eeprom.SetDatiSensori(CoreLib.Class.UtilsF.DictIntByteArrayFromString(sql.GetRecordString(0, "SensoriList")));
+                        this.eeprom.SetDatiSensoriRaptor(CoreLib.Class.UtilsF.DictIntByteArrayFromString(sql.GetRecordString(0, "SensoriListRaptor")));
 
                         // This converts to the version chosen by the button. For example, a 256
                         // record loaded as V2 is decoded as V1 and then upgraded here, together
@@ -246,7 +238,7 @@ namespace Raptor.Windows.Panels
                         this.eeprom.__VERSIONE_EEPROM = RaptorClass.VersioneEE;
                         this.eeprom.__DESCRIZIONE = sql.GetRecordString(0, "descrizione");
 
-                        ((FormMain)Form.ActiveForm).LoadLabelEEprom(this.eeprom);
+                        Raptor.Windows.ActiveForm.LoadLabelEEprom(this.eeprom);
                         // The CRC baseline is reset, so the just-loaded data counts as
                         // unsaved-change-free.
                         RaptorClass.last_save_crc = eeprom.GetGCRC();
@@ -342,7 +334,7 @@ namespace Raptor.Windows.Panels
                     RaptorClass.LoadBelgioDefaultEeprom(eeprom);
                 }
 
-                ((FormMain)Form.ActiveForm).LoadLabelEEprom(eeprom);
+                Raptor.Windows.ActiveForm.LoadLabelEEprom(eeprom);
                 RaptorClass.last_save_crc = eeprom.GetGCRC();
                 MessageBox.Show(_TL("Programmazione caricata con successo"), _TL("Conferma caricamento"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

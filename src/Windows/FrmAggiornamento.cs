@@ -1,0 +1,159 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using CoreLib.Connections;
+using CoreLib.Forms;
+using QSoft;
+using GestioneFonie = CoreLib.Connections.ProtocolloA4.GestioneFonie;
+using StabilisciConnessione_Async = CoreLib.Connections.ProtocolloA4.StabilisciConnessione_Async;
+
+namespace Raptor.Windows
+{
+    /// <summary>
+    /// Aggiornamento delle fonie principali della centrale o della tastiera A500WS4: il file delle
+    /// fonie scelto viene inviato alla centrale tramite GestioneFonie, con avanzamento.
+    /// </summary>
+    public class FrmAggiornamento : Form
+    {
+        public enum TipoAggiornamento { FoniePrincipali, FoniePrincipaliA500WS4 }
+
+        private TipoAggiornamento tipo;
+        private int esitoConnessione;
+        private System.ComponentModel.BackgroundWorker bgw_write_principali;
+        private OpenFileDialog openFileDialog;
+        private TextBox txtCodiceAcc;
+        private Label label1;
+        private Label lblOp;
+        private Button btnAvvia;
+        private ProgressBar pgBar;
+
+        private static string _TL(string s)
+        {
+            return RaptorClass.mainP.GestoreLingua.GetStaticTranslation(s);
+        }
+
+        public FrmAggiornamento(TipoAggiornamento tipo)
+        {
+            InitializeComponent();
+            this.tipo = tipo;
+            Text = tipo == TipoAggiornamento.FoniePrincipali ? _TL("Aggiorna fonie principali") : _TL("Aggiorna fonie principali A500WS4");
+        }
+
+        private void btnAvvia_Click(object sender, EventArgs e)
+        {
+            openFileDialog.Title = _TL("Carica file fonie");
+            openFileDialog.Filter = "BIN files (*.bin)|*.bin|*.*|*.*";
+            if (openFileDialog.ShowDialog() != DialogResult.OK) return;
+            byte[] data = File.ReadAllBytes(openFileDialog.FileName);
+
+            FrmChooseConnection f2 = new FrmChooseConnection(RaptorClass.mainP);
+            RaptorClass.mainP.GestoreSkin.ApplyToForm(f2);
+            f2.ShowDialog();
+            if (!f2.premuto_ok) return;
+            ProtocolloA4 pa4 = new ProtocolloA4(f2.Connection);
+            pa4.NoTimeout = true;
+
+            // Same handshake as the panel firmware update: the access code goes as both codes.
+            int cod_acc = QConvert.GetIntOrZero(txtCodiceAcc.Text);
+            esitoConnessione = 2;
+            new StabilisciConnessione_Async(RaptorClass.mainP.CodiceCliente, RaptorClass.IDCentrale, RaptorClass.VersioneEE, cod_acc, cod_acc,
+                pa4, pa4.GetConnection().ReceiveTimeout,
+                delegate () { esitoConnessione = 1; }, delegate (int err) { esitoConnessione = err; });
+            lblOp.Text = _TL("Connessione alla centrale in corso...");
+            lblOp.Show();
+            while (esitoConnessione == 2)
+            {
+                Thread.Sleep(150);
+                Application.DoEvents();
+            }
+            // -6: the panel has no remote management code set; the user may go on (as for the firmware).
+            if (esitoConnessione == -6 && MessageBox.Show(_TL("La centrale a cui ci si sta collegando non ha un codice di telegestione impostato.\nProcedere?"),
+                    _TL("Attenzione"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                esitoConnessione = 1;
+            if (esitoConnessione != 1)
+            {
+                lblOp.Hide();
+                MessageBox.Show(_TL("Impossibile stabilire una connessione con la centrale.") + "\n" + _TL(pa4.getErrorConnectionString(esitoConnessione)),
+                    _TL("Attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                pa4.EndConnection();
+                return;
+            }
+
+            FrmAggiornaFirmware.AddFoniaParam ap = new FrmAggiornaFirmware.AddFoniaParam();
+            ap.gf = new GestioneFonie(pa4);
+            ap.data = data;
+            ap.tipoFonia = tipo == TipoAggiornamento.FoniePrincipali ? GestioneFonie.TipoFonia.PRINCIPALI : GestioneFonie.TipoFonia.PRINCIPALI_A500WS4;
+            lblOp.Text = _TL("Aggiornamento fonie in corso...");
+            btnAvvia.Enabled = false;
+            pgBar.Value = 0;
+            pgBar.Show();
+            bgw_write_principali.RunWorkerAsync(ap);
+            while (bgw_write_principali.IsBusy)
+            {
+                Thread.Sleep(250);
+                Application.DoEvents();
+            }
+            btnAvvia.Enabled = true;
+            pgBar.Hide();
+            lblOp.Hide();
+            if (pa4.isConnected())
+            {
+                pa4.SendCmdBYE();
+                pa4.EndConnection();
+            }
+            if (ap.esito_ok)
+                MessageBox.Show(_TL("Fonie aggiornate con successo"), _TL("Esito OK"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            else
+                MessageBox.Show(_TL("Si è verificato un errore nell'aggiornamento delle fonie."), _TL("ERRORE"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        private void bgw_write_principali_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            FrmAggiornaFirmware.AddFoniaParam ap = (FrmAggiornaFirmware.AddFoniaParam)e.Argument;
+            ap.esito_ok = ap.gf.InviaFonie(ap.tipoFonia, ap.data, bgw_write_principali.ReportProgress);
+        }
+
+        private void bgw_write_principali_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
+        {
+            pgBar.Value = e.ProgressPercentage;
+        }
+
+        private void InitializeComponent()
+        {
+            this.bgw_write_principali = new System.ComponentModel.BackgroundWorker();
+            this.openFileDialog = new OpenFileDialog();
+            this.txtCodiceAcc = new TextBox();
+            this.label1 = new Label();
+            this.lblOp = new Label();
+            this.btnAvvia = new Button();
+            this.pgBar = new ProgressBar();
+            this.SuspendLayout();
+            this.bgw_write_principali.WorkerReportsProgress = true;
+            this.bgw_write_principali.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_write_principali_DoWork);
+            this.bgw_write_principali.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgw_write_principali_ProgressChanged);
+            this.label1.Location = new System.Drawing.Point(12, 15);
+            this.label1.Size = new System.Drawing.Size(130, 13);
+            this.label1.Text = "Codice Servizio Accesso:";
+            this.txtCodiceAcc.Location = new System.Drawing.Point(148, 12);
+            this.txtCodiceAcc.MaxLength = 6;
+            this.txtCodiceAcc.PasswordChar = '*';
+            this.txtCodiceAcc.Size = new System.Drawing.Size(80, 20);
+            this.btnAvvia.Location = new System.Drawing.Point(12, 42);
+            this.btnAvvia.Size = new System.Drawing.Size(216, 24);
+            this.btnAvvia.Text = "Avvia aggiornamento";
+            this.btnAvvia.Click += new EventHandler(this.btnAvvia_Click);
+            this.lblOp.Dock = DockStyle.Bottom;
+            this.lblOp.Visible = false;
+            this.pgBar.Dock = DockStyle.Bottom;
+            this.pgBar.Visible = false;
+            this.ClientSize = new System.Drawing.Size(240, 120);
+            this.Controls.AddRange(new Control[] { this.label1, this.txtCodiceAcc, this.btnAvvia, this.lblOp, this.pgBar });
+            this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            this.Name = "FrmAggiornamento";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "Aggiornamento";
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,231 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using CoreLib.Connections;
+using CoreLib.Forms;
+using QSoft;
+using GestioneFonie = CoreLib.Connections.ProtocolloA4.GestioneFonie;
+using StabilisciConnessione_Async = CoreLib.Connections.ProtocolloA4.StabilisciConnessione_Async;
+
+namespace Raptor.Windows.Panels
+{
+    /// <summary>
+    /// Fonie personalizzate: the 40 custom voice messages, words 376 to 415 of the word list, each
+    /// described by its row of Fonie\Desc_[customer].xml. The user picks a message and the voice
+    /// file made for it, and the file is sent to the panel through GestioneFonie. The two numbers
+    /// of the second constructor are the panel type and the EEPROM version the connection is opened
+    /// with (194, 256 for the A500WS4 keypad).
+    /// </summary>
+    public class ctrlFonie : UserControl
+    {
+        public const int NUM_FONIE = 40;
+
+        private int idCentrale;
+        private int versioneEE;
+        private GestioneFonie.TipoFonia tipoFonia;
+        private int esitoConnessione;
+
+        private System.ComponentModel.BackgroundWorker bgw_write_fonia;
+        private OpenFileDialog openFileDialog;
+        private ListView lstFonie;
+        private ColumnHeader columnHeader1;
+        private ColumnHeader columnHeader2;
+        private Panel pnlInvio;
+        private Label label1;
+        private TextBox txtCodiceAcc;
+        private Button btnInvia;
+        private Label lblOp;
+        private ProgressBar pgBar;
+
+        string _TL(string s) { return global::Raptor.RaptorClass.mainP.GestoreLingua.GetStaticTranslation(s); }
+
+        public ctrlFonie(Raptor.EEprom.RaptorEEprom eeprom)
+            : this(eeprom.__TIPO_CONTRALE, eeprom.__VERSIONE_EEPROM, GestioneFonie.TipoFonia.PERSONALIZZATE)
+        {
+        }
+
+        public ctrlFonie(int idCentrale, int versioneEE)
+            : this(idCentrale, versioneEE, GestioneFonie.TipoFonia.PERSONALIZZATE_A500WS4)
+        {
+        }
+
+        private ctrlFonie(int idCentrale, int versioneEE, GestioneFonie.TipoFonia tipoFonia)
+        {
+            InitializeComponent();
+            this.idCentrale = idCentrale;
+            this.versioneEE = versioneEE;
+            this.tipoFonia = tipoFonia;
+            LoadList();
+        }
+
+        /// <summary>
+        /// One row per message; a message without a row in the description file shows no
+        /// description.
+        /// </summary>
+        void LoadList()
+        {
+            DataTable desc = null;
+            string desc_file = ".\\Fonie\\" + "Desc_" + RaptorClass.mainP.CodiceCliente.ToString("000000") + ".xml";
+            if (File.Exists(desc_file))
+            {
+                DataSet ds = new DataSet();
+                ds.ReadXml(desc_file);
+                if (ds.Tables.Count > 0)
+                    desc = ds.Tables[0];
+            }
+
+            lstFonie.Items.Clear();
+            for (int n = 0; n < NUM_FONIE; n++)
+            {
+                ListViewItem li = new ListViewItem((n + 1).ToString());
+                li.SubItems.Add(desc != null && desc.Rows.Count > n ? desc.Rows[n][1].ToString() : "");
+                li.Tag = n;
+                lstFonie.Items.Add(li);
+            }
+        }
+
+        private void btnInvia_Click(object sender, EventArgs e)
+        {
+            if (lstFonie.SelectedItems.Count == 0)
+            {
+                MessageBox.Show(_TL("Selezionare la fonia da aggiornare"), _TL("Attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            int numero = (int)lstFonie.SelectedItems[0].Tag;
+
+            openFileDialog.Title = _TL("Carica file fonia");
+            openFileDialog.Filter = "*.*|*.*";
+            if (openFileDialog.ShowDialog() != DialogResult.OK) return;
+            byte[] data = File.ReadAllBytes(openFileDialog.FileName);
+
+            FrmChooseConnection f2 = new FrmChooseConnection(RaptorClass.mainP);
+            RaptorClass.mainP.GestoreSkin.ApplyToForm(f2);
+            f2.ShowDialog();
+            if (!f2.premuto_ok) return;
+            ProtocolloA4 pa4 = new ProtocolloA4(f2.Connection);
+            pa4.NoTimeout = true;
+
+            // The access code goes as both codes, as for the main voice messages.
+            int cod_acc = QConvert.GetIntOrZero(txtCodiceAcc.Text);
+            esitoConnessione = 2;
+            new StabilisciConnessione_Async(RaptorClass.mainP.CodiceCliente, idCentrale, versioneEE, cod_acc, cod_acc,
+                pa4, pa4.GetConnection().ReceiveTimeout,
+                delegate () { esitoConnessione = 1; }, delegate (int err) { esitoConnessione = err; });
+            lblOp.Text = _TL("Connessione alla centrale in corso...");
+            lblOp.Show();
+            while (esitoConnessione == 2)
+            {
+                Thread.Sleep(150);
+                Application.DoEvents();
+            }
+            if (esitoConnessione != 1)
+            {
+                lblOp.Hide();
+                MessageBox.Show(_TL("Impossibile stabilire una connessione con la centrale.") + "\n" + _TL(pa4.getErrorConnectionString(esitoConnessione)),
+                    _TL("Attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                pa4.EndConnection();
+                return;
+            }
+
+            FrmAggiornaFirmware.AddFoniaParam ap = new FrmAggiornaFirmware.AddFoniaParam();
+            ap.gf = new GestioneFonie(pa4);
+            ap.data = data;
+            ap.par1 = numero;
+            ap.tipoFonia = tipoFonia;
+            lblOp.Text = _TL("Aggiornamento fonie in corso...");
+            btnInvia.Enabled = false;
+            pgBar.Value = 0;
+            pgBar.Show();
+            bgw_write_fonia.RunWorkerAsync(ap);
+            while (bgw_write_fonia.IsBusy)
+            {
+                Thread.Sleep(250);
+                Application.DoEvents();
+            }
+            btnInvia.Enabled = true;
+            pgBar.Hide();
+            lblOp.Hide();
+            if (pa4.isConnected())
+            {
+                pa4.SendCmdBYE();
+                pa4.EndConnection();
+            }
+            if (ap.esito_ok)
+                MessageBox.Show(_TL("Fonie aggiornate con successo"), _TL("Esito OK"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            else
+                MessageBox.Show(_TL("Si è verificato un errore nell'aggiornamento delle fonie."), _TL("ERRORE"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        private void bgw_write_fonia_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            FrmAggiornaFirmware.AddFoniaParam ap = (FrmAggiornaFirmware.AddFoniaParam)e.Argument;
+            ap.esito_ok = ap.gf.InviaFonia(ap.tipoFonia, ap.par1, ap.data, bgw_write_fonia.ReportProgress);
+        }
+
+        private void bgw_write_fonia_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
+        {
+            pgBar.Value = e.ProgressPercentage;
+        }
+
+        private void InitializeComponent()
+        {
+            this.bgw_write_fonia = new System.ComponentModel.BackgroundWorker();
+            this.openFileDialog = new OpenFileDialog();
+            this.lstFonie = new ListView();
+            this.columnHeader1 = new ColumnHeader();
+            this.columnHeader2 = new ColumnHeader();
+            this.pnlInvio = new Panel();
+            this.label1 = new Label();
+            this.txtCodiceAcc = new TextBox();
+            this.btnInvia = new Button();
+            this.lblOp = new Label();
+            this.pgBar = new ProgressBar();
+            this.pnlInvio.SuspendLayout();
+            this.SuspendLayout();
+            this.bgw_write_fonia.WorkerReportsProgress = true;
+            this.bgw_write_fonia.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_write_fonia_DoWork);
+            this.bgw_write_fonia.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgw_write_fonia_ProgressChanged);
+            this.columnHeader1.Text = "N.";
+            this.columnHeader1.Width = 40;
+            this.columnHeader2.Text = "Descrizione";
+            this.columnHeader2.Width = 400;
+            this.lstFonie.Columns.AddRange(new ColumnHeader[] { this.columnHeader1, this.columnHeader2 });
+            this.lstFonie.Dock = DockStyle.Fill;
+            this.lstFonie.FullRowSelect = true;
+            this.lstFonie.HideSelection = false;
+            this.lstFonie.MultiSelect = false;
+            this.lstFonie.Name = "lstFonie";
+            this.lstFonie.View = View.Details;
+            this.label1.Location = new System.Drawing.Point(8, 11);
+            this.label1.Size = new System.Drawing.Size(130, 13);
+            this.label1.Text = "Codice Servizio Accesso:";
+            this.txtCodiceAcc.Location = new System.Drawing.Point(144, 8);
+            this.txtCodiceAcc.MaxLength = 6;
+            this.txtCodiceAcc.PasswordChar = '*';
+            this.txtCodiceAcc.Size = new System.Drawing.Size(80, 20);
+            this.btnInvia.Location = new System.Drawing.Point(236, 6);
+            this.btnInvia.Name = "btnInvia";
+            this.btnInvia.Size = new System.Drawing.Size(180, 24);
+            this.btnInvia.Text = "Invia fonia alla centrale";
+            this.btnInvia.Click += new EventHandler(this.btnInvia_Click);
+            this.lblOp.Location = new System.Drawing.Point(8, 38);
+            this.lblOp.Size = new System.Drawing.Size(408, 13);
+            this.lblOp.Visible = false;
+            this.pgBar.Location = new System.Drawing.Point(8, 56);
+            this.pgBar.Size = new System.Drawing.Size(408, 16);
+            this.pgBar.Visible = false;
+            this.pnlInvio.Controls.AddRange(new Control[] { this.label1, this.txtCodiceAcc, this.btnInvia, this.lblOp, this.pgBar });
+            this.pnlInvio.Dock = DockStyle.Bottom;
+            this.pnlInvio.Size = new System.Drawing.Size(580, 80);
+            this.Controls.Add(this.lstFonie);
+            this.Controls.Add(this.pnlInvio);
+            this.Name = "ctrlFonie";
+            this.Size = new System.Drawing.Size(580, 600);
+            this.pnlInvio.ResumeLayout(false);
+            this.pnlInvio.PerformLayout();
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,455 @@
+using System;
+using System.Windows.Forms;
+using CoreLib.Class.Utils;
+using CoreLib.EEProm;
+using Raptor.Class;
+using Raptor.EEprom;
+using Raptor.EEprom.CustomBitmaps;
+
+namespace Raptor.Windows.Panels
+{
+	public partial class ctrlProgrammaEE : UserControl, PreShowMethod
+	{
+		/// <summary>
+		/// Un flag per elemento: l'elemento i e' il bit i % 8 (del byte i / 8 con le liste di bitmap).
+		/// </summary>
+		static BITMAP_N[] FlagBit(int n, Func<int, string> nome)
+		{
+			BITMAP_N[] f = new BITMAP_N[n];
+			for (int i = 0; i < n; i++)
+			{
+				f[i] = new BITMAP8("", nome(i));
+				f[i].SetAt(i % 8, true);
+			}
+			return f;
+		}
+
+		BITMAP_N[] FlagSettori()
+		{
+			return FlagBit(RaptorEEprom.MAX_SETTORI, eeprom.GetNomeSettore);
+		}
+
+		static void RiempiLista(ListControl lst, int n, Func<int, object> voce)
+		{
+			ListBox.ObjectCollection lb = lst is ListBox ? ((ListBox)lst).Items : null;
+			ComboBox.ObjectCollection cb = lst is ComboBox ? ((ComboBox)lst).Items : null;
+			if (lb != null) lb.Clear(); else cb.Clear();
+			for (int i = 0; i < n; i++)
+			{
+				if (lb != null) lb.Add(voce(i)); else cb.Add(voce(i));
+			}
+		}
+
+		void InitAll()
+		{
+			InitInstallazione();
+			InitTastiere();
+			InitParUtente();
+			InitAccessi();
+			InitSireneRadio();
+			InitSatelliti();
+			InitSettori();
+			InitA600();
+			InitZone();
+			InitUscite();
+			InitSirene();
+			InitTemporizzazioni();
+			InitCodici();
+			InitTelefonico();
+			InitProgOrario();
+			InitInseritori();
+			InitXweb();
+			InitTelecamere();
+			InitDomotica();
+		}
+
+		/****************************************************************************/
+
+		void InitInstallazione()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Installazione");
+			grpViewMode.Visible = RaptorClass.FORCE_BELGIO_MODE;
+			pnlInstallBlg.Visible = RaptorClass.FORCE_BELGIO_MODE;
+
+			FillStringTextBox(txtStrCentrale, eeprom.stringhe.centrale);
+			FillComboBox(cmbNazione, eeprom.param_gen.nazione, eeprom.param_gen.FLAG_NAZIONI);
+			FillComboBox(cmbLingua, eeprom.param_gen.___lingua, eeprom.param_gen.FLAG_LINGUA);
+			FillCheckListBox(chkInstallSistema, eeprom.param_gen.param[0], isEsprit() ? eeprom.param_gen.FLAG_PARAM_0_ESPRIT : eeprom.param_gen.FLAG_PARAM_0);
+
+			FillCheckListBox(chkListParamFire, eeprom.fire.param, isRaptorLC() ? eeprom.tamper.FLAG_PARAM_LC : eeprom.tamper.FLAG_PARAM);
+			FillCheckListBox(chkLstParamTamper, eeprom.tamper.param, isRaptorLC() ? eeprom.tamper.FLAG_PARAM_LC : eeprom.tamper.FLAG_PARAM);
+			FillQTRackBar(qtrbarAssFumo, eeprom.fire.i_sensori, RaptorEEprom.MIN_I_SENSORI, RaptorEEprom.MAX_I_SENSORI);
+			FillNumericUD(numInstallAutotesOra, eeprom.autotest.ora_primo, 0, 23);
+			FillNumericUD(numInstallAutotesMin, eeprom.autotest.minuti_primo, 0, 59);
+			FillQTRackBar(qtrbaIntervalloAutoTest, eeprom.autotest.intervallo, RaptorEEprom.MIN_DIST_AUTOTEST, RaptorEEprom.MAX_DIST_AUTOTEST);
+
+			// Date del cambio ora: l'anno non e' memorizzato.
+			DateTimePicker[] date = { dateInstallazioneSolLeg, dateInstallazioneLegSol };
+			CambioOrario[] cambio = { eeprom.cambio_sol_leg, eeprom.cambio_leg_sol };
+			for (int i = 0; i < date.Length; i++)
+			{
+				date[i].ValueChanged -= dateInstallazioneSolLeg_ValueChanged;
+				int mese = cambio[i].mese.ToInt(), giorno = cambio[i].giorno.ToInt();
+				if (mese >= 1 && mese <= 12 && giorno >= 1 && giorno <= DateTime.DaysInMonth(DateTime.Today.Year, mese))
+					date[i].Value = new DateTime(DateTime.Today.Year, mese, giorno);
+				date[i].ValueChanged += dateInstallazioneSolLeg_ValueChanged;
+			}
+			rdbInstCambioOraDiabilita_CheckedChanged(null, null);
+		}
+
+		/****************************************************************************/
+
+		void InitTastiere()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Tastiere");
+			gestEventi.UnSet_SelectedIndexChanged(chkListTastiere);
+			FillCheckListBox(chkListTastiere, eeprom.param_gen.bmp_tastiere, FlagBit(RaptorEEprom.MAX_TASTIERE, eeprom.GetNomeTastiera));
+			gestEventi.Set_SelectedIndexChanged(chkListTastiere, chkListTastiere_SelectedIndexChanged);
+			chkListTastiere.SelectedIndex = 0;
+		}
+
+		private void chkListTastiere_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			int k = chkListTastiere.SelectedIndex;
+			if (k < 0) return;
+			Tastiere t = eeprom.tastiere[k];
+			FillStringTextBox(txtNomeTastiera, eeprom.stringhe.tastiera[k]);
+			FillCheckListBox(chkListTastieraParam, t.abil[0], t.FLAG_ABIL_0);
+			// La tastiera 8 e' quella della centrale.
+			BITMAP_N[] flag_1 = k < 7 ? t.FLAG_ABIL_1 : (isRaptorLC() ? t.FLAG_ABIL_1_CEN_LC : t.FLAG_ABIL_1_CEN);
+			FillCheckListBox(chkLstTastParA600, t.abil[1], flag_1);
+			FillCheckListBox(chkLstTastiereSett, t.settori, FlagSettori());
+		}
+
+		/****************************************************************************/
+
+		void InitParUtente()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Parametri Utente");
+			gestEventi.UnSet_SelectedIndexChanged(lstParTastiere);
+			RiempiLista(lstParTastiere, RaptorEEprom.MAX_TASTIERE, i => new CmbItem(i, eeprom.GetNomeTastiera(i)));
+			gestEventi.Set_SelectedIndexChanged(lstParTastiere, lstParTastiere_SelectedIndexChanged);
+			lstParTastiere.SelectedIndex = 0;
+		}
+
+		/****************************************************************************/
+
+		void InitAccessi()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Accessi");
+			gestEventi.UnSet_ItemCheckEventHandler(chkLstTouch);
+			gestEventi.UnSet_SelectedIndexChanged(chkLstTouch);
+			chkLstTouch.Items.Clear();
+			for (int i = 0; i < RaptorEEprom.MAX_TOUCH; i++)
+			{
+				chkLstTouch.Items.Add(new CmbItem(i, _TL("Chiave") + " " + (i + 1)), eeprom.attuatEnable[i / 8].GetAt(i % 8));
+			}
+			gestEventi.Set_ItemCheckEventHandler(chkLstTouch, chkLstTouch_ItemCheck);
+			gestEventi.Set_SelectedIndexChanged(chkLstTouch, chkLstTouch_SelectedIndexChanged);
+			chkLstTouch.SelectedIndex = 0;
+		}
+
+		/****************************************************************************/
+
+		void InitSireneRadio()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Sirene Radio");
+			chkParamSirWAbilitaSensVibr.CheckedChanged -= chkParamSirWAbilitaSensVibr_CheckedChanged;
+			chkParamSirWAbilitaSensVibr.CheckedChanged += chkParamSirWAbilitaSensVibr_CheckedChanged;
+			chkParamSirWAttivaAcc.CheckedChanged -= chkParamSirWAttivaAcc_CheckedChanged;
+			chkParamSirWAttivaAcc.CheckedChanged += chkParamSirWAttivaAcc_CheckedChanged;
+			gestEventi.UnSet_SelectedIndexChanged(lstSireneRadio);
+			RiempiLista(lstSireneRadio, RaptorEEprom.MAX_SIR_WL, i => _TL("Sirena radio") + " " + (i + 1));
+			gestEventi.Set_SelectedIndexChanged(lstSireneRadio, lstSireneRadio_SelectedIndexChanged);
+			lstSireneRadio.SelectedIndex = 0;
+		}
+
+		private void lstSireneRadio_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			int k = lstSireneRadio.SelectedIndex;
+			if (k < 0) return;
+			FillCheckListBox(chkSireneWSett, eeprom.sirwl_settori[k], FlagSettori());
+		}
+
+		/****************************************************************************/
+
+		void InitSatelliti()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Satelliti");
+			gestEventi.UnSet_SelectedIndexChanged(chkSatellitiABilitati);
+			FillCheckListBox(chkSatellitiABilitati, eeprom.param_gen.bmp_satelliti, FlagBit(RaptorEEprom.MAX_SATELLITI, i => _TL("Satellite") + " " + (i + 1)));
+			FillCheckListBox(chklstSatVirtualSens, eeprom.param_gen.bmp_sens_virt, FlagBit(8, i => _TL("Sensore virtuale") + " " + (i + 1)));
+			gestEventi.Set_SelectedIndexChanged(chkSatellitiABilitati, chkSatellitiABilitati_SelectedIndexChanged);
+			chkSatellitiABilitati.SelectedIndex = 0;
+		}
+
+		private void chkSatellitiABilitati_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			int k = chkSatellitiABilitati.SelectedIndex;
+			if (k < 0) return;
+			FillComboBox(cmbTipoSatellite, eeprom.tipo_satelliti[k], isEsprit() ? eeprom.FLAG_TIPO_SATELLITE_ESPRIT : eeprom.FLAG_TIPO_SATELLITE);
+			Satellite sat = Satellite.GetSatellite(eeprom.tipo_satelliti[k].IntValue);
+			string morsetti = "";
+			if (sat != null)
+			{
+				foreach (int m in sat.GetMorsettiAbilitati())
+					morsetti += sat.GetDescrizioneMorsetto(m) + "\n";
+			}
+			lblMorsetti.Text = morsetti;
+		}
+
+		/****************************************************************************/
+
+		void InitSettori()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Settori");
+			int sel = Math.Max(lstSettori.SelectedIndex, 0);
+			gestEventi.UnSet_SelectedIndexChanged(lstSettori);
+			RiempiLista(lstSettori, RaptorEEprom.MAX_SETTORI, i => eeprom.GetNomeSettore(i));
+			gestEventi.Set_SelectedIndexChanged(lstSettori, lstSettori_SelectedIndexChanged);
+			lstSettori.SelectedIndex = sel;
+		}
+
+		private void lstSettori_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			int s = lstSettori.SelectedIndex;
+			if (s < 0) return;
+			FillStringTextBox(txtSettNomeSett, eeprom.stringhe.settore[s]);
+			FillCheckListBox(chkLstSettZone, eeprom.zone_settori[s], FlagBit(RaptorEEprom.MAX_ZONE, eeprom.GetNomeZona));
+		}
+
+		/****************************************************************************/
+
+		void InitA600()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI A600");
+			Tastiere_audio ta = eeprom.tastiere_audio;
+			FillCheckListBox(chkLstA600Opz1, ta.eventi[0], ta.FLAG_EVENTI_AUDIO_0);
+			FillCheckListBox(chkLstA600Opz2, ta.eventi[1], isEsprit() ? ta.FLAG_EVENTI_AUDIO_1_ESPRIT : ta.FLAG_EVENTI_AUDIO_1);
+			FillCheckListBox(chkLstA600Opz3, ta.eventi[2], ta.FLAG_EVENTI_AUDIO_2);
+			FillCheckListBox(chkLstA600Opz4, ta.eventi[3], isRaptorLC() ? ta.FLAG_EVENTI_AUDIO_3_LC : ta.FLAG_EVENTI_AUDIO_3);
+			FillCheckListBox(chkLstSettA600, ta.settori, FlagSettori());
+		}
+
+		/****************************************************************************/
+
+		void InitZone()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Zone");
+			pnlZoneBelgio.Visible = isBelgioMode();
+			if (cmbPosizioneZona.Items.Count == 0)
+			{
+				cmbPosizioneZona.Items.Add(new CmbItem(GestoreZone.PosizioniZona.NON_ASSEGNATO, _TL("Non assegnata")));
+				cmbPosizioneZona.Items.Add(new CmbItem(GestoreZone.PosizioniZona.CENTRALE, _TL("Centrale")));
+				cmbPosizioneZona.Items.Add(new CmbItem(GestoreZone.PosizioniZona.TASTIERA, _TL("Tastiera")));
+				cmbPosizioneZona.Items.Add(new CmbItem(GestoreZone.PosizioniZona.SATELLITE, _TL("Satellite")));
+				cmbPosizioneZona.Items.Add(new CmbItem(GestoreZone.PosizioniZona.SENSORI_RAPTOR, _TL("Sensore radio")));
+			}
+			int sel = Math.Max(lstZoneLogiche.SelectedIndex, 0);
+			gestEventi.UnSet_SelectedIndexChanged(lstZoneLogiche);
+			RiempiLista(lstZoneLogiche, RaptorEEprom.MAX_ZONE, i => new CmbItem(eeprom.zona[i], eeprom.GetNomeZona(i)));
+			gestEventi.Set_SelectedIndexChanged(lstZoneLogiche, lstZoneLogiche_SelectedIndexChanged);
+			lstZoneLogiche.SelectedIndex = sel;
+
+			FillCheckBox(chkZoneEsclusioneTamper, eeprom.param_gen.param[0], 6);
+			string[] coppie = new string[RaptorEEprom.MAX_COPPIE_AND];
+			for (int i = 0; i < coppie.Length; i++) coppie[i] = "AND " + (i + 1);
+			FillDataGridLabel(dgZoneAnd, 0, coppie);
+			FillDataGridComboBox(dgZoneAnd, 1, eeprom._PRIMA_CMB_ZONE_DOPPIA, eeprom._FLAG_TIPO_ZONE_DOPPIE_NO_TUTTE);
+			FillDataGridComboBox(dgZoneAnd, 2, eeprom._SECONDA_CMB_ZONE_DOPPIA, eeprom._FLAG_TIPO_ZONE_DOPPIE_NO_TUTTE);
+
+			// Zone radio: la chiave e' il numero della zona, da 1.
+			if (cmbTipoSensoreRadio.Items.Count == 0)
+			{
+				foreach (var s in HT_SENSORI_NAME)
+					cmbTipoSensoreRadio.Items.Add(new CmbItem(s.Key, s.Value));
+			}
+			gestEventi.Set_SelectedIndexChanged(cmbTipoSensoreRadio, cmbTipoSensoreRadio_SelectedIndexChanged);
+			sel = Math.Max(lstZoneLogicheW.SelectedIndex, 0);
+			gestEventi.UnSet_SelectedIndexChanged(lstZoneLogicheW);
+			RiempiLista(lstZoneLogicheW, RaptorEEprom.MAX_ZONE, i => new CmbItem(i + 1, eeprom.GetNomeZona(i)));
+			gestEventi.Set_SelectedIndexChanged(lstZoneLogicheW, lstZoneLogicheW_SelectedIndexChanged);
+			lstZoneLogicheW.SelectedIndex = sel;
+		}
+
+		private void lstZoneLogiche_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			int n = lstZoneLogiche.SelectedIndex;
+			if (n < 0) return;
+			Zona zona = eeprom.zona[n];
+			FillStringTextBox(txtZonaStringaCentrale, eeprom.stringhe.zona[n]);
+			FillComboBox(cmbZoneTipo, zona.tipo, isEsprit() ? zona.FLAG_TIPO_ESPRIT : zona.FLAG_TIPO);
+			FillCheckBox(chkAccOnP1, zona.accensioni, RaptorEEprom.bit_ACC_ON);
+			FillCheckBox(chkAccHoP1, zona.accensioni, RaptorEEprom.bit_ACC_HOME);
+			FillCheckBox(chkAccArP1, zona.accensioni, RaptorEEprom.bit_ACC_AREA);
+			FillCheckBox(chkAccPeP1, zona.accensioni, RaptorEEprom.bit_ACC_PERI);
+			FillNumericUD(numZoneOc1, zona.oc[0], 0, RaptorEEprom.MAX_OC, true);
+			FillNumericUD(numZoneOc2, zona.oc[1], 0, RaptorEEprom.MAX_OC, true);
+			FillNumericUD(numZoneOc3, zona.oc[2], 0, RaptorEEprom.MAX_OC, true);
+			FillNumericUD(numZoneOc4, zona.oc[3], 0, RaptorEEprom.MAX_OC, true);
+			cmbZoneSwAll_SelectedIndexChanged(sender, e);
+			FillCheckBox(chkZoneTest, zona.attributi_hw, 1);
+			FillCheckBox(chkZoneADisabSpv, zona.attributi_hw, 2);
+
+			FillDataGridLabel(dgOpzioniZona, 0, isRaptorLC() ? zona.FLAG_OPZIONI_LC : zona.FLAG_OPZIONI);
+			FillDataGridChekBox(dgOpzioniZona, 1, zona.attributi, zona.FLAG_OPZIONI);
+			BITMAP_N[] rele = FlagBit(RaptorEEprom.MAX_SATELLITI, i => _TL("Relè") + " " + (i + 1));
+			FillDataGridLabel(dgZoneRele, 0, rele);
+			FillDataGridChekBox(dgZoneRele, 1, zona.rele_sat, rele);
+			BITMAP_N[] sirene = FlagBit(RaptorEEprom.MAX_SIRENE_L, i => _TL("Sirena") + " " + (i + 1));
+			FillDataGridLabel(dgZoneSirene, 0, sirene);
+			FillDataGridChekBox(dgZoneSirene, 1, zona.sirene, sirene);
+
+			// Settori della zona (vista semplificata): la zona n e' il bit n % 8 del byte n / 8.
+			gestEventi.UnSet_ItemCheckEventHandler(chkZoneSett);
+			chkZoneSett.Items.Clear();
+			BITMAP_N flag = new BITMAP8();
+			flag.SetAt(n % 8, true);
+			for (int s = 0; s < RaptorEEprom.MAX_SETTORI; s++)
+			{
+				FlagContainer fc = new FlagContainer(eeprom.zone_settori[s][n / 8], flag, eeprom.GetNomeSettore(s));
+				chkZoneSett.Items.Add(fc, fc.Get());
+			}
+			gestEventi.Set_ItemCheckEventHandler(chkZoneSett, chkList_ItemCheck);
+
+			gestEventi.AddParametro(cmbPosizioneZona, "ZONA_LOGICA", n);
+			LoadAndSaveZonaFisica(true);
+		}
+
+		/****************************************************************************/
+
+		void InitUscite()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Uscite");
+			if (cmbPosizioneOc.Items.Count == 0)
+			{
+				// L'ordine segue GestoreOc.PosizioniOc: l'indice e' il valore.
+				cmbPosizioneOc.Items.Add(new CmbItem(GestoreOc.PosizioniOc.NON_ASSEGNATO, _TL("Non assegnata")));
+				cmbPosizioneOc.Items.Add(new CmbItem(GestoreOc.PosizioniOc.CENTRALE, _TL("Centrale")));
+				cmbPosizioneOc.Items.Add(new CmbItem(GestoreOc.PosizioniOc.TASTIERA, _TL("Tastiera")));
+				cmbPosizioneOc.Items.Add(new CmbItem(GestoreOc.PosizioniOc.SATELLITE, _TL("Satellite")));
+			}
+			gestEventi.Set_SelectedIndexChanged(cmbPosizioneOc, cmbPosizioneOc_SelectedIndexChanged);
+			gestEventi.Set_SelectedIndexChanged(cmbNumeroSatOc, cmbNumeroSatOc_SelectedIndexChanged);
+			gestEventi.Set_SelectedIndexChanged(cmbMorsettoOc, cmbMorsettoOc_SelectedIndexChanged);
+
+			int sel = Math.Max(lstUsciteOC.SelectedIndex, 0);
+			gestEventi.UnSet_SelectedIndexChanged(lstUsciteOC);
+			RiempiLista(lstUsciteOC, RaptorEEprom.MAX_OC, i => eeprom.GetNomeOc(i));
+			gestEventi.Set_SelectedIndexChanged(lstUsciteOC, lstUsciteOC_SelectedIndexChanged);
+			lstUsciteOC.SelectedIndex = sel;
+
+			// Rele' della centrale e dei satelliti.
+			FillCheckBox(chkUsciteReleCentraleTamper, eeprom.tamper.param, 2);
+			FillCheckBox(chkUsciteReleCentraleFire, eeprom.fire.param, 2);
+			qTime1UsciteReleCentrale.AssignBitmap(eeprom.tempi.rele_cen);
+			gestEventi.UnSet_SelectedIndexChanged(cmbUsciteReleSatt);
+			RiempiLista(cmbUsciteReleSatt, RaptorEEprom.MAX_SATELLITI, i => _TL("Relè satellite") + " " + (i + 1));
+			gestEventi.Set_SelectedIndexChanged(cmbUsciteReleSatt, cmbUsciteReleSatt_SelectedIndexChanged);
+			cmbUsciteReleSatt.SelectedIndex = 0;
+		}
+
+		/****************************************************************************/
+
+		void InitSirene()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Sirene");
+			gestEventi.UnSet_ItemCheckEventHandler(chkSireneAbil);
+			gestEventi.UnSet_SelectedIndexChanged(chkSireneAbil);
+			chkSireneAbil.Items.Clear();
+			for (int i = 0; i < RaptorEEprom.MAX_SIRENE_L; i++)
+			{
+				chkSireneAbil.Items.Add(new CmbItem(i, _TL("Sirena") + " " + (i + 1)), eeprom.param_gen.bmp_sirene.GetAt(i));
+			}
+			gestEventi.Set_ItemCheckEventHandler(chkSireneAbil, chkSireneAbil_ItemCheck);
+			gestEventi.Set_SelectedIndexChanged(chkSireneAbil, chkSireneAbil_SelectedIndexChanged);
+			chkSireneAbil.SelectedIndex = 0;
+		}
+
+		/****************************************************************************/
+
+		void InitInseritori()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Attivatori");
+			gestEventi.UnSet_SelectedIndexChanged(chkLstInseritori);
+			FillCheckListBox(chkLstInseritori, eeprom.param_gen.bmp_inswcpu, FlagBit(RaptorEEprom.MAX_INSWCPU, i => _TL("Attivatore") + " " + (i + 1)));
+			gestEventi.Set_SelectedIndexChanged(chkLstInseritori, chkLstInseritori_SelectedIndexChanged);
+			chkLstInseritori.SelectedIndex = 0;
+
+			gestEventi.UnSet_SelectedIndexChanged(lstAttA600);
+			RiempiLista(lstAttA600, RaptorEEprom.MAX_TASTIERE, i => new CmbItem(i, eeprom.GetNomeTastiera(i)));
+			gestEventi.Set_SelectedIndexChanged(lstAttA600, lstAttA600_SelectedIndexChanged);
+			lstAttA600.SelectedIndex = 0;
+		}
+
+		private void chkLstInseritori_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			int k = chkLstInseritori.SelectedIndex;
+			if (k < 0) return;
+			Inswcpu ins = eeprom.inswcpu[k];
+			// Le liste dei flag sono prese dal primo attivatore, come in stampa.
+			FillComboBox(cmbOpzIns, ins.param, eeprom.inswcpu[0].FLAG_PARAM_2lsb, true, 3);
+			FillCheckListBox(chkLstOpzIns, ins.param, eeprom.inswcpu[0].FLAG_PARAM_MSB);
+			FillCheckBox(chkAccInsON, ins.accens, RaptorEEprom.bit_ACC_ON);
+			FillCheckBox(chkAccInsHO, ins.accens, RaptorEEprom.bit_ACC_HOME);
+			FillCheckBox(chkAccInsAR, ins.accens, RaptorEEprom.bit_ACC_AREA);
+			FillCheckBox(chkAccInsPE, ins.accens, RaptorEEprom.bit_ACC_PERI);
+			FillCheckBox(chkAccInsSPEGN, ins.accens, RaptorEEprom.bit_ACC_SPEGNIM);
+			FillCheckListBox(chkLstSettIns, ins.settori, FlagSettori());
+		}
+
+		/****************************************************************************/
+
+		void InitXweb()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI XWeb");
+			chkDhcp.CheckedChanged -= chkXWeb_DhcpChecked;
+			chkDhcp.Checked = eeprom.xethernet.dhcp.IntValue == 1;
+			grpTcp.Enabled = !chkDhcp.Checked;
+			chkDhcp.CheckedChanged += chkXWeb_DhcpChecked;
+		}
+
+		/****************************************************************************/
+
+		void InitTelecamere()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Telecamere");
+			gestEventi.UnSet_SelectedIndexChanged(lstTelecamere);
+			RiempiLista(lstTelecamere, RaptorEEprom.MAX_TELECAMERE, i => _TL("Telecamera") + " " + (i + 1));
+			gestEventi.Set_SelectedIndexChanged(lstTelecamere, lstTelecamere_SelectedIndexChanged);
+			lstTelecamere.SelectedIndex = 0;
+		}
+
+		/****************************************************************************/
+
+		void InitDomotica()
+		{
+			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Domotica");
+			// Gli scenari valgono per ogni centrale; il resto solo per la EEPROM V2.
+			gestEventi.UnSet_SelectedIndexChanged(lstDomNumScenario);
+			RiempiLista(lstDomNumScenario, RaptorEEprom.MAX_SCENARI, eeprom.GetNomeScenario);
+			gestEventi.Set_SelectedIndexChanged(lstDomNumScenario, lstScenariDom_SelectedIndexChanged);
+			lstDomNumScenario.SelectedIndex = 0;
+			if (!isEEpromV2()) return;
+
+			RaptorEEpromV2 v2 = (RaptorEEpromV2)eeprom;
+			ListBox[] moduli = { lstUsciteDom, lstDomParam, lstDomModuloParam };
+			EventHandler[] gestori = { lstUsciteDom_SelectedIndexChanged, lstDomParam_SelectedIndexChanged, lstDomModuloParam_SelectedIndexChanged };
+			for (int l = 0; l < moduli.Length; l++)
+			{
+				gestEventi.UnSet_SelectedIndexChanged(moduli[l]);
+				RiempiLista(moduli[l], RaptorEEprom.MAX_MODULI_DOM, i => v2.GetNomeDom(i + 10));
+				gestEventi.Set_SelectedIndexChanged(moduli[l], gestori[l]);
+				moduli[l].SelectedIndex = 0;
+			}
+			gestEventi.UnSet_SelectedIndexChanged(lstDomStanze);
+			RiempiLista(lstDomStanze, v2.DOM_stanze.Length, v2.GetNomeStanza);
+			gestEventi.Set_SelectedIndexChanged(lstDomStanze, lstDomStanze_SelectedIndexChanged);
+			lstDomStanze.SelectedIndex = 0;
+			gestEventi.UnSet_SelectedIndexChanged(lstDomBlocchiRegole);
+			RiempiLista(lstDomBlocchiRegole, v2._internaBSlotList.Count, i => v2.GetNomeDom(i + 10));
+			gestEventi.Set_SelectedIndexChanged(lstDomBlocchiRegole, lstDomBlocchiRegole_SelectedIndexChanged);
+			RiempiLista(lstDomTermoZona, v2.zone_cronoterm.Length, i => _TL("Zona termica") + " " + (i + 1));
+		}
+	}
+}

@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using CoreLib.Class.Utils;
+using CoreLib.Connections;
+using CoreLib.EEProm;
+using Raptor.Class;
+using Raptor.EEprom;
+
+namespace Raptor.Windows.Panels
+{
+    public partial class ctrlProgrammaEE : UserControl, PreShowMethod
+    {
+        #region private member (costruttori e appoggi)
+        GestoreEventi gestEventi = new GestoreEventi();
+        GestioneContextMenu gest_context = new GestioneContextMenu();
+        // Colore dei controlli modificati in modo SPOT e sfondo delle pagine in SPOT.
+        Color color_modify = Color.Red;
+        Color spot_background = Color.LightYellow;
+        Dictionary<BITMAP_N, Control> need_to_sync = new Dictionary<BITMAP_N, Control>();
+        Dictionary<int, string> HT_SENSORI_NAME = RaptorClass.GetNomiSensoriWireless();
+        Dictionary<int, BITMAP32> HT_SENSORI_PARAM = RaptorClass.GetParametriSensoriWireless();
+        Dictionary<int, BITMAP32> HT_DOM_PARAM = RaptorClass.GetParametriModuliDOM();
+        // Gestore aggiuntivo dei tempi di link test SIA-IP: nessuno per ora.
+        EventHandler evt_numIntervalloLinkTestIp;
+        #endregion
+
+        /// <summary>
+        /// Editor della programmazione: activeForm e' null quando non c'e' una ActiveForm (XUser, SPOT).
+        /// </summary>
+        public ctrlProgrammaEE(RaptorEEprom eeprom, ActiveForm activeForm)
+        {
+            this.eeprom = eeprom;
+            this.activeForm = activeForm;
+            brush_modify = new SolidBrush(color_modify);
+            InitializeComponent();
+
+            // Il modo di visualizzazione si imposta senza ricostruire il pannello.
+            rdbViewModeSimply.CheckedChanged -= rdbViewModeSimply_CheckedChanged;
+            rdbViewModeExpert.CheckedChanged -= rdbViewModeExpert_CheckedChanged;
+            rdbViewModeSimply.Checked = ModeViewSimply;
+            rdbViewModeExpert.Checked = !ModeViewSimply;
+            rdbViewModeSimply.CheckedChanged += rdbViewModeSimply_CheckedChanged;
+            rdbViewModeExpert.CheckedChanged += rdbViewModeExpert_CheckedChanged;
+
+            // La prima pagina non passa da SelectedIndexChanging.
+            InitInstallazione();
+        }
+
+        /// <summary>
+        /// Modo SPOT: ogni modifica e' accodata e inviata alla centrale da SyncNow.
+        /// </summary>
+        public ctrlProgrammaEE(RaptorEEprom eeprom, ProtocolloA4 pa4, ActiveForm activeForm) : this(eeprom, activeForm)
+        {
+            this.pa4 = pa4;
+            this.monitor_mode = true;
+            last_sync_eeprom = RaptorClass.GetEEpromRaptor(RaptorClass.IDCentrale, isEEpromV2() ? 0x200 : 0x100);
+            last_sync_eeprom.FromByteArray(eeprom.ToByteArray(), 0);
+            onLineC = new ProtocolloA4.OnLineConnections(pa4, Spot_OnProgress, Spot_onEnd, Spot_OnError);
+            foreach (TabPage page in tabControlMain.TabPages)
+                page.BackColor = spot_background;
+        }
+
+        /// <summary>
+        /// Modo utente finale: restano le sole pagine di utenti, codici, telefonico e orari.
+        /// </summary>
+        public void SetXuserMode()
+        {
+            TabPage[] pagine = { tabPageParUtenti, tabPageCodici, tabPageTelefonico, tabPageProgOrario };
+            for (int i = tabControlMain.TabPages.Count - 1; i >= 0; i--)
+                if (Array.IndexOf(pagine, tabControlMain.TabPages[i]) < 0)
+                    tabControlMain.TabPages.RemoveAt(i);
+            tabControlMain.SelectedTab = tabPageParUtenti;
+            InitParUtente();
+        }
+
+        string _TL(string s)
+        {
+            return RaptorClass.mainP.GestoreLingua.GetStaticTranslation(s);
+        }
+
+        bool isEEpromV2() { return eeprom is RaptorEEpromV2; }
+        bool isBelgioMode() { return ModeViewSimply; }
+        static bool isRaptorLC() { return RaptorClass.isRaptorLC(); }
+        static bool isEsprit() { return RaptorClass.isEsprit(); }
+        static bool isEspritB() { return RaptorClass.isEspritB(); }
+        static bool isEspritG() { return RaptorClass.isEspritG(); }
+
+        private void FillNumericUD(NumericUpDown nud, BITMAP_N bitmap, int minimo, int massimo, int mask, int l_shift)
+        {
+            FillNumericUD(nud, bitmap, minimo, massimo, mask, l_shift, false);
+        }
+
+        private void FillNumericUD_NOFF(NumericUpDown nud, BITMAP_N bitmap, int minimo, int massimo, int mask, int l_shift)
+        {
+            FillNumericUD_NOFF(nud, bitmap, minimo, massimo, mask, l_shift, false);
+        }
+
+        /// <summary>
+        /// Posizione della zona logica: localIndex e' il morsetto (per i sensori radio il numero
+        /// di sensore, da 1).
+        /// </summary>
+        void GetTipoSatFromIdLogico(int zona, out int localIndex, out GestoreZone.PosizioniZona pos)
+        {
+            int num_sat;
+            bool doppia;
+            GestoreZone.ReverseSearch(eeprom.zona[zona].zona_fisica.ToInt(), out pos, out num_sat, out localIndex, out doppia);
+        }
+
+        /// <summary>
+        /// Riempie la combo dei tipi di modulo DOM e seleziona il tipo del modulo scelto nella lista:
+        /// i tipi dei moduli seguono quelli dei sensori delle zone nei dati sensori.
+        /// </summary>
+        void cmbModuloDomLoad(ListBox lst, ComboBox cmb)
+        {
+            byte[] tipi = eeprom.GetDatiSensoriAsArray();
+            int idx = RaptorEEprom.MAX_ZONE + lst.SelectedIndex;
+            int tipo = (idx >= 0 && idx < tipi.Length) ? tipi[idx] : 0;
+            cmb.Items.Clear();
+            foreach (KeyValuePair<int, string> kv in RaptorClass.GetNomiModuliDOM())
+            {
+                CmbItem item = new CmbItem(kv.Key, kv.Value);
+                cmb.Items.Add(item);
+                if (kv.Key == tipo) cmb.SelectedItem = item;
+            }
+            if (cmb.SelectedIndex < 0 && cmb.Items.Count > 0) cmb.SelectedIndex = 0;
+        }
+
+        private void rdbInstCambioOraDiabilita_CheckedChanged(object sender, EventArgs e)
+        {
+            pnlInstCambioOraMan.Enabled = rdbInstCambioOraManuale.Checked;
+        }
+
+        private void dateInstallazioneSolLeg_ValueChanged(object sender, EventArgs e)
+        {
+            DateTimePicker dt = (DateTimePicker)sender;
+            Raptor.EEprom.CustomBitmaps.CambioOrario co = dt == dateInstallazioneSolLeg ? eeprom.cambio_sol_leg : eeprom.cambio_leg_sol;
+            co.giorno.FromInt(dt.Value.Day);
+            co.mese.FromInt(dt.Value.Month);
+            if (monitor_mode)
+            {
+                AddToSync(co.giorno, dt);
+                AddToSync(co.mese, dt);
+            }
+        }
+
+        private void lstZoneLogicheW_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            LoadCurrentZonaW();
+        }
+
+        /// <summary>
+        /// Zona su modulo domotico (indirizzo 416): le combo del morsetto non servono. Togliendo
+        /// la spunta la zona torna non assegnata.
+        /// </summary>
+        private void chkZoneInMD_CheckedChanged(object sender, EventArgs e)
+        {
+            int zona_logica = (int)gestEventi.GetParametro(cmbPosizioneZona, "ZONA_LOGICA", -1);
+            if (zona_logica < 0 || zona_logica >= RaptorEEprom.MAX_ZONE) return;
+            BITMAP_N zona_fisica = eeprom.zona[zona_logica].zona_fisica;
+            int prima = zona_fisica.ToInt();
+            groupBox37.Enabled = !chkZoneInMD.Checked;
+            if (chkZoneInMD.Checked)
+            {
+                if (zona_fisica.ToInt() != 416) zona_fisica.FromInt(416);
+            }
+            else
+            {
+                if (zona_fisica.ToInt() == 416) zona_fisica.FromInt(0xFFFF);
+                LoadAndSaveZonaFisica(true);
+            }
+            if (monitor_mode && prima != zona_fisica.ToInt()) AddToSync(zona_fisica, chkZoneInMD);
+        }
+    }
+}

@@ -1,0 +1,221 @@
+// The programming editor ctrlProgrammaEE (issue 3), built as ActiveFormXUser builds it: every tab
+// group loads the image, an edit changes the image and shows again in a new editor; plus the
+// rules the tabs rest on (physical zone/output mapping, code clash check, copy of a zone).
+using System.Reflection;
+using System.Windows.Forms;
+using CoreLib.Class.Utils;
+using CoreLib.EEProm;
+using Raptor.Class;
+using Raptor.EEprom;
+using Raptor.EEprom.CustomBitmaps;
+using Raptor.Windows.Forms;
+using Raptor.Windows.Panels;
+using Xunit;
+
+namespace Raptor.Tests
+{
+    [Collection("RaptorClass")]
+    public class EditorTests
+    {
+        static RaptorEEprom Immagine(int versione = 0x100)
+        {
+            new RaptorClass().Init(StartTests.Avvio());
+            RaptorEEprom ee = RaptorClass.GetEEpromRaptor(177, versione);
+            ee.LoadDefault(177, versione, "t");
+            return ee;
+        }
+
+        static T C<T>(ctrlProgrammaEE ed, string nome) { return ControlsTests.Campo<T>(ed, nome); }
+
+        static void Init(ctrlProgrammaEE ed, string metodo)
+        {
+            typeof(ctrlProgrammaEE).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ed, null);
+        }
+
+        static void Seleziona(ComboBox cmb, object chiave)
+        {
+            foreach (object o in cmb.Items)
+                if (((CmbItem)o).chiave.Equals(chiave)) { cmb.SelectedItem = o; return; }
+        }
+
+        [Theory]
+        [InlineData(0x100)]
+        [InlineData(0x200)]
+        public void Every_tab_opens_through_the_tab_control(int versione)
+        {
+            RaptorEEprom ee = Immagine(versione);
+            using (Form f = new Form())
+            {
+                ctrlProgrammaEE ed = new ctrlProgrammaEE(ee, null);
+                f.Controls.Add(ed);
+                f.Show();
+                foreach (TabPage p in ed.tabControlMain.TabPages)
+                    ed.tabControlMain.SelectedTab = (Dotnetrix.Controls.TabPageEX)p;
+                Assert.Equal(ed.tabControlMain.TabPages.Count - 1, ed.tabControlMain.SelectedIndex);
+                Assert.Equal(RaptorEEprom.MAX_ZONE, C<ListBox>(ed, "lstZoneLogiche").Items.Count);
+                Assert.Equal(versione == 0x200 ? RaptorEEprom.MAX_MODULI_DOM : 0, C<ListBox>(ed, "lstUsciteDom").Items.Count);
+            }
+        }
+
+        [Fact]
+        public void Installazione_tastiere_edits_show_again()
+        {
+            RaptorEEprom ee = Immagine();
+            ushort crc = ee.GetGCRC();
+            ctrlProgrammaEE ed = new ctrlProgrammaEE(ee, null);
+            C<TextBox>(ed, "txtStrCentrale").Text = "CASA";
+            Init(ed, "InitTastiere");
+            C<CheckedListBox>(ed, "chkListTastiere").SetItemChecked(2, true);
+            Assert.NotEqual(crc, ee.GetGCRC());
+            Assert.True(ee.param_gen.bmp_tastiere.GetAt(2));
+
+            ed = new ctrlProgrammaEE(ee, null);
+            Init(ed, "InitTastiere");
+            Assert.Equal("CASA", C<TextBox>(ed, "txtStrCentrale").Text.Trim());
+            Assert.True(C<CheckedListBox>(ed, "chkListTastiere").GetItemChecked(2));
+        }
+
+        [Fact]
+        public void Zone_tab_maps_the_physical_terminal_and_edits_the_zone()
+        {
+            RaptorEEprom ee = Immagine();
+            ctrlProgrammaEE ed = new ctrlProgrammaEE(ee, null);
+            Init(ed, "InitZone");
+            C<ListBox>(ed, "lstZoneLogiche").SelectedIndex = 2;
+            C<ComboBox>(ed, "cmbZoneTipo").SelectedIndex = 2;
+            C<NumericUpDown>(ed, "numZoneOc1").Value = 5;
+            ComboBox pos = C<ComboBox>(ed, "cmbPosizioneZona");
+            Seleziona(pos, GestoreZone.PosizioniZona.CENTRALE);
+            Seleziona(C<ComboBox>(ed, "cmbMorsettoZona"), 3);
+            Assert.Equal(2, ee.zona[2].tipo.IntValue);
+            Assert.Equal(4, ee.zona[2].oc[0].IntValue);                       // shown one higher
+            Assert.Equal(GestoreZone.GetIndirizzoFisico(GestoreZone.PosizioniZona.CENTRALE, 0, 3, false), ee.zona[2].zona_fisica.ToInt());
+
+            ed = new ctrlProgrammaEE(ee, null);
+            Init(ed, "InitZone");
+            C<ListBox>(ed, "lstZoneLogiche").SelectedIndex = 2;
+            Assert.Equal(GestoreZone.PosizioniZona.CENTRALE, ((CmbItem)C<ComboBox>(ed, "cmbPosizioneZona").SelectedItem).chiave);
+            Assert.Equal(3, ((CmbItem)C<ComboBox>(ed, "cmbMorsettoZona").SelectedItem).chiave);
+            Assert.Equal(5, (int)C<NumericUpDown>(ed, "numZoneOc1").Value);
+        }
+
+        [Fact]
+        public void Uscite_sirene_tab_maps_the_physical_output_and_edits_it()
+        {
+            RaptorEEprom ee = Immagine();
+            ctrlProgrammaEE ed = new ctrlProgrammaEE(ee, null);
+            Init(ed, "InitUscite");
+            C<ListBox>(ed, "lstUsciteOC").SelectedIndex = 1;
+            C<CheckBox>(ed, "chkOcLampeggia").Checked = !ee.oc[1].param[4].GetAt(1);
+            bool lampeggia = ee.oc[1].param[4].GetAt(1);
+            Seleziona(C<ComboBox>(ed, "cmbPosizioneOc"), GestoreOc.PosizioniOc.CENTRALE);
+            Seleziona(C<ComboBox>(ed, "cmbMorsettoOc"), 6);          // the panel offers 5 and 6
+            int fisico = ee.oc[1].oc_fisico.IntValue;
+            GestoreOc.PosizioniOc p; int sat, m;
+            GestoreOc.ReverseSearch(fisico, out p, out sat, out m);
+            Assert.Equal(GestoreOc.PosizioniOc.CENTRALE, p);
+            Assert.Equal(6, m);
+            Init(ed, "InitSirene");
+            C<CheckedListBox>(ed, "chkSireneAbil").SetItemChecked(1, !ee.param_gen.bmp_sirene.GetAt(1));
+            bool sirena = ee.param_gen.bmp_sirene.GetAt(1);
+
+            ed = new ctrlProgrammaEE(ee, null);
+            Init(ed, "InitUscite");
+            C<ListBox>(ed, "lstUsciteOC").SelectedIndex = 1;
+            Assert.Equal(lampeggia, C<CheckBox>(ed, "chkOcLampeggia").Checked);
+            Init(ed, "InitSirene");
+            Assert.Equal(sirena, C<CheckedListBox>(ed, "chkSireneAbil").GetItemChecked(1));
+        }
+
+        [Fact]
+        public void Settori_satelliti_a600_radio_edits_show_again()
+        {
+            RaptorEEprom ee = Immagine();
+            ctrlProgrammaEE ed = new ctrlProgrammaEE(ee, null);
+            Init(ed, "InitSettori");
+            C<ListBox>(ed, "lstSettori").SelectedIndex = 1;
+            C<CheckedListBox>(ed, "chkLstSettZone").SetItemChecked(9, true);
+            Assert.True(ee.zone_settori[1][1].GetAt(1));                    // zone 10: byte 1, bit 1
+            Init(ed, "InitSatelliti");
+            C<CheckedListBox>(ed, "chkSatellitiABilitati").SetItemChecked(0, true);
+            Init(ed, "InitA600");
+            C<CheckedListBox>(ed, "chkLstSettA600").SetItemChecked(3, true);
+            Init(ed, "InitSireneRadio");
+
+            ed = new ctrlProgrammaEE(ee, null);
+            Init(ed, "InitSettori");
+            C<ListBox>(ed, "lstSettori").SelectedIndex = 1;
+            Assert.True(C<CheckedListBox>(ed, "chkLstSettZone").GetItemChecked(9));
+            Init(ed, "InitSatelliti");
+            Assert.True(C<CheckedListBox>(ed, "chkSatellitiABilitati").GetItemChecked(0));
+            Init(ed, "InitA600");
+            Assert.True(C<CheckedListBox>(ed, "chkLstSettA600").GetItemChecked(3));
+        }
+
+        [Fact]
+        public void Utenti_accessi_attivatori_telecamere_edits_show_again()
+        {
+            RaptorEEprom ee = Immagine();
+            ctrlProgrammaEE ed = new ctrlProgrammaEE(ee, null);
+            ed.SetXuserMode();                                               // as ActiveFormXUser
+            Assert.Equal(4, ed.tabControlMain.TabPages.Count);
+            Init(ed, "InitAccessi");
+            C<CheckedListBox>(ed, "chkLstTouch").SelectedIndex = 10;             // the list edits the selected key
+            C<CheckedListBox>(ed, "chkLstTouch").SetItemChecked(10, true);
+            Assert.True(ee.attuatEnable[1].GetAt(2));
+            Init(ed, "InitInseritori");
+            C<CheckBox>(ed, "chkAccInsHO").Checked = !ee.inswcpu[0].accens.GetAt(1);
+            bool ho = ee.inswcpu[0].accens.GetAt(1);
+            Init(ed, "InitTelecamere");
+            C<CheckBox>(ed, "chkEvtCamTamper").Checked = true;
+            Assert.True(ee.telecamere.trg[0].eventi[0].GetAt(1));
+            Init(ed, "InitXweb");
+            Init(ed, "InitDomotica");
+
+            ed = new ctrlProgrammaEE(ee, null);
+            Init(ed, "InitAccessi");
+            Assert.True(C<CheckedListBox>(ed, "chkLstTouch").GetItemChecked(10));
+            Init(ed, "InitInseritori");
+            Assert.Equal(ho, C<CheckBox>(ed, "chkAccInsHO").Checked);
+        }
+
+        [Fact]
+        public void Code_clash_check_refuses_equal_and_neighbour_codes()
+        {
+            RaptorEEprom ee = Immagine();
+            Strutt_codice u0 = ee.codice_utente.utente[0];
+            BITMAP8.SetCrossNibbleNumericString(u0.cifre, "1234".PadRight(2 * u0.cifre.Length, 'F'));
+            u0.lungh.FromInt(4);
+            ctrlProgrammaEE ed = new ctrlProgrammaEE(ee, null);
+            MethodInfo verifica = typeof(ctrlProgrammaEE).GetMethod("VerificaCodiceDoppio", BindingFlags.NonPublic | BindingFlags.Instance);
+            int altro = ((BITMAP_N)ee.codice_utente.utente[1].cifre[0]).Address;
+            Assert.False((bool)verifica.Invoke(ed, new object[] { altro, "1234" }));
+            Assert.False((bool)verifica.Invoke(ed, new object[] { altro, "1235" }));
+            Assert.True((bool)verifica.Invoke(ed, new object[] { altro, "1240" }));
+            Assert.True((bool)verifica.Invoke(ed, new object[] { ((BITMAP_N)u0.cifre[0]).Address, "1234" }));   // its own code
+        }
+
+        [Fact]
+        public void Copy_of_a_zone_keeps_name_and_terminal_of_the_target()
+        {
+            RaptorEEprom ee = Immagine();
+            ee.zona[0].tipo.IntValue = 3;
+            ee.zona[0].accensioni.IntValue = 5;
+            ee.zona[0].oc[2].IntValue = 7;
+            ee.zona[0].zona_fisica.IntValue = 4;
+            ee.zona[5].zona_fisica.IntValue = 6;
+            using (FrmCopyProg frm = new FrmCopyProg(ee, 0, ee.zona[0]))
+            {
+                CheckedListBox dest = (CheckedListBox)typeof(FrmCopyProg).GetField("chkLstDest", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                dest.SetItemChecked(4, true);                                // zone 6 (zone 1 is left out)
+                ControlsTests.Chiama(frm, "btnOk_Click");
+                Assert.True(frm.premuto_ok);
+            }
+            Assert.Equal(3, ee.zona[5].tipo.IntValue);
+            Assert.Equal(5, ee.zona[5].accensioni.IntValue);
+            Assert.Equal(7, ee.zona[5].oc[2].IntValue);
+            Assert.Equal(6, ee.zona[5].zona_fisica.IntValue);
+            Assert.NotEqual(3, ee.zona[4].tipo.IntValue);
+        }
+    }
+}
