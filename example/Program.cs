@@ -17,6 +17,8 @@ namespace RaptorHost
         static void Main(string[] args)
         {
             Application.EnableVisualStyles();
+            // The host's folder of language files, where the plug-in also writes its names file.
+            System.IO.Directory.CreateDirectory("Languages");
             bool xuser = args.Contains("xuser");
             string[] num = args.Where(a => a != "xuser").ToArray();
 

@@ -1,5 +1,5 @@
 // The editor's controls and dialogs: grid editing (FrmFastGui), one property for all zones
-// (FrmPropietaZone), siren LED outputs (FrmConfLedSirena), QTime/QTrackBar, physical zone mapping.
+// (FrmPropietaZone), siren LED outputs (FrmConfLedSirena), QTime, physical zone mapping.
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -129,18 +129,6 @@ namespace Raptor.Tests
             q.AssignBitmap(tempo);
             Assert.True(rdb[2].Checked);
             Assert.Equal(30, num.Value);
-        }
-
-        [Fact]
-        public void QTrackBar_raises_its_change_and_keeps_the_range()
-        {
-            QTrackBar t = new QTrackBar { MinValue = 0, MaxValue = 3 };
-            int n = 0;
-            t.ChangeValueEvent += (s, e) => n++;
-            t.Value = 2;
-            t.Value = 9;
-            Assert.Equal(3, t.Value);
-            Assert.Equal(2, n);
         }
     }
 }

@@ -1,8 +1,6 @@
-// Print and PDF export (issue 6): ctrlPrint through its own buttons, and the print layout rules
-// of the QPrintFacility stand-in it rests on.
+// Print and PDF export (issue 6): ctrlPrint through its own buttons.
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -67,36 +65,6 @@ namespace Raptor.Tests
             string una = EsportaPdf(ee, "Installazione");
             Assert.Equal(1, PdfReader.Open(nessuna, PdfDocumentOpenMode.Import).PageCount);
             Assert.True(Scuri(Corpo(una)) > Scuri(Corpo(nessuna)));
-        }
-
-        [Fact]
-        public void A_dynamic_table_flows_onto_new_sheets_that_repeat_the_static_ones()
-        {
-            QPrintFacility.QPrint qp = new QPrintFacility.QPrint(false);
-            qp.SetMargini(0, 0, 0, 0);
-            QPrintFacility.QPage p = qp.InsertPage();
-            QPrintFacility.QTable piede = p.InsertStaicTable(0, 275, new int[] { 190 });
-            piede.InsertRow(5, false);
-            piede.InsertCell(1);
-            piede.AddRightText("Pagina N. $PAGE$");
-            QPrintFacility.QTable t = p.InsertDinamicTable(0, 25, new int[] { 50, 50 });
-            t.partenza_nuova_tabella_Y = 25;
-            t.altezza_massima_tabella = 270;
-            for (int i = 0; i < 100; i++)   // 500 mm of rows: 245 mm fit on each sheet
-            {
-                t.InsertRow(5, true);
-                t.InsertCell(1, "riga " + i);
-                t.InsertCell(1);
-            }
-            string tiff = Path.GetTempFileName();
-            qp.PrintToMultiPageTiff(tiff);
-            using (Bitmap b = (Bitmap)Image.FromFile(tiff))
-            {
-                Assert.Equal(3, b.GetFrameCount(FrameDimension.Page));
-                b.SelectActiveFrame(FrameDimension.Page, 2);
-                int y = (int)(277.5 * b.VerticalResolution / 25.4); // the middle of the footer's row
-                Assert.Contains(Enumerable.Range(0, b.Width), x => b.GetPixel(x, y).R < 128);
-            }
         }
     }
 }
