@@ -398,7 +398,7 @@ namespace Raptor.Windows
                 byte[] dati_orig = eepromV2.GetDatiSensoriAsArray();
                 for (int i = 10; i < RaptorEEprom.MAX_MODULI_DOM + 10; i++)
                 {
-                    byte valDom = eepromV2.oc[i];
+                    byte valDom = (byte)eepromV2.oc[i].oc_fisico.IntValue;
                     WifiUpdaterUtils.CodeInfo info = new WifiUpdaterUtils.CodeInfo() { numero = (byte)(i - 10) };
                     int numeroDom = i - 10;
                     // The module type byte sits at 0x90 + module number: module 3 reads index

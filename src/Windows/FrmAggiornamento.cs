@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -19,8 +20,6 @@ namespace Raptor.Windows
         public enum TipoAggiornamento { FoniePrincipali, FoniePrincipaliA500WS4 }
 
         private TipoAggiornamento tipo;
-        private int esitoConnessione;
-        private System.ComponentModel.BackgroundWorker bgw_write_principali;
         private OpenFileDialog openFileDialog;
         private TextBox txtCodiceAcc;
         private Label label1;
@@ -45,19 +44,39 @@ namespace Raptor.Windows
             openFileDialog.Title = _TL("Carica file fonie");
             openFileDialog.Filter = "BIN files (*.bin)|*.bin|*.*|*.*";
             if (openFileDialog.ShowDialog() != DialogResult.OK) return;
-            byte[] data = File.ReadAllBytes(openFileDialog.FileName);
+            InviaFonia(RaptorClass.IDCentrale, RaptorClass.VersioneEE, txtCodiceAcc.Text,
+                tipo == TipoAggiornamento.FoniePrincipali ? GestioneFonie.TipoFonia.PRINCIPALI : GestioneFonie.TipoFonia.PRINCIPALI_A500WS4,
+                0, File.ReadAllBytes(openFileDialog.FileName), lblOp, btnAvvia, pgBar);
+        }
 
+        /// <summary>
+        /// Opens a session on the panel the user picks, sends data as message numero of tipoFonia on a
+        /// background worker (progress on pgBar, btn disabled meanwhile), closes the session and
+        /// shows the result. Also used by ctrlFonie for the custom messages.
+        /// </summary>
+        internal static void InviaFonia(int idCentrale, int versioneEE, string codiceAcc, GestioneFonie.TipoFonia tipoFonia, int numero, byte[] data,
+            Label lblOp, Button btn, ProgressBar pgBar)
+        {
             FrmChooseConnection f2 = new FrmChooseConnection(RaptorClass.mainP);
             RaptorClass.mainP.GestoreSkin.ApplyToForm(f2);
             f2.ShowDialog();
             if (!f2.premuto_ok) return;
             ProtocolloA4 pa4 = new ProtocolloA4(f2.Connection);
             pa4.NoTimeout = true;
+            void Disconnetti()
+            {
+                lblOp.Hide();
+                if (pa4.isConnected())
+                {
+                    pa4.SendCmdBYE();
+                    pa4.EndConnection();
+                }
+            }
 
             // Same handshake as the panel firmware update: the access code goes as both codes.
-            int cod_acc = QConvert.GetIntOrZero(txtCodiceAcc.Text);
-            esitoConnessione = 2;
-            new StabilisciConnessione_Async(RaptorClass.mainP.CodiceCliente, RaptorClass.IDCentrale, RaptorClass.VersioneEE, cod_acc, cod_acc,
+            int cod_acc = QConvert.GetIntOrZero(codiceAcc);
+            int esitoConnessione = 2;
+            new StabilisciConnessione_Async(RaptorClass.mainP.CodiceCliente, idCentrale, versioneEE, cod_acc, cod_acc,
                 pa4, pa4.GetConnection().ReceiveTimeout,
                 delegate () { esitoConnessione = 1; }, delegate (int err) { esitoConnessione = err; });
             lblOp.Text = _TL("Connessione alla centrale in corso...");
@@ -67,61 +86,55 @@ namespace Raptor.Windows
                 Thread.Sleep(150);
                 Application.DoEvents();
             }
-            // -6: the panel has no remote management code set; the user may go on (as for the firmware).
-            if (esitoConnessione == -6 && MessageBox.Show(_TL("La centrale a cui ci si sta collegando non ha un codice di telegestione impostato.\nProcedere?"),
-                    _TL("Attenzione"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+            // -6: the panel has no remote management code set; as for the firmware, the user may go on.
+            if (esitoConnessione == -6)
+            {
+                if (MessageBox.Show(_TL("La centrale a cui ci si sta collegando non ha un codice di telegestione impostato.\nProcedere?"),
+                    _TL("Attenzione"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                {
+                    Disconnetti();
+                    return;
+                }
                 esitoConnessione = 1;
+            }
             if (esitoConnessione != 1)
             {
-                lblOp.Hide();
+                Disconnetti();
                 MessageBox.Show(_TL("Impossibile stabilire una connessione con la centrale.") + "\n" + _TL(pa4.getErrorConnectionString(esitoConnessione)),
                     _TL("Attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                pa4.EndConnection();
                 return;
             }
 
             FrmAggiornaFirmware.AddFoniaParam ap = new FrmAggiornaFirmware.AddFoniaParam();
             ap.gf = new GestioneFonie(pa4);
             ap.data = data;
-            ap.tipoFonia = tipo == TipoAggiornamento.FoniePrincipali ? GestioneFonie.TipoFonia.PRINCIPALI : GestioneFonie.TipoFonia.PRINCIPALI_A500WS4;
+            ap.par1 = numero;
+            ap.tipoFonia = tipoFonia;
+            BackgroundWorker bgw = new BackgroundWorker();
+            bgw.WorkerReportsProgress = true;
+            bgw.DoWork += delegate { ap.esito_ok = ap.gf.InviaFonia(ap.tipoFonia, ap.par1, ap.data, bgw.ReportProgress); };
+            bgw.ProgressChanged += delegate (object s, ProgressChangedEventArgs e) { pgBar.Value = e.ProgressPercentage; };
             lblOp.Text = _TL("Aggiornamento fonie in corso...");
-            btnAvvia.Enabled = false;
+            btn.Enabled = false;
             pgBar.Value = 0;
             pgBar.Show();
-            bgw_write_principali.RunWorkerAsync(ap);
-            while (bgw_write_principali.IsBusy)
+            bgw.RunWorkerAsync();
+            while (bgw.IsBusy)
             {
                 Thread.Sleep(250);
                 Application.DoEvents();
             }
-            btnAvvia.Enabled = true;
+            btn.Enabled = true;
             pgBar.Hide();
-            lblOp.Hide();
-            if (pa4.isConnected())
-            {
-                pa4.SendCmdBYE();
-                pa4.EndConnection();
-            }
+            Disconnetti();
             if (ap.esito_ok)
                 MessageBox.Show(_TL("Fonie aggiornate con successo"), _TL("Esito OK"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
                 MessageBox.Show(_TL("Si è verificato un errore nell'aggiornamento delle fonie."), _TL("ERRORE"), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        private void bgw_write_principali_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
-        {
-            FrmAggiornaFirmware.AddFoniaParam ap = (FrmAggiornaFirmware.AddFoniaParam)e.Argument;
-            ap.esito_ok = ap.gf.InviaFonie(ap.tipoFonia, ap.data, bgw_write_principali.ReportProgress);
-        }
-
-        private void bgw_write_principali_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
-        {
-            pgBar.Value = e.ProgressPercentage;
-        }
-
         private void InitializeComponent()
         {
-            this.bgw_write_principali = new System.ComponentModel.BackgroundWorker();
             this.openFileDialog = new OpenFileDialog();
             this.txtCodiceAcc = new TextBox();
             this.label1 = new Label();
@@ -129,9 +142,6 @@ namespace Raptor.Windows
             this.btnAvvia = new Button();
             this.pgBar = new ProgressBar();
             this.SuspendLayout();
-            this.bgw_write_principali.WorkerReportsProgress = true;
-            this.bgw_write_principali.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_write_principali_DoWork);
-            this.bgw_write_principali.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgw_write_principali_ProgressChanged);
             this.label1.Location = new System.Drawing.Point(12, 15);
             this.label1.Size = new System.Drawing.Size(130, 13);
             this.label1.Text = "Codice Servizio Accesso:";

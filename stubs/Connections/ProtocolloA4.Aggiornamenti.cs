@@ -34,13 +34,7 @@ namespace CoreLib.Connections
                 return true;
             }
 
-            /// <summary>The whole set of voice prompts of one kind replaces the one the panel held.</summary>
-            public bool InviaFonie(TipoFonia tipo, byte[] fonie, Action<int> onProgress)
-            {
-                return InviaFonia(tipo, 0, fonie, onProgress);
-            }
-
-            /// <summary>Voice message numero of one kind replaces the one the panel held.</summary>
+            /// <summary>Voice message numero of one kind replaces the one the panel held (the main prompts go as one set, numero 0).</summary>
             public bool InviaFonia(TipoFonia tipo, int numero, byte[] fonia, Action<int> onProgress)
             {
                 Pa4.Centrale.ScriviFonia((int)tipo, numero, fonia);

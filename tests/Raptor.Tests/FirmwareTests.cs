@@ -19,7 +19,7 @@ namespace Raptor.Tests
     {
         /// <summary>Runs azione answering the dialogs: file dialogs get file, the connection dialog OK,
         /// a form of type T is handed to suT (and closed). Gives the message box texts.</summary>
-        static string[] Esegui(Action azione, string file = null, Type tipo = null, Action<Form> suT = null)
+        internal static string[] Esegui(Action azione, string file = null, Type tipo = null, Action<Form> suT = null)
         {
             using (DialogAnswers d = new DialogAnswers(file))
             using (Timer t = new Timer { Interval = 50 })
@@ -38,7 +38,7 @@ namespace Raptor.Tests
             }
         }
 
-        static CentraleSimulata Centrale(bool nuova = false)
+        internal static CentraleSimulata Centrale(bool nuova = false)
         {
             string file = "CentraleSimulata." + RaptorClass.IDCentrale + ".txt";
             if (nuova) File.Delete(file);
@@ -46,7 +46,7 @@ namespace Raptor.Tests
             return new CentraleSimulata(file);
         }
 
-        static string FileDi(byte n)
+        internal static string FileDi(byte n)
         {
             string f = Path.GetFullPath("prova_" + n + ".bin");
             File.WriteAllBytes(f, Enumerable.Range(0, 3000).Select(i => (byte)(i * n)).ToArray());

@@ -89,14 +89,5 @@ namespace Raptor.EEprom.CustomBitmaps
             settori = new BITMAP8(p + "settori", "");
             tempo = new BITMAP8(p + "tempo", "");
         }
-
-        /// <summary>
-        /// The output's terminal byte (FrmAggiornaFWRadio reads the home-automation module of
-        /// an output this way).
-        /// </summary>
-        public static implicit operator byte(Oc o)
-        {
-            return (byte)o.oc_fisico.IntValue;
-        }
     }
 }

@@ -1,13 +1,8 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
-using CoreLib.Connections;
-using CoreLib.Forms;
-using QSoft;
 using GestioneFonie = CoreLib.Connections.ProtocolloA4.GestioneFonie;
-using StabilisciConnessione_Async = CoreLib.Connections.ProtocolloA4.StabilisciConnessione_Async;
 
 namespace Raptor.Windows.Panels
 {
@@ -25,9 +20,7 @@ namespace Raptor.Windows.Panels
         private int idCentrale;
         private int versioneEE;
         private GestioneFonie.TipoFonia tipoFonia;
-        private int esitoConnessione;
 
-        private System.ComponentModel.BackgroundWorker bgw_write_fonia;
         private OpenFileDialog openFileDialog;
         private ListView lstFonie;
         private ColumnHeader columnHeader1;
@@ -98,80 +91,12 @@ namespace Raptor.Windows.Panels
             openFileDialog.Title = _TL("Carica file fonia");
             openFileDialog.Filter = "*.*|*.*";
             if (openFileDialog.ShowDialog() != DialogResult.OK) return;
-            byte[] data = File.ReadAllBytes(openFileDialog.FileName);
-
-            FrmChooseConnection f2 = new FrmChooseConnection(RaptorClass.mainP);
-            RaptorClass.mainP.GestoreSkin.ApplyToForm(f2);
-            f2.ShowDialog();
-            if (!f2.premuto_ok) return;
-            ProtocolloA4 pa4 = new ProtocolloA4(f2.Connection);
-            pa4.NoTimeout = true;
-
-            // The access code goes as both codes, as for the main voice messages.
-            int cod_acc = QConvert.GetIntOrZero(txtCodiceAcc.Text);
-            esitoConnessione = 2;
-            new StabilisciConnessione_Async(RaptorClass.mainP.CodiceCliente, idCentrale, versioneEE, cod_acc, cod_acc,
-                pa4, pa4.GetConnection().ReceiveTimeout,
-                delegate () { esitoConnessione = 1; }, delegate (int err) { esitoConnessione = err; });
-            lblOp.Text = _TL("Connessione alla centrale in corso...");
-            lblOp.Show();
-            while (esitoConnessione == 2)
-            {
-                Thread.Sleep(150);
-                Application.DoEvents();
-            }
-            if (esitoConnessione != 1)
-            {
-                lblOp.Hide();
-                MessageBox.Show(_TL("Impossibile stabilire una connessione con la centrale.") + "\n" + _TL(pa4.getErrorConnectionString(esitoConnessione)),
-                    _TL("Attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                pa4.EndConnection();
-                return;
-            }
-
-            FrmAggiornaFirmware.AddFoniaParam ap = new FrmAggiornaFirmware.AddFoniaParam();
-            ap.gf = new GestioneFonie(pa4);
-            ap.data = data;
-            ap.par1 = numero;
-            ap.tipoFonia = tipoFonia;
-            lblOp.Text = _TL("Aggiornamento fonie in corso...");
-            btnInvia.Enabled = false;
-            pgBar.Value = 0;
-            pgBar.Show();
-            bgw_write_fonia.RunWorkerAsync(ap);
-            while (bgw_write_fonia.IsBusy)
-            {
-                Thread.Sleep(250);
-                Application.DoEvents();
-            }
-            btnInvia.Enabled = true;
-            pgBar.Hide();
-            lblOp.Hide();
-            if (pa4.isConnected())
-            {
-                pa4.SendCmdBYE();
-                pa4.EndConnection();
-            }
-            if (ap.esito_ok)
-                MessageBox.Show(_TL("Fonie aggiornate con successo"), _TL("Esito OK"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-            else
-                MessageBox.Show(_TL("Si è verificato un errore nell'aggiornamento delle fonie."), _TL("ERRORE"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-        }
-
-        private void bgw_write_fonia_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
-        {
-            FrmAggiornaFirmware.AddFoniaParam ap = (FrmAggiornaFirmware.AddFoniaParam)e.Argument;
-            ap.esito_ok = ap.gf.InviaFonia(ap.tipoFonia, ap.par1, ap.data, bgw_write_fonia.ReportProgress);
-        }
-
-        private void bgw_write_fonia_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
-        {
-            pgBar.Value = e.ProgressPercentage;
+            FrmAggiornamento.InviaFonia(idCentrale, versioneEE, txtCodiceAcc.Text, tipoFonia, numero,
+                File.ReadAllBytes(openFileDialog.FileName), lblOp, btnInvia, pgBar);
         }
 
         private void InitializeComponent()
         {
-            this.bgw_write_fonia = new System.ComponentModel.BackgroundWorker();
             this.openFileDialog = new OpenFileDialog();
             this.lstFonie = new ListView();
             this.columnHeader1 = new ColumnHeader();
@@ -184,9 +109,6 @@ namespace Raptor.Windows.Panels
             this.pgBar = new ProgressBar();
             this.pnlInvio.SuspendLayout();
             this.SuspendLayout();
-            this.bgw_write_fonia.WorkerReportsProgress = true;
-            this.bgw_write_fonia.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_write_fonia_DoWork);
-            this.bgw_write_fonia.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgw_write_fonia_ProgressChanged);
             this.columnHeader1.Text = "N.";
             this.columnHeader1.Width = 40;
             this.columnHeader2.Text = "Descrizione";

@@ -759,7 +759,7 @@ namespace Raptor.Windows.Panels
                 }
                 string groupTitle = this._TL("Settori associati");
                 string windowTitle = this._TL("Settori associati") + " - " + this._TL("N.Zona") + " " + (selectedIndex + 1);
-                if (this.MostraProprietaZonaBIT(groupTitle, windowTitle, ref selected, this._TL("Settore")))
+                if (this.MostraProprietaZonaBIT(windowTitle, groupTitle, ref selected, this._TL("Settore")))
                 {
                     for (int i = 0; i < selected.Length; i++)
                     {
