@@ -18,6 +18,8 @@
 // - Status memory (ProtocolloA4.RT_*): one byte per zone (DATI_ZONA bits), per output (1 active)
 //   and per sector (0 ON .. 4 SPENTO, new sectors are SPENTO), then a 12-byte system record.
 //   Commands other than reading it are refused before a real-time login.
+// - The USB radio programmer stick is simulated by this class too, in its own file: Firmware is
+//   the file it holds (NomeFirmware its name) and FirmwareRadio what it sent to each radio device code.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,6 +41,8 @@ namespace CoreLib.Connections
         public byte[] Stato = StatoIniziale();
         public byte[] Firmware = new byte[0];
         public SortedDictionary<string, byte[]> Fonie = new SortedDictionary<string, byte[]>();
+        public string NomeFirmware = "";
+        public SortedDictionary<string, byte[]> FirmwareRadio = new SortedDictionary<string, byte[]>();
 
         private bool sessione, login;
         private int clienteSessione;
@@ -61,11 +65,14 @@ namespace CoreLib.Connections
                     case "eeprom": EEprom = Convert.FromBase64String(v); break;
                     case "stato": Stato = Convert.FromBase64String(v); break;
                     case "codice_firmware": Firmware = Convert.FromBase64String(v); break;
+                    case "nome_firmware": NomeFirmware = v; break;
                     default:
                         if (k.StartsWith("area."))
                             AreeUtente[int.Parse(k.Substring(5))] = Convert.FromBase64String(v);
                         if (k.StartsWith("fonie."))
                             Fonie[k.Substring(6)] = Convert.FromBase64String(v);
+                        if (k.StartsWith("radio."))
+                            FirmwareRadio[k.Substring(6)] = Convert.FromBase64String(v);
                         break;
                 }
             }
@@ -89,12 +96,15 @@ namespace CoreLib.Connections
                 "firmware=" + VersioneFirmware,
                 "eeprom=" + Convert.ToBase64String(EEprom),
                 "stato=" + Convert.ToBase64String(Stato),
-                "codice_firmware=" + Convert.ToBase64String(Firmware)
+                "codice_firmware=" + Convert.ToBase64String(Firmware),
+                "nome_firmware=" + NomeFirmware
             };
             foreach (KeyValuePair<int, byte[]> a in AreeUtente)
                 righe.Add("area." + a.Key + "=" + Convert.ToBase64String(a.Value));
             foreach (KeyValuePair<string, byte[]> f in Fonie)
                 righe.Add("fonie." + f.Key + "=" + Convert.ToBase64String(f.Value));
+            foreach (KeyValuePair<string, byte[]> r in FirmwareRadio)
+                righe.Add("radio." + r.Key + "=" + Convert.ToBase64String(r.Value));
             File.WriteAllLines(NomeFile, righe);
         }
 
@@ -193,6 +203,13 @@ namespace CoreLib.Connections
             Salva();
         }
         #endregion
+
+        /// <summary>As the radio programmer: the file it holds goes to the radio device of that code.</summary>
+        public void InviaFirmwareRadio(byte[] codiceDispositivo)
+        {
+            FirmwareRadio[BitConverter.ToString(codiceDispositivo)] = Firmware;
+            Salva();
+        }
 
         #region Tempo reale
         public ReciveStatus Comando(int comando, int param1, int param2, out byte[] risposta)

@@ -1,8 +1,8 @@
 // Stand-in for the host library's CoreLib.Forms.FrmChooseConnection: the dialog where the user
 // picks the link to the panel. The one link it offers is the simulated panel (CentraleSimulata)
 // of the current panel id, kept in CentraleSimulata.<id>.txt in the working folder; Connection
-// gives that link (also before the dialog is shown). There is no USB radio programmer here, so
-// GetUsbConnection finds none (null).
+// gives that link (also before the dialog is shown). GetUsbConnection gives the link to the
+// simulated USB radio programmer stick, kept in ProgrammatoreRadio.txt in the working folder.
 using System.Windows.Forms;
 using CoreLib.CentraleLIB;
 using CoreLib.Connections;
@@ -46,7 +46,7 @@ namespace CoreLib.Forms
 
         public IConnectable GetUsbConnection()
         {
-            return null;
+            return new IConnectable("ProgrammatoreRadio.txt");
         }
     }
 }

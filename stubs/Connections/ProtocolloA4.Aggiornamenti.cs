@@ -2,9 +2,12 @@
 // ProtocolloA4.GestioneFonie (sends a firmware image or voice prompts to the panel: here stored
 // in the simulated panel's file), ProtocolloA4.AggiornatoreFWRadio (updates radio devices through the USB radio
 // programmer stick) and WifiUpdaterUtils (device codes and types for that update).
-// The USB radio programmer stick is a device this machine does not have (FrmChooseConnection
-// finds no USB link), so AggiornatoreFWRadio reports error 1 (no programmer) and no device type is
-// taken as updatable over the air.
+// The programmer stick is a device: it is simulated like the panel (CentraleSimulata, see there)
+// behind the link FrmChooseConnection.GetUsbConnection gives. It holds one firmware file (loaded by
+// the maker's rt_autoCOM4G.exe, which is not here); an update sends that file to the radio device
+// of the given code, and the stick keeps what it sent to each code. Error 1: it holds no file.
+// Updatable type rule: a type byte of the image names a radio device unless it is 0, the "Nessuno"
+// entry of the callers' name tables (no device there); every named device is offered.
 using System;
 
 namespace CoreLib.Connections
@@ -45,24 +48,30 @@ namespace CoreLib.Connections
 
         public class AggiornatoreFWRadio
         {
-            public const int ERRORE_PROGRAMMATORE_ASSENTE = 1;
+            public const int ERRORE_FILE_ASSENTE = 1;
             public bool THREAD_ENDED = true;
             public bool FINE_THREAD;
             public int POLLING_TIME = 500;
+            private readonly ProtocolloA4 pa4;
 
             public AggiornatoreFWRadio(ProtocolloA4 pa4, int timeout)
             {
+                this.pa4 = pa4;
             }
 
             public void GetFileInfo(Action<string> onFile, Action<int> onError)
             {
-                onError(ERRORE_PROGRAMMATORE_ASSENTE);
+                if (pa4.Centrale.Firmware.Length == 0) onError(ERRORE_FILE_ASSENTE);
+                else onFile(pa4.Centrale.NomeFirmware);
             }
 
             public void AvviaAggiornamento(byte[] codiceRicevitore, byte[] codiceDispositivo, byte tipo, int numero,
                 Action<string> onDone, Action<int> onProgress, Action<int> onError)
             {
-                onError(ERRORE_PROGRAMMATORE_ASSENTE);
+                if (pa4.Centrale.Firmware.Length == 0) { onError(ERRORE_FILE_ASSENTE); return; }
+                pa4.Centrale.InviaFirmwareRadio(codiceDispositivo);
+                onProgress(100);
+                onDone(pa4.Centrale.NomeFirmware);
             }
         }
     }
@@ -71,7 +80,7 @@ namespace CoreLib.Connections
     {
         public static bool isTipoDispoUpdatableWireless(int tipo)
         {
-            return false;
+            return tipo != 0;
         }
 
         public class CodeInfo

@@ -128,17 +128,41 @@ namespace Raptor.Tests
         }
 
         [Fact]
-        public void Radio_update_lists_the_receiver_of_the_image()
+        public void Radio_update_sends_the_programmer_file_to_a_radio_sensor_of_the_image()
         {
             RaptorClass lib = Avvia();
             RaptorEEprom ee = (RaptorEEprom)lib.Eeprom;
+            ee.zona[0].zona_fisica.FromInt(0x120);      // radio sensor 1
+            ee.InitDatiSensori();
+            byte[] tipi = ee.GetDatiSensoriAsArray();
+            tipi[0] = 1;                                // JET_DT_WS 4
+            ee.SetDatiSensoriAsArray(tipi);
             var touch = ee.GetDatiTouch();
+            for (int i = 0; i < 16; i++) touch[0x020000 + i * 24] = new byte[24];
+            touch[0x020000][0] = 0xAB; touch[0x020000][1] = 0xCD; touch[0x020000][2] = 0xEF;
             touch[0x020420] = new byte[] { 0x12, 0x34, 0x56 };
             ee.SetDatiTouch(touch);
-            FrmAggiornaFWRadio frm = new FrmAggiornaFWRadio(ee);
-            ComboBox cmb = Campo<ComboBox>(frm, "cmbTipoSat");
-            Assert.Equal("Centrale", Assert.Single(cmb.Items.Cast<object>()).ToString());
-            frm.Dispose();
+            string bin = FileDi(9);
+            File.Delete("ProgrammatoreRadio.txt");
+            new CentraleSimulata("ProgrammatoreRadio.txt") { NomeFirmware = Path.GetFileName(bin), Firmware = File.ReadAllBytes(bin) }.Salva();
+            Form af = Mostra(lib.GetActiveForm());
+            string elenco = null, nomeFile = null;
+            Func<Func<bool>, bool> attendi = c => { for (int i = 0; i < 1000 && !c(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } return c(); };
+            string[] m = Esegui(() => Campo<Button>(af, "btnUpdateSensW").PerformClick(), null, typeof(FrmAggiornaFWRadio), f =>
+            {
+                ComboBox dispo = Campo<ComboBox>(f, "cmbDispo");
+                attendi(() => Campo<GroupBox>(f, "grpSensore").Visible);
+                nomeFile = Campo<Label>(f, "lblNomeFile").Text;
+                elenco = string.Join("|", dispo.Items.Cast<object>());
+                dispo.SelectedIndex = 0;
+                Campo<Button>(f, "btnGo").PerformClick();
+                attendi(() => Campo<GroupBox>(f, "grpSensore").Enabled);
+            });
+            af.Hide();
+            Assert.Equal(Path.GetFileName(bin), nomeFile);
+            Assert.Matches("^JET_DT_WS 4 - Sensore 1 - [^|]*$", elenco);
+            Assert.Contains("Programmazione avvenuta con successo", m);
+            Assert.Equal(File.ReadAllBytes(bin), new CentraleSimulata("ProgrammatoreRadio.txt").FirmwareRadio["AB-CD-EF"]);
         }
 
         [Fact]
