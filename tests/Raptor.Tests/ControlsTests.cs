@@ -80,19 +80,6 @@ namespace Raptor.Tests
             Assert.Equal("LED ROSSO Sirena", BITMAP8.GetAsciiString(ee.stringhe.oc[oc]).Trim());
         }
 
-        [Fact]
-        public void FrmShowZone_lists_a_zone_under_its_terminal()
-        {
-            RaptorEEprom ee = Immagine();
-            ee.zona[0].zona_fisica.IntValue = 3;
-            using (FrmShowZone frm = new FrmShowZone(null, ee))
-            {
-                frm.GetType().GetMethod("InitTree", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
-                TreeNode centrale = Campo<TreeView>(frm, "tree").Nodes[0].Nodes[0];
-                Assert.Contains(centrale.Nodes.Cast<TreeNode>().SelectMany(m => m.Nodes.Cast<TreeNode>()), n => (int)n.Tag == 0);
-            }
-        }
-
         [Theory]
         [InlineData(GestoreZone.PosizioniZona.CENTRALE, 0, 4, 3)]
         [InlineData(GestoreZone.PosizioniZona.TASTIERA, 2, 2, 11)]

@@ -1,6 +1,7 @@
 // The programming editor ctrlProgrammaEE (issue 3), built as ActiveFormXUser builds it: every tab
 // group loads the image, an edit changes the image and shows again in a new editor; plus the
 // rules the tabs rest on (physical zone/output mapping, code clash check, copy of a zone).
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CoreLib.Class.Utils;
@@ -9,6 +10,7 @@ using Raptor.Class;
 using Raptor.EEprom;
 using Raptor.EEprom.CustomBitmaps;
 using Raptor.Windows.Forms;
+using Raptor.Windows;
 using Raptor.Windows.Panels;
 using Xunit;
 
@@ -216,6 +218,22 @@ namespace Raptor.Tests
             Assert.Equal(7, ee.zona[5].oc[2].IntValue);
             Assert.Equal(6, ee.zona[5].zona_fisica.IntValue);
             Assert.NotEqual(3, ee.zona[4].tipo.IntValue);
+        }
+
+        [Fact]
+        public void FrmShowZone_opens_from_the_zone_tab_and_goes_back_to_a_zone()
+        {
+            RaptorEEprom ee = Immagine();
+            ee.zona[4].zona_fisica.IntValue = 3;
+            ctrlProgrammaEE ed = new ctrlProgrammaEE(ee, null);
+            ControlsTests.Campo<ToolStripMenuItem>(ed, "mostraZoneToolStripMenuItem").PerformClick();
+            using (FrmShowZone frm = Application.OpenForms.OfType<FrmShowZone>().Single())
+            {
+                TreeView tree = ControlsTests.Campo<TreeView>(frm, "tree");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().SelectMany(m => m.Nodes.Cast<TreeNode>()).Single(n => (int)n.Tag == 4);
+                ControlsTests.Chiama(frm, "tree_DoubleClick");
+                Assert.Equal(4, ControlsTests.Campo<ListBox>(ed, "lstZoneLogiche").SelectedIndex);
+            }
         }
     }
 }

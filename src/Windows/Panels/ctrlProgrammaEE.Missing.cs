@@ -24,7 +24,16 @@ namespace Raptor.Windows.Panels
         Dictionary<int, BITMAP32> HT_DOM_PARAM = RaptorClass.GetParametriModuliDOM();
         // Gestore aggiuntivo dei tempi di link test SIA-IP: nessuno per ora.
         EventHandler evt_numIntervalloLinkTestIp;
+        ToolStripMenuItem mostraZoneToolStripMenuItem = new ToolStripMenuItem();
         #endregion
+
+        /// <summary>
+        /// Apre l'elenco delle zone per morsetto: un doppio clic su una zona la apre qui (GotoZonaLogica).
+        /// </summary>
+        private void mostraZoneToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new FrmShowZone(this, this.eeprom).Show(this);
+        }
 
         /// <summary>
         /// Editor della programmazione: activeForm e' null quando non c'e' una ActiveForm (XUser, SPOT).

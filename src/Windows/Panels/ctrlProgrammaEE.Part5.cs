@@ -279,13 +279,18 @@ namespace Raptor.Windows.Panels
             this.tabPageZone.TabIndex = 2;
             this.tabPageZone.Text = "Zone";
             this.mnuFastFormZone.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mostraInModalitàGRIGLIAToolStripMenuItem});
+            this.mostraInModalitàGRIGLIAToolStripMenuItem,
+            this.mostraZoneToolStripMenuItem});
             this.mnuFastFormZone.Name = "mnuFastFormZone";
             this.mnuFastFormZone.Size = new System.Drawing.Size(230, 26);
             this.mostraInModalitàGRIGLIAToolStripMenuItem.Name = "mostraInModalitàGRIGLIAToolStripMenuItem";
             this.mostraInModalitàGRIGLIAToolStripMenuItem.Size = new System.Drawing.Size(229, 22);
             this.mostraInModalitàGRIGLIAToolStripMenuItem.Text = "Mostra in modalità GRIGLIA";
             this.mostraInModalitàGRIGLIAToolStripMenuItem.Click += new System.EventHandler(this.mostraInModalitàGRIGLIAToolStripMenuItem_Click);
+            this.mostraZoneToolStripMenuItem.Name = "mostraZoneToolStripMenuItem";
+            this.mostraZoneToolStripMenuItem.Size = new System.Drawing.Size(229, 22);
+            this.mostraZoneToolStripMenuItem.Text = "Mostra zone per morsetto";
+            this.mostraZoneToolStripMenuItem.Click += new System.EventHandler(this.mostraZoneToolStripMenuItem_Click);
             this.tbcZone.Controls.Add(this.tabPageEX20);
             this.tbcZone.Controls.Add(this.tabPageEX21);
             this.tbcZone.Controls.Add(this.tabPageZW);
