@@ -17,7 +17,9 @@ namespace RaptorHost
         static void Main(string[] args)
         {
             Application.EnableVisualStyles();
-            // The host's folder of language files, where the plug-in also writes its names file.
+            // The host works in its own folder (line.png, Languages, the archive, the log), and keeps
+            // there its folder of language files, where the plug-in also writes its names file.
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             System.IO.Directory.CreateDirectory("Languages");
             bool xuser = args.Contains("xuser");
             string[] num = args.Where(a => a != "xuser").ToArray();

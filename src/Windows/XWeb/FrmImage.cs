@@ -276,7 +276,8 @@ namespace Raptor.Windows.XWeb
             FullsizeImage.Dispose();
 
             // Save resized picture
-            NewImage.Save(NewFile, ImageFormat.Jpeg);
+            using (FileStream fs = File.Create(NewFile))
+                NewImage.Save(fs, ImageFormat.Jpeg);
         }
 
         private void lblAdd_Click(object sender, EventArgs e)

@@ -73,7 +73,11 @@ namespace XPExplorerBar
 
         public void BeginInit() { }
 
-        public void EndInit() { }
+        public void EndInit()
+        {
+            // Items stay where their Location says when it collapses or expands.
+            foreach (Control c in Controls) c.Anchor |= AnchorStyles.Top;
+        }
 
         public class ItemCollection
         {
