@@ -53,7 +53,7 @@ namespace Raptor.Class
         /// <summary>
         /// A stored null is indistinguishable from a missing parameter; both return default_value.
         /// </summary>
-        public object GetParametro(Control c, string nomeParametro, object default_value)
+        public object GetParametro(Control c, string nomeParametro, object default_value = null)
         {
             object app_rit = parametri.Get(c, nomeParametro);
             if (app_rit == null)
@@ -61,11 +61,6 @@ namespace Raptor.Class
                 return default_value;
             }
             return app_rit;
-        }
-
-        public object GetParametro(Control c, string nomeParametro)
-        {
-            return GetParametro(c, nomeParametro, null);
         }
 
         // ITEMCHECK

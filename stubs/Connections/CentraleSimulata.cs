@@ -2,8 +2,9 @@
 // connection classes (IConnectable, ProtocolloA4) talk to. It holds an EEPROM image, the user
 // areas (touch/NFC keys, radio sensors and radio codes, kept as blocks by start address outside
 // the image), a firmware version and image, voice prompts, its access code, the customer's
-// remote-management code and a real-time status memory, and keeps them in a text file in the working folder (one line
-// "name=value" each, bytes as Base64) so that what was uploaded can be downloaded again.
+// remote-management code and a real-time status memory, and keeps them in a text file in the
+// working folder (one line "name=value" each, bytes as Base64) so that what was uploaded can be
+// downloaded again.
 // Rules of this simulation:
 // - A new panel has no image yet: the first session sets its EEPROM version (image 0x5800 bytes
 //   for 256, 0x6000 for 512, all zero); the first access code given (session or real-time login)
@@ -29,16 +30,16 @@ namespace CoreLib.Connections
 {
     public class CentraleSimulata
     {
-        public const int INIZIO_AREA_SENSORI = 0x20800;
+        private const int INIZIO_AREA_SENSORI = 0x20800;
 
-        public readonly string NomeFile;
+        private readonly string NomeFile;
         public int Versione;
         public int CodiceAccesso = -1;
         public int CodiceTelegestione;
         public int VersioneFirmware = 0x02004131;
         public byte[] EEprom = new byte[0];
-        public SortedDictionary<int, byte[]> AreeUtente = new SortedDictionary<int, byte[]>();
-        public byte[] Stato = StatoIniziale();
+        private SortedDictionary<int, byte[]> AreeUtente = new SortedDictionary<int, byte[]>();
+        private byte[] Stato = StatoIniziale();
         public byte[] Firmware = new byte[0];
         public SortedDictionary<string, byte[]> Fonie = new SortedDictionary<string, byte[]>();
         public string NomeFirmware = "";

@@ -22,13 +22,13 @@ namespace CoreLib.Connections
 
         /// <summary>Milliseconds; the simulated panel answers at once.</summary>
         public int ReceiveTimeout = 5000;
-        public readonly string FileCentrale;
+        private readonly string fileCentrale;
         internal CentraleSimulata Centrale;
         private OnProgress onP;
 
         public IConnectable(string fileCentrale)
         {
-            FileCentrale = fileCentrale;
+            this.fileCentrale = fileCentrale;
         }
 
         public bool IsConnected { get; private set; }
@@ -41,7 +41,7 @@ namespace CoreLib.Connections
         /// <summary>Opens the link: the panel is read from its file.</summary>
         public void Connect()
         {
-            Centrale = new CentraleSimulata(FileCentrale);
+            Centrale = new CentraleSimulata(fileCentrale);
             IsConnected = true;
         }
 

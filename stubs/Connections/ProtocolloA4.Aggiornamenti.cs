@@ -1,7 +1,8 @@
 // Stand-in for the host library's firmware-update parts of CoreLib.Connections:
 // ProtocolloA4.GestioneFonie (sends a firmware image or voice prompts to the panel: here stored
-// in the simulated panel's file), ProtocolloA4.AggiornatoreFWRadio (updates radio devices through the USB radio
-// programmer stick) and WifiUpdaterUtils (device codes and types for that update).
+// in the simulated panel's file), ProtocolloA4.AggiornatoreFWRadio (updates radio devices
+// through the USB radio programmer stick) and WifiUpdaterUtils (device codes and types for that
+// update).
 // The programmer stick is a device: it is simulated like the panel (CentraleSimulata, see there)
 // behind the link FrmChooseConnection.GetUsbConnection gives. It holds one firmware file (loaded by
 // the maker's rt_autoCOM4G.exe, which is not here); an update sends that file to the radio device

@@ -349,7 +349,7 @@ namespace CoreLib.Connections
             public delegate void OnError(BITMAP_N bitmap);
             public bool FINE_THREAD;
             public bool THREAD_ENDED;
-            public int POLLING_TIME = 100;
+            private const int POLLING_TIME = 100;
             private readonly ProtocolloA4 pa4;
             private readonly OnProgress onP;
             private readonly OnEnded onE;
@@ -379,10 +379,7 @@ namespace CoreLib.Connections
                 while (!FINE_THREAD && coda.Count > 0)
                 {
                     BITMAP_N b = coda.Peek();
-                    byte[] dati = new byte[b.ByteCount];
-                    for (int i = 0; i < dati.Length; i++)
-                        dati[i] = b.GetByteAt(i);
-                    try { pa4.Centrale.Scrivi(b.Address, dati); }
+                    try { pa4.Centrale.Scrivi(b.Address, b.data); }
                     catch (InvalidOperationException)
                     {
                         THREAD_ENDED = true;

@@ -23,8 +23,6 @@ namespace CoreLib.EEProm
 
         public BITMAP8(string nome, string descrizione) : base(8, nome, descrizione) { }
 
-        public new BITMAP8 FromInt(int value) { IntValue = value; return this; }
-
         /// <summary>n leaves named "name.[i]".</summary>
         public static BITMAP8[] GetBitmap8Array(string name, int n)
         {
@@ -44,11 +42,7 @@ namespace CoreLib.EEProm
         }
 
         #region Ascii
-        public static string GetAsciiString(BITMAP8[] buff) { return GetAsciiString(buff, false, false); }
-
-        public static string GetAsciiString(BITMAP8[] buff, bool only_numeric) { return GetAsciiString(buff, only_numeric, false); }
-
-        public static string GetAsciiString(BITMAP8[] buff, bool only_numeric, bool password)
+        public static string GetAsciiString(BITMAP8[] buff, bool only_numeric = false, bool password = false)
         {
             StringBuilder sb = new StringBuilder();
             foreach (BITMAP8 b in buff)
@@ -61,9 +55,7 @@ namespace CoreLib.EEProm
             return sb.ToString();
         }
 
-        public static void SetAsciiString(BITMAP8[] buff, string s) { SetAsciiString(buff, s, false, false); }
-
-        public static void SetAsciiString(BITMAP8[] buff, string s, bool only_numeric, bool password)
+        public static void SetAsciiString(BITMAP8[] buff, string s, bool only_numeric = false, bool password = false)
         {
             List<byte> bytes = new List<byte>();
             foreach (char ch in s ?? "")
@@ -105,14 +97,14 @@ namespace CoreLib.EEProm
             return sb.ToString();
         }
 
-        // Writes the digits of s (other characters skipped); pad: every unused nibble becomes 0xF,
-        // otherwise only the one after the last digit.
-        private static void SetDigits(BITMAP8[] buff, string s, bool cross, bool pad)
+        // Writes the digits of s (with hex, A-F too; other characters skipped); pad: every unused
+        // nibble becomes 0xF, otherwise only the one after the last digit.
+        private static void SetDigits(BITMAP8[] buff, string s, bool cross, bool pad, bool hex = false)
         {
             int k = 0;
             foreach (char ch in s ?? "")
-                if (ch >= '0' && ch <= '9' && k < buff.Length * 2)
-                    SetNibble(buff, k++, cross, ch - '0');
+                if (Uri.IsHexDigit(ch) && (hex || ch <= '9') && k < buff.Length * 2)
+                    SetNibble(buff, k++, cross, Uri.FromHex(ch));
             for (; k < buff.Length * 2; k++)
             {
                 SetNibble(buff, k, cross, 0xF);
@@ -138,15 +130,7 @@ namespace CoreLib.EEProm
             return sb.ToString().TrimEnd('F');
         }
 
-        public static void SetCrossNibbleNumericAnd_A_F_String(BITMAP8[] buff, string s)
-        {
-            int k = 0;
-            foreach (char ch in (s ?? "").ToUpperInvariant())
-                if (Uri.IsHexDigit(ch) && k < buff.Length * 2)
-                    SetNibble(buff, k++, true, Convert.ToInt32(ch.ToString(), 16));
-            for (; k < buff.Length * 2; k++)
-                SetNibble(buff, k, true, 0xF);
-        }
+        public static void SetCrossNibbleNumericAnd_A_F_String(BITMAP8[] buff, string s) { SetDigits(buff, s, true, true, true); }
         #endregion
 
         #region IP4

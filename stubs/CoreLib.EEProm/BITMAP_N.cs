@@ -131,14 +131,12 @@ namespace CoreLib.EEProm
     public class BITMAP32 : BITMAP_N
     {
         public BITMAP32() : base(32) { }
-        public BITMAP32(string nome, string descrizione) : base(32, nome, descrizione) { }
         public new BITMAP32 FromInt(int value) { IntValue = value; return this; }
     }
 
     // Stand-in for the host library's CoreLib.EEProm.BITMAP64: a 64-bit leaf (IntValue gives its low 32 bits).
     public class BITMAP64 : BITMAP_N
     {
-        public BITMAP64() : base(64) { }
         public BITMAP64(string nome, string descrizione) : base(64, nome, descrizione) { }
     }
 }

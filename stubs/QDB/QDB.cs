@@ -16,7 +16,7 @@ namespace QSoft.QDB3
         /// <summary>The database file.</summary>
         public static string DbFile = "raptor.db3";
         /// <summary>The tables created in a new file.</summary>
-        public static string SchemaFile = Path.Combine(Path.GetDirectoryName(new Uri(typeof(QDB).Assembly.CodeBase).LocalPath), "db", "schema.sql");
+        private static readonly string SchemaFile = Path.Combine(Path.GetDirectoryName(new Uri(typeof(QDB).Assembly.CodeBase).LocalPath), "db", "schema.sql");
 
         private SqliteConnection conn;
         private string query;

@@ -1,6 +1,6 @@
 // Stand-in for the maker's print library QPrintFacility.QPrint: a document of pages (QPage) laid
 // out in mm on A4 sheets, printed through System.Drawing.Printing (with an optional preview) or
-// written as a multipage TIFF (150 dpi, RGB, PackBits; libgdiplus can't add frames to a TIFF).
+// written as a multipage TIFF (150 dpi, RGB, uncompressed; libgdiplus can't add frames to a TIFF).
 // Page settings (margins in mm, orientation) are kept in an XML file:
 // <QPrint sinistro="10" alto="10" destro="10" basso="10" orizzontale="False" />.
 using System;
@@ -152,7 +152,7 @@ namespace QPrintFacility
                             g.Clear(Color.White);
                             disegno(g);
                         }
-                        dati = PackBits(b);
+                        dati = Rgb(b);
                     }
                     uint strip = (uint)bw.BaseStream.Position;
                     bw.Write(dati);
@@ -166,7 +166,7 @@ namespace QPrintFacility
                     bw.Write(ifd);
                     bw.Seek(0, SeekOrigin.End);
                     // Baseline RGB tags, in ascending order: type 3 = SHORT, 4 = LONG, 5 = RATIONAL.
-                    uint[,] tag = { { 256, 4, 1, (uint)w }, { 257, 4, 1, (uint)h }, { 258, 3, 3, bps }, { 259, 3, 1, 32773 },
+                    uint[,] tag = { { 256, 4, 1, (uint)w }, { 257, 4, 1, (uint)h }, { 258, 3, 3, bps }, { 259, 3, 1, 1 },
                                     { 262, 3, 1, 2 }, { 273, 4, 1, strip }, { 277, 3, 1, 3 }, { 278, 4, 1, (uint)h },
                                     { 279, 4, 1, (uint)dati.Length }, { 282, 5, 1, res }, { 283, 5, 1, res }, { 296, 3, 1, 2 } };
                     bw.Write((ushort)tag.GetLength(0));
@@ -183,42 +183,22 @@ namespace QPrintFacility
             }
         }
 
-        /// <summary>The bitmap's rows as RGB, each packed on its own (PackBits).</summary>
-        private static byte[] PackBits(Bitmap b)
+        /// <summary>The bitmap's rows as RGB, one after the other.</summary>
+        private static byte[] Rgb(Bitmap b)
         {
             BitmapData bd = b.LockBits(new Rectangle(0, 0, b.Width, b.Height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
-            byte[] riga = new byte[b.Width * 3];
-            MemoryStream s = new MemoryStream();
+            int riga = b.Width * 3;
+            byte[] r = new byte[riga * b.Height];
             for (int y = 0; y < b.Height; y++)
-            {
-                System.Runtime.InteropServices.Marshal.Copy(bd.Scan0 + y * bd.Stride, riga, 0, riga.Length);
-                for (int x = 0; x < riga.Length; x += 3)
-                {
-                    byte blu = riga[x]; // the bitmap keeps BGR
-                    riga[x] = riga[x + 2];
-                    riga[x + 2] = blu;
-                }
-                int i = 0;
-                while (i < riga.Length)
-                {
-                    int n = 1;
-                    while (i + n < riga.Length && n < 128 && riga[i + n] == riga[i]) n++;
-                    if (n > 1)
-                    {
-                        s.WriteByte((byte)(1 - n));
-                        s.WriteByte(riga[i]);
-                    }
-                    else
-                    {
-                        while (i + n < riga.Length && n < 128 && (i + n + 1 == riga.Length || riga[i + n] != riga[i + n + 1])) n++;
-                        s.WriteByte((byte)(n - 1));
-                        s.Write(riga, i, n);
-                    }
-                    i += n;
-                }
-            }
+                System.Runtime.InteropServices.Marshal.Copy(bd.Scan0 + y * bd.Stride, r, y * riga, riga);
             b.UnlockBits(bd);
-            return s.ToArray();
+            for (int x = 0; x < r.Length; x += 3)
+            {
+                byte blu = r[x]; // the bitmap keeps BGR
+                r[x] = r[x + 2];
+                r[x + 2] = blu;
+            }
+            return r;
         }
     }
 }

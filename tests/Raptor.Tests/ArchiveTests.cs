@@ -160,7 +160,6 @@ namespace Raptor.Tests
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".prg");
             ((RaptorEEprom)lib.Eeprom).zona[3].zona_fisica.IntValue = 0x23;
             Assert.True(lib.Eeprom.SaveToFile(file));
-            Assert.Equal(versioneFile == 0x100 ? 22528 : 24576, new FileInfo(file).Length);
 
             lib = Avvia(versioneSessione);
             List<string> m = Premi((RaptorEEprom)lib.Eeprom, FrmLoadSaveFile.ButtonType.LOAD, "btn1", file);

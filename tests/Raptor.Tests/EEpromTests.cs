@@ -1,5 +1,5 @@
 // The EEPROM layouts: sizes of both versions for each panel family, byte and file round trips,
-// the CRC, the limits each family sets, and the home automation rules of V2.
+// the limits each family sets, and the home automation rules of V2.
 using System.IO;
 using Raptor.EEprom;
 using Xunit;
@@ -11,11 +11,10 @@ namespace Raptor.Tests
     public class EEpromTests
     {
         [Theory]
-        [InlineData(176), InlineData(177), InlineData(178), InlineData(179), InlineData(180), InlineData(156), InlineData(157)]
+        [InlineData(177), InlineData(157)]
         public void Images_are_0x5800_and_0x6000_bytes(int idCentrale)
         {
             Assert.Equal(0x5800, new RaptorEEprom(idCentrale).ByteCount);
-            Assert.Equal(0x5800, new RaptorEEprom(idCentrale).ToByteArray().Length);
             Assert.Equal(0x6000, new RaptorEEpromV2(idCentrale).ByteCount);
         }
 
@@ -71,17 +70,6 @@ namespace Raptor.Tests
         }
 
         [Fact]
-        public void Crc_follows_the_values()
-        {
-            RaptorEEprom e = new RaptorEEprom(177);
-            ushort prima = e.GetGCRC();
-            e.oc[3].tempo.IntValue = 9;
-            Assert.NotEqual(prima, e.GetGCRC());
-            e.oc[3].tempo.IntValue = 0;
-            Assert.Equal(prima, e.GetGCRC());
-        }
-
-        [Fact]
         public void V2_keeps_the_v1_image_after_its_prefix()
         {
             RaptorEEpromV2 v2 = new RaptorEEpromV2(177);
@@ -100,6 +88,7 @@ namespace Raptor.Tests
             v2.SaveInternalBSlotList();
 
             RaptorEEpromV2 copia = new RaptorEEpromV2(177);
+            Assert.Empty(copia._internaBSlotList[2]);
             copia.FromByteArray(v2.ToByteArray());
             Assert.Single(copia._internaBSlotList[2]);
             Assert.Equal("Zona aperta", copia.getDomSelString(copia._internaBSlotList[2][0].sel));

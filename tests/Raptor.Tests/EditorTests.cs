@@ -56,6 +56,7 @@ namespace Raptor.Tests
                 Assert.Equal(ed.tabControlMain.TabPages.Count - 1, ed.tabControlMain.SelectedIndex);
                 Assert.Equal(RaptorEEprom.MAX_ZONE, C<ListBox>(ed, "lstZoneLogiche").Items.Count);
                 Assert.Equal(versione == 0x200 ? RaptorEEprom.MAX_MODULI_DOM : 0, C<ListBox>(ed, "lstUsciteDom").Items.Count);
+                Assert.Equal(versione == 0x200 ? 260 : 0, C<ComboBox>(ed, "cmbDomTempEco").Items.Count);   // first thermal zone loaded
             }
         }
 
@@ -143,6 +144,8 @@ namespace Raptor.Tests
             Init(ed, "InitA600");
             C<CheckedListBox>(ed, "chkLstSettA600").SetItemChecked(3, true);
             Init(ed, "InitSireneRadio");
+            C<CheckedListBox>(ed, "chkSireneWSett").SetItemChecked(2, true);
+            Assert.True(ee.sirwl_settori[0].GetAt(2));
 
             ed = new ctrlProgrammaEE(ee, null);
             Init(ed, "InitSettori");
@@ -152,6 +155,8 @@ namespace Raptor.Tests
             Assert.True(C<CheckedListBox>(ed, "chkSatellitiABilitati").GetItemChecked(0));
             Init(ed, "InitA600");
             Assert.True(C<CheckedListBox>(ed, "chkLstSettA600").GetItemChecked(3));
+            Init(ed, "InitSireneRadio");
+            Assert.True(C<CheckedListBox>(ed, "chkSireneWSett").GetItemChecked(2));
         }
 
         [Fact]

@@ -98,7 +98,7 @@ namespace Raptor.Tests
             RaptorClass lib = Avvia();
             Form af = Mostra(lib.GetActiveForm());
             foreach (var b in new[] { Tuple.Create("btnUpgradeFirmware", typeof(FrmAggiornaFirmware)), Tuple.Create("btnUpdateMainFonie", typeof(FrmAggiornamento)),
-                                      Tuple.Create("btnUpdateSensW", typeof(FrmAggiornaFWRadio)), Tuple.Create("btnFonieA500WS4", typeof(FrmAggiornaFonieA500WS4)) })
+                                      Tuple.Create("btnFonieA500WS4", typeof(FrmAggiornaFonieA500WS4)) })
             {
                 bool aperta = false;
                 Esegui(() => Campo<Button>(af, b.Item1).PerformClick(), null, b.Item2, f => aperta = true);

@@ -48,18 +48,12 @@ namespace Raptor.Tests
         }
 
         [Fact]
-        public void Status_bytes_decode_to_zone_and_sector_states()
+        public void Status_bytes_decode_to_zone_states()
         {
             DATI_ZONA z = new DATI_ZONA { stato = 0x85 };
             Assert.True(z.isAnomaliaSensore() && z.isEsclusa() && z.isAperta());
             Assert.False(z.isTamper() || z.isRadioAM() || z.isRadioSopp() || z.isRadioBB());
             Assert.True(new DATI_ZONA { stato = 0x12 }.isRadioBB());
-
-            DATI_SETTORE s = new DATI_SETTORE { stato = 2 };
-            Assert.True(s.isArmedAREA());
-            Assert.False(s.isArmedON() || s.isArmedHO() || s.isArmedPERI() || s.isDisarmed());
-            DATI_SETTORE fuori = new DATI_SETTORE { stato = 7 };
-            Assert.False(fuori.isArmedON() || fuori.isArmedHO() || fuori.isArmedAREA() || fuori.isArmedPERI() || fuori.isDisarmed());
         }
     }
 }

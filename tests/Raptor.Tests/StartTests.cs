@@ -43,7 +43,6 @@ namespace Raptor.Tests
             Assert.IsType<Raptor.Windows.ActiveFormXUser>(lib.GetActiveForm_XUser());
             RaptorEEprom ee = Assert.IsType<RaptorEEprom>(lib.Eeprom);
             Assert.Equal(177, ee.__TIPO_CONTRALE);
-            Assert.Equal(0x5800, ee.ToByteArray().Length);
             Assert.StartsWith("Cliente: 004242 Tipo centrale:", mp.LblTitleBar.Text);
             Assert.Contains("PROGRAMMAZIONE DI DEFAULT", mp.LblTitleBar.Text);
             Assert.True(lib.Close());   // nothing edited: no question

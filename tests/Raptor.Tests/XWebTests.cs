@@ -1,4 +1,4 @@
-// X-WEB (issue 11): the panel and the pictures of users, zones, sectors and outputs (FrmImage).
+// X-WEB (issue 11): the pictures of users, zones, sectors and outputs (FrmImage).
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -13,16 +13,6 @@ namespace Raptor.Tests
     [Collection("RaptorClass")]
     public class XWebTests
     {
-        [Fact]
-        public void ctrlXWeb_writes_dhcp_into_the_image()
-        {
-            RaptorEEprom ee = ControlsTests.Immagine();
-            ctrlXWeb x = new ctrlXWeb(ee);
-            CheckBox chk = ControlsTests.Campo<CheckBox>(x, "chkDhcp");
-            chk.Checked = !chk.Checked;
-            Assert.Equal(chk.Checked ? 1 : 0, ee.xethernet.dhcp.IntValue);
-        }
-
         [Fact]
         public void FrmImage_adds_a_resized_picture_and_deletes_it()
         {

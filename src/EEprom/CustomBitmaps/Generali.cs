@@ -44,10 +44,6 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly BITMAP8[] FLAG_PARAM_1 = Flag.Bit("Ora legale automatica", "Visualizza data e ora", "Abilitazione codici da utente", "Inserimento rapido",
                                                           "Esclusione zone aperte", "Avviso zone aperte");
         public readonly BITMAP8[] FLAG_PARAM_2 = Flag.Bit("Reset memoria da utente", "Segnalazione guasti", "Luminosità tastiere ridotta", "Buzzer tastiere");
-
-        public Param_gen()
-        {
-        }
     }
 
     /// <summary>
@@ -64,10 +60,6 @@ namespace Raptor.EEprom.CustomBitmaps
         /// </summary>
         public readonly BITMAP8[] FLAG_PARAM = Flag.Bit("Abilitazione", "Attiva sirene", "Attiva relè centrale", "Segnalazione telefonica", "Memoria evento");
         public readonly BITMAP8[] FLAG_PARAM_LC = Flag.Bit("Abilitazione", "Attiva sirene", null, "Segnalazione telefonica", "Memoria evento");
-
-        public Param_tamper()
-        {
-        }
     }
 
     /// <summary>
@@ -79,10 +71,6 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly BITMAP8 i_sensori = new BITMAP8("fire.i_sensori", "");
         public readonly BITMAP8 rele_sat = new BITMAP8("fire.rele_sat", "");
         public readonly BITMAP8 sirene = new BITMAP8("fire.sirene", "");
-
-        public Param_fire()
-        {
-        }
     }
 
     public class Autotest
@@ -90,20 +78,12 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly BITMAP8 ora_primo = new BITMAP8("autotest.ora_primo", "");
         public readonly BITMAP8 minuti_primo = new BITMAP8("autotest.minuti_primo", "");
         public readonly BITMAP8 intervallo = new BITMAP8("autotest.intervallo", "");
-
-        public Autotest()
-        {
-        }
     }
 
     public class Antimask
     {
         public readonly BITMAP8 rele_sat = new BITMAP8("antimask.rele_sat", "");
         public readonly BITMAP8 sirene = new BITMAP8("antimask.sirene", "");
-
-        public Antimask()
-        {
-        }
     }
 
     /// <summary>
@@ -163,9 +143,5 @@ namespace Raptor.EEprom.CustomBitmaps
     public class Xethernet
     {
         public readonly BITMAP8 dhcp = new BITMAP8("xethernet.dhcp", "");
-
-        public Xethernet()
-        {
-        }
     }
 }

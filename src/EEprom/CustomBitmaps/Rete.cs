@@ -12,10 +12,6 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly BITMAP8[] ipB = BITMAP8.GetBitmap8Array("sia_ip_receiver.ipB", 32);
         public readonly BITMAP16 portA = new BITMAP16("sia_ip_receiver.portA", "");
         public readonly BITMAP16 portB = new BITMAP16("sia_ip_receiver.portB", "");
-
-        public Sia_ip_receiver()
-        {
-        }
     }
 
     /// <summary>
@@ -65,10 +61,6 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly BITMAP16 port = new BITMAP16("email.port", "");
         public readonly BITMAP8 opzioni1 = new BITMAP8("email.opzioni1", "");
         public readonly BITMAP8 opzioni2 = new BITMAP8("email.opzioni2", "");
-
-        public Email()
-        {
-        }
     }
 
     /// <summary>
@@ -82,10 +74,6 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly BITMAP8[] ipB = BITMAP8.GetBitmap8Array("avs_manager.ipB", 32);
         public readonly BITMAP16 portA = new BITMAP16("avs_manager.portA", "");
         public readonly BITMAP16 portB = new BITMAP16("avs_manager.portB", "");
-
-        public AvsManager()
-        {
-        }
     }
 
     /// <summary>

@@ -15,10 +15,6 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly BITMAP8[][] prof_ut = BITMAP8.GetBitmap8Matrix("stringhe.prof_ut", RaptorEEprom.DIM_PROFILI_UTENTE, RaptorEEprom.DIM_CHAR_STRINGA_PERS);
         public readonly BITMAP8[] centrale = BITMAP8.GetBitmap8Array("stringhe.centrale", RaptorEEprom.DIM_CHAR_STRINGA_PERS);
         public readonly BITMAP8[][] install = BITMAP8.GetBitmap8Matrix("stringhe.install", 2, RaptorEEprom.DIM_CHAR_STRINGA_PERS);
-
-        public Stringhe()
-        {
-        }
     }
 
     /// <summary>
@@ -34,10 +30,6 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly ExtraSiaIp extra_sia_ip_2 = new ExtraSiaIp("stringheEep.extra_sia_ip_2");
         public readonly ExtraSiaIp extra_sia_ip_3 = new ExtraSiaIp("stringheEep.extra_sia_ip_3");
         public readonly BITMAP8[] filler = BITMAP8.GetBitmap8Array("stringheEep.filler", 2834);
-
-        public StringheEEP()
-        {
-        }
 
         /// <summary>
         /// AES password and addresses of one extra SIA IP receiver (ports in

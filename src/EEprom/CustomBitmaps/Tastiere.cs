@@ -47,10 +47,6 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly BITMAP8[] FLAG_EVENTI_AUDIO_3 = Flag.Bit("Autotest", "Accesso installatore", "Programmazione", "Credito SIM basso", "Scadenza SIM",
                                                                  "Avviso manutenzione", "Comando uscita", "Scenario");
         public readonly BITMAP8[] FLAG_EVENTI_AUDIO_3_LC = Flag.Bit("Autotest", "Accesso installatore", "Programmazione", "Credito SIM basso", "Scadenza SIM");
-
-        public Tastiere_audio()
-        {
-        }
     }
 
     /// <summary>

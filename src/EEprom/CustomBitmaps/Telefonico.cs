@@ -76,10 +76,6 @@ namespace Raptor.EEprom.CustomBitmaps
         /// </summary>
         public readonly BITMAP8[] FLAG_OPZIONI2 = Flag.Bit("Controllo credito SIM", "Aggiorna orologio da GSM", null, "Blocco chiamate", "SIM B presente",
                                                            "Tono di linea continuo", "Opzione 6");
-
-        public ParTelGlobali()
-        {
-        }
     }
 
     /// <summary>
@@ -130,9 +126,5 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly BITMAP8 ch_arm = new BITMAP8("fast_sia_def.ch_arm", "");
 
         public readonly BITMAP8[] FLAG_CODLINEE = Flag.Val("Nessun codice", "Allarme", "Allarme e ripristino", "Ripristino");
-
-        public Fast_sia_def()
-        {
-        }
     }
 }

@@ -112,9 +112,5 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly Strutt_codice installatore2 = new Strutt_codice("codici_servizio.installatore2");
         public readonly Strutt_codice comunicazione = new Strutt_codice("codici_servizio.comunicazione");
         public readonly Strutt_codice accesso = new Strutt_codice("codici_servizio.accesso", true);
-
-        public Codici_servizio()
-        {
-        }
     }
 }

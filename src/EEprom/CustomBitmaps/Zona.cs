@@ -55,7 +55,7 @@ namespace Raptor.EEprom.CustomBitmaps
         {
             BITMAP16[] r = new BITMAP16[descr.Length];
             for (int i = 0; i < descr.Length; i++)
-                r[i] = (new BITMAP16("", descr[i])).FromInt(1 << i);
+                r[i] = (BITMAP16)(new BITMAP16("", descr[i])).FromInt(1 << i);
             return r;
         }
     }

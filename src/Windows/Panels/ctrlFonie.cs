@@ -9,9 +9,8 @@ namespace Raptor.Windows.Panels
     /// <summary>
     /// Fonie personalizzate: the 40 custom voice messages, words 376 to 415 of the word list, each
     /// described by its row of Fonie\Desc_[customer].xml. The user picks a message and the voice
-    /// file made for it, and the file is sent to the panel through GestioneFonie. The two numbers
-    /// of the second constructor are the panel type and the EEPROM version the connection is opened
-    /// with (194, 256 for the A500WS4 keypad).
+    /// file made for it, and the file is sent to the panel through GestioneFonie. The second
+    /// constructor is the A500WS4 keypad's, with the panel's outline (width x height, 194x256).
     /// </summary>
     public class ctrlFonie : UserControl
     {
@@ -39,9 +38,10 @@ namespace Raptor.Windows.Panels
         {
         }
 
-        public ctrlFonie(int idCentrale, int versioneEE)
-            : this(idCentrale, versioneEE, GestioneFonie.TipoFonia.PERSONALIZZATE_A500WS4)
+        public ctrlFonie(int larghezza, int altezza)
+            : this(RaptorClass.IDCentrale, RaptorClass.VersioneEE, GestioneFonie.TipoFonia.PERSONALIZZATE_A500WS4)
         {
+            this.Size = new System.Drawing.Size(larghezza, altezza);
         }
 
         private ctrlFonie(int idCentrale, int versioneEE, GestioneFonie.TipoFonia tipoFonia)

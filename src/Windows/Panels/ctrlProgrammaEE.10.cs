@@ -250,7 +250,7 @@ namespace Raptor.Windows.Panels {
 			gestEventi.Set_ValueChanged(nud, NumericUpDown_ValueChange);
 		}
 
-		private void FillNumericUD(NumericUpDown nud, BITMAP_N bitmap, int minimo, int massimo, int mask, int l_shift, bool oc_style) {
+		private void FillNumericUD(NumericUpDown nud, BITMAP_N bitmap, int minimo, int massimo, int mask, int l_shift, bool oc_style = false) {
 			toolTip.SetToolTip(nud, String.Format("{0}...{1}", minimo, massimo));
 
 			gestEventi.UnSet_ValueChanged(nud);
@@ -284,7 +284,7 @@ namespace Raptor.Windows.Panels {
 			gestEventi.Set_ValueChanged(nud, NumericUpDown_ValueChange);
 		}
 
-		private void FillNumericUD_NOFF(NumericUpDown nud, BITMAP_N bitmap, int minimo, int massimo, int mask, int l_shift, bool oc_style) {
+		private void FillNumericUD_NOFF(NumericUpDown nud, BITMAP_N bitmap, int minimo, int massimo, int mask, int l_shift, bool oc_style = false) {
 			toolTip.SetToolTip(nud, String.Format("{0}...{1}", minimo, massimo));
 
 			gestEventi.UnSet_ValueChanged(nud);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
 using CoreLib.Class.Utils;
 using CoreLib.EEProm;
@@ -29,15 +30,11 @@ namespace Raptor.Windows.Panels
 			return FlagBit(RaptorEEprom.MAX_SETTORI, eeprom.GetNomeSettore);
 		}
 
-		static void RiempiLista(ListControl lst, int n, Func<int, object> voce)
+		static void RiempiLista(IList voci, int n, Func<int, object> voce)
 		{
-			ListBox.ObjectCollection lb = lst is ListBox ? ((ListBox)lst).Items : null;
-			ComboBox.ObjectCollection cb = lst is ComboBox ? ((ComboBox)lst).Items : null;
-			if (lb != null) lb.Clear(); else cb.Clear();
+			voci.Clear();
 			for (int i = 0; i < n; i++)
-			{
-				if (lb != null) lb.Add(voce(i)); else cb.Add(voce(i));
-			}
+				voci.Add(voce(i));
 		}
 
 		void InitAll()
@@ -127,7 +124,7 @@ namespace Raptor.Windows.Panels
 		{
 			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Parametri Utente");
 			gestEventi.UnSet_SelectedIndexChanged(lstParTastiere);
-			RiempiLista(lstParTastiere, RaptorEEprom.MAX_TASTIERE, i => new CmbItem(i, eeprom.GetNomeTastiera(i)));
+			RiempiLista(lstParTastiere.Items, RaptorEEprom.MAX_TASTIERE, i => new CmbItem(i, eeprom.GetNomeTastiera(i)));
 			gestEventi.Set_SelectedIndexChanged(lstParTastiere, lstParTastiere_SelectedIndexChanged);
 			lstParTastiere.SelectedIndex = 0;
 		}
@@ -159,7 +156,7 @@ namespace Raptor.Windows.Panels
 			chkParamSirWAttivaAcc.CheckedChanged -= chkParamSirWAttivaAcc_CheckedChanged;
 			chkParamSirWAttivaAcc.CheckedChanged += chkParamSirWAttivaAcc_CheckedChanged;
 			gestEventi.UnSet_SelectedIndexChanged(lstSireneRadio);
-			RiempiLista(lstSireneRadio, RaptorEEprom.MAX_SIR_WL, i => _TL("Sirena radio") + " " + (i + 1));
+			RiempiLista(lstSireneRadio.Items, RaptorEEprom.MAX_SIR_WL, i => _TL("Sirena radio") + " " + (i + 1));
 			gestEventi.Set_SelectedIndexChanged(lstSireneRadio, lstSireneRadio_SelectedIndexChanged);
 			lstSireneRadio.SelectedIndex = 0;
 		}
@@ -205,7 +202,7 @@ namespace Raptor.Windows.Panels
 			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Settori");
 			int sel = Math.Max(lstSettori.SelectedIndex, 0);
 			gestEventi.UnSet_SelectedIndexChanged(lstSettori);
-			RiempiLista(lstSettori, RaptorEEprom.MAX_SETTORI, i => eeprom.GetNomeSettore(i));
+			RiempiLista(lstSettori.Items, RaptorEEprom.MAX_SETTORI, i => eeprom.GetNomeSettore(i));
 			gestEventi.Set_SelectedIndexChanged(lstSettori, lstSettori_SelectedIndexChanged);
 			lstSettori.SelectedIndex = sel;
 		}
@@ -247,7 +244,7 @@ namespace Raptor.Windows.Panels
 			}
 			int sel = Math.Max(lstZoneLogiche.SelectedIndex, 0);
 			gestEventi.UnSet_SelectedIndexChanged(lstZoneLogiche);
-			RiempiLista(lstZoneLogiche, RaptorEEprom.MAX_ZONE, i => new CmbItem(eeprom.zona[i], eeprom.GetNomeZona(i)));
+			RiempiLista(lstZoneLogiche.Items, RaptorEEprom.MAX_ZONE, i => new CmbItem(eeprom.zona[i], eeprom.GetNomeZona(i)));
 			gestEventi.Set_SelectedIndexChanged(lstZoneLogiche, lstZoneLogiche_SelectedIndexChanged);
 			lstZoneLogiche.SelectedIndex = sel;
 
@@ -267,7 +264,7 @@ namespace Raptor.Windows.Panels
 			gestEventi.Set_SelectedIndexChanged(cmbTipoSensoreRadio, cmbTipoSensoreRadio_SelectedIndexChanged);
 			sel = Math.Max(lstZoneLogicheW.SelectedIndex, 0);
 			gestEventi.UnSet_SelectedIndexChanged(lstZoneLogicheW);
-			RiempiLista(lstZoneLogicheW, RaptorEEprom.MAX_ZONE, i => new CmbItem(i + 1, eeprom.GetNomeZona(i)));
+			RiempiLista(lstZoneLogicheW.Items, RaptorEEprom.MAX_ZONE, i => new CmbItem(i + 1, eeprom.GetNomeZona(i)));
 			gestEventi.Set_SelectedIndexChanged(lstZoneLogicheW, lstZoneLogicheW_SelectedIndexChanged);
 			lstZoneLogicheW.SelectedIndex = sel;
 		}
@@ -335,7 +332,7 @@ namespace Raptor.Windows.Panels
 
 			int sel = Math.Max(lstUsciteOC.SelectedIndex, 0);
 			gestEventi.UnSet_SelectedIndexChanged(lstUsciteOC);
-			RiempiLista(lstUsciteOC, RaptorEEprom.MAX_OC, i => eeprom.GetNomeOc(i));
+			RiempiLista(lstUsciteOC.Items, RaptorEEprom.MAX_OC, i => eeprom.GetNomeOc(i));
 			gestEventi.Set_SelectedIndexChanged(lstUsciteOC, lstUsciteOC_SelectedIndexChanged);
 			lstUsciteOC.SelectedIndex = sel;
 
@@ -344,7 +341,7 @@ namespace Raptor.Windows.Panels
 			FillCheckBox(chkUsciteReleCentraleFire, eeprom.fire.param, 2);
 			qTime1UsciteReleCentrale.AssignBitmap(eeprom.tempi.rele_cen);
 			gestEventi.UnSet_SelectedIndexChanged(cmbUsciteReleSatt);
-			RiempiLista(cmbUsciteReleSatt, RaptorEEprom.MAX_SATELLITI, i => _TL("Relè satellite") + " " + (i + 1));
+			RiempiLista(cmbUsciteReleSatt.Items, RaptorEEprom.MAX_SATELLITI, i => _TL("Relè satellite") + " " + (i + 1));
 			gestEventi.Set_SelectedIndexChanged(cmbUsciteReleSatt, cmbUsciteReleSatt_SelectedIndexChanged);
 			cmbUsciteReleSatt.SelectedIndex = 0;
 		}
@@ -377,7 +374,7 @@ namespace Raptor.Windows.Panels
 			chkLstInseritori.SelectedIndex = 0;
 
 			gestEventi.UnSet_SelectedIndexChanged(lstAttA600);
-			RiempiLista(lstAttA600, RaptorEEprom.MAX_TASTIERE, i => new CmbItem(i, eeprom.GetNomeTastiera(i)));
+			RiempiLista(lstAttA600.Items, RaptorEEprom.MAX_TASTIERE, i => new CmbItem(i, eeprom.GetNomeTastiera(i)));
 			gestEventi.Set_SelectedIndexChanged(lstAttA600, lstAttA600_SelectedIndexChanged);
 			lstAttA600.SelectedIndex = 0;
 		}
@@ -415,7 +412,7 @@ namespace Raptor.Windows.Panels
 		{
 			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Telecamere");
 			gestEventi.UnSet_SelectedIndexChanged(lstTelecamere);
-			RiempiLista(lstTelecamere, RaptorEEprom.MAX_TELECAMERE, i => _TL("Telecamera") + " " + (i + 1));
+			RiempiLista(lstTelecamere.Items, RaptorEEprom.MAX_TELECAMERE, i => _TL("Telecamera") + " " + (i + 1));
 			gestEventi.Set_SelectedIndexChanged(lstTelecamere, lstTelecamere_SelectedIndexChanged);
 			lstTelecamere.SelectedIndex = 0;
 		}
@@ -427,7 +424,7 @@ namespace Raptor.Windows.Panels
 			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Domotica");
 			// Gli scenari valgono per ogni centrale; il resto solo per la EEPROM V2.
 			gestEventi.UnSet_SelectedIndexChanged(lstDomNumScenario);
-			RiempiLista(lstDomNumScenario, RaptorEEprom.MAX_SCENARI, eeprom.GetNomeScenario);
+			RiempiLista(lstDomNumScenario.Items, RaptorEEprom.MAX_SCENARI, eeprom.GetNomeScenario);
 			gestEventi.Set_SelectedIndexChanged(lstDomNumScenario, lstScenariDom_SelectedIndexChanged);
 			lstDomNumScenario.SelectedIndex = 0;
 			if (!isEEpromV2()) return;
@@ -438,18 +435,21 @@ namespace Raptor.Windows.Panels
 			for (int l = 0; l < moduli.Length; l++)
 			{
 				gestEventi.UnSet_SelectedIndexChanged(moduli[l]);
-				RiempiLista(moduli[l], RaptorEEprom.MAX_MODULI_DOM, i => v2.GetNomeDom(i + 10));
+				RiempiLista(moduli[l].Items, RaptorEEprom.MAX_MODULI_DOM, i => v2.GetNomeDom(i + 10));
 				gestEventi.Set_SelectedIndexChanged(moduli[l], gestori[l]);
 				moduli[l].SelectedIndex = 0;
 			}
 			gestEventi.UnSet_SelectedIndexChanged(lstDomStanze);
-			RiempiLista(lstDomStanze, v2.DOM_stanze.Length, v2.GetNomeStanza);
+			RiempiLista(lstDomStanze.Items, v2.DOM_stanze.Length, v2.GetNomeStanza);
 			gestEventi.Set_SelectedIndexChanged(lstDomStanze, lstDomStanze_SelectedIndexChanged);
 			lstDomStanze.SelectedIndex = 0;
 			gestEventi.UnSet_SelectedIndexChanged(lstDomBlocchiRegole);
-			RiempiLista(lstDomBlocchiRegole, v2._internaBSlotList.Count, i => v2.GetNomeDom(i + 10));
+			RiempiLista(lstDomBlocchiRegole.Items, v2._internaBSlotList.Count, i => v2.GetNomeDom(i + 10));
 			gestEventi.Set_SelectedIndexChanged(lstDomBlocchiRegole, lstDomBlocchiRegole_SelectedIndexChanged);
-			RiempiLista(lstDomTermoZona, v2.zone_cronoterm.Length, i => _TL("Zona termica") + " " + (i + 1));
+			gestEventi.UnSet_SelectedIndexChanged(lstDomTermoZona);
+			RiempiLista(lstDomTermoZona.Items, v2.zone_cronoterm.Length, i => _TL("Zona termica") + " " + (i + 1));
+			gestEventi.Set_SelectedIndexChanged(lstDomTermoZona, lstDomTermoZona_SelectedIndexChanged);
+			lstDomTermoZona.SelectedIndex = 0;
 		}
 	}
 }

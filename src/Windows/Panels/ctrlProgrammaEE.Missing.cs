@@ -96,16 +96,6 @@ namespace Raptor.Windows.Panels
         static bool isEspritB() { return RaptorClass.isEspritB(); }
         static bool isEspritG() { return RaptorClass.isEspritG(); }
 
-        private void FillNumericUD(NumericUpDown nud, BITMAP_N bitmap, int minimo, int massimo, int mask, int l_shift)
-        {
-            FillNumericUD(nud, bitmap, minimo, massimo, mask, l_shift, false);
-        }
-
-        private void FillNumericUD_NOFF(NumericUpDown nud, BITMAP_N bitmap, int minimo, int massimo, int mask, int l_shift)
-        {
-            FillNumericUD_NOFF(nud, bitmap, minimo, massimo, mask, l_shift, false);
-        }
-
         /// <summary>
         /// Posizione della zona logica: localIndex e' il morsetto (per i sensori radio il numero
         /// di sensore, da 1).
@@ -172,7 +162,7 @@ namespace Raptor.Windows.Panels
             groupBox37.Enabled = !chkZoneInMD.Checked;
             if (chkZoneInMD.Checked)
             {
-                if (zona_fisica.ToInt() != 416) zona_fisica.FromInt(416);
+                zona_fisica.FromInt(416);
             }
             else
             {

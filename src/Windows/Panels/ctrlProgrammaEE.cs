@@ -673,11 +673,6 @@ namespace Raptor.Windows.Panels
 		private System.Windows.Forms.TextBox txtTelPinA;
 		private System.Windows.Forms.Label lblTelPinX;
 		private System.Windows.Forms.Panel pnlOcCtrl;
-		/// <summary>
-		/// These lists use the QCheckedListBox type from the Xgsm namespace. It is a different type
-		/// from Raptor.MyUserControls.QCheckedListBox used elsewhere in this file, so the two
-		/// cannot be swapped or handled by code written for the other.
-		/// </summary>
 		private Raptor.MyUserControls.QCheckedListBox chkOcTipologia_0;
 		private Raptor.MyUserControls.QCheckedListBox chkOcTipologia_3;
 		private Raptor.MyUserControls.QCheckedListBox chkOcTipologia_2;

@@ -129,8 +129,6 @@ namespace Raptor.Windows.Panels
             for (int i = 0; i < 8 * ProtocolloA4.RT_DIM_SISTEMA; i++)
                 stato.SetAt(i, (memoria[ProtocolloA4.RT_OFS_SISTEMA + i / 8] & (1 << (i % 8))) != 0);
             sistema.stato = stato;
-            sistema.tipo_info = stato.GetByteAt(0);
-            sistema.numero_periferica = stato.GetByteAt(1);
             dgSistema.Rows.Clear();
             dgSistema.Rows.Add(_TL("Mancanza rete"), sistema.isMancanzaRete());
             dgSistema.Rows.Add(_TL("Batteria bassa"), sistema.isBatteriaBassa());

@@ -12,13 +12,11 @@ namespace Dotnetrix.Controls
 
     public class TabPageChangeEventArgs : System.EventArgs
     {
-        public TabPage CurrentTab;
         public TabPage NextTab;
         public bool Cancel;
 
-        public TabPageChangeEventArgs(TabPage currentTab, TabPage nextTab)
+        public TabPageChangeEventArgs(TabPage nextTab)
         {
-            CurrentTab = currentTab;
             NextTab = nextTab;
         }
     }
@@ -46,18 +44,12 @@ namespace Dotnetrix.Controls
         public Color SelectedTabColor { get; set; }
         public FontStyle SelectedTabFontStyle { get; set; }
 
-        public new TabPageEX SelectedTab
-        {
-            get { return base.SelectedTab as TabPageEX; }
-            set { base.SelectedTab = value; }
-        }
-
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
             base.OnSelecting(e);
             if (!e.Cancel && e.TabPage != null && SelectedIndexChanging != null)
             {
-                TabPageChangeEventArgs a = new TabPageChangeEventArgs(base.SelectedTab, e.TabPage);
+                TabPageChangeEventArgs a = new TabPageChangeEventArgs(e.TabPage);
                 SelectedIndexChanging(this, a);
                 e.Cancel = a.Cancel;
             }

@@ -56,8 +56,7 @@ namespace CoreLib.Class.Utils
         /// <summary>Clears the whole bitmap.</summary>
         public void Zero()
         {
-            for (int i = 0; i < bitmap.ByteCount * 8; i++)
-                bitmap.SetAt(i, false);
+            bitmap.SetZERO();
         }
 
         public override string ToString()
