@@ -3,7 +3,8 @@
 // - Ascii: one character per byte, printable ASCII; unused bytes are spaces (0x20), reading stops
 //   at 0x00 or 0xFF; a character that cannot be stored is written as '?'. only_numeric keeps the
 //   digits only. password: the text is kept as typed (ISO-8859-1 bytes 0x01-0xFF), unused bytes
-//   are 0x00, and reading stops at 0x00.
+//   are 0x00, and reading stops at 0x00. A null buffer (a row with no stored text) reads as ""
+//   and takes no text.
 // - Nibble numeric: two decimal digits per byte, high nibble first; unused nibbles are 0xF and
 //   reading stops at the first nibble above 9.
 // - Cross-nibble numeric: the same with the low nibble first. The "NoPad" setter writes the digits
@@ -45,7 +46,7 @@ namespace CoreLib.EEProm
         public static string GetAsciiString(BITMAP8[] buff, bool only_numeric = false, bool password = false)
         {
             StringBuilder sb = new StringBuilder();
-            foreach (BITMAP8 b in buff)
+            foreach (BITMAP8 b in buff ?? new BITMAP8[0])
             {
                 int c = b.data[0];
                 if (c == 0 || (c == 0xFF && !password)) break;
@@ -64,7 +65,7 @@ namespace CoreLib.EEProm
                 if (password) bytes.Add(ch >= 1 && ch <= 0xFF ? (byte)ch : (byte)'?');
                 else bytes.Add(ch >= 0x20 && ch <= 0x7E ? (byte)ch : (byte)'?');
             }
-            for (int i = 0; i < buff.Length; i++)
+            for (int i = 0; i < (buff ?? new BITMAP8[0]).Length; i++)
                 buff[i].data[0] = i < bytes.Count ? bytes[i] : (password ? (byte)0 : (byte)0x20);
         }
         #endregion

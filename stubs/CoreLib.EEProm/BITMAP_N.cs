@@ -11,8 +11,15 @@ namespace CoreLib.EEProm
     {
         internal byte[] data;
         public string Nome = "";
-        public string Descrizione = "";
+        private string descrizione = "";
         public int Address = -1;
+
+        /// <summary>A bitmap built with a name only is described by its name.</summary>
+        public string Descrizione
+        {
+            get { return descrizione != "" ? descrizione : Nome; }
+            set { descrizione = value ?? ""; }
+        }
 
         /// <summary>bits: width in bits, rounded up to whole bytes.</summary>
         public BITMAP_N(int bits)

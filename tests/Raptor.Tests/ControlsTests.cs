@@ -49,6 +49,18 @@ namespace Raptor.Tests
         }
 
         [Fact]
+        public void FrmFastGui_saves_user_names_though_the_last_users_have_none()
+        {
+            RaptorEEprom ee = Immagine();
+            using (FrmFastGui frm = new FrmFastGui(ee, FrmFastGui.TipoGriglia.CODICI))
+            {
+                Campo<DataGridView>(frm, "dgPropZone")[1, 0].Value = "MARIO";   // users 111-125 have no stored name
+                Chiama(frm, "button1_Click");
+            }
+            Assert.Equal("[U.1] MARIO", ee.GetNomeUtente(0));
+        }
+
+        [Fact]
         public void FrmPropietaZone_sets_one_property_for_all()
         {
             Immagine();

@@ -9,6 +9,7 @@ using CoreLib.EEProm;
 using Raptor.Class;
 using Raptor.EEprom;
 using Raptor.EEprom.CustomBitmaps;
+using Raptor.MyUserControls;
 using Raptor.Windows.Forms;
 using Raptor.Windows;
 using Raptor.Windows.Panels;
@@ -176,14 +177,120 @@ namespace Raptor.Tests
             Init(ed, "InitTelecamere");
             C<CheckBox>(ed, "chkEvtCamTamper").Checked = true;
             Assert.True(ee.telecamere.trg[0].eventi[0].GetAt(1));
-            Init(ed, "InitXweb");
-            Init(ed, "InitDomotica");
 
             ed = new ctrlProgrammaEE(ee, null);
             Init(ed, "InitAccessi");
             Assert.True(C<CheckedListBox>(ed, "chkLstTouch").GetItemChecked(10));
             Init(ed, "InitInseritori");
             Assert.Equal(ho, C<CheckBox>(ed, "chkAccInsHO").Checked);
+        }
+
+        // Loader, lists whose entry 1 is selected, and the controls that must show the image and
+        // write an edit back into it.
+        static readonly (string init, string[] liste, string[] controlli)[] Schede = {
+            ("InitInstallazione", new string[0], new[] { "chkInstallTelPstn", "chkInstallTelGsm", "chkInstallXWeb", "chkXGSM485", "chkInstallEN50131",
+                "chkInstallEN50131Digit", "chkInstGsmPstn", "chkInstAccSoprav", "numZoneCodifica", "chkLstParamAntimask", "chkParamAntimask24h",
+                "chkInstallAbbSat", "cmbTamperConn", "cmbCfgOrologio", "CmbCfgOrologioTz", "rdbInstCambioOraManuale" }),
+            ("InitTastiere", new[] { "chkListTastiere" }, new[] { "numOcLed1", "numOcLed4", "cmbTeastLed1", "cmbTeastLed4", "numOcTasto1", "numOcTasto4",
+                "cmbTeastPuls1", "cmbTeastPuls4", "chkTastiereQ_ON", "chkTastiereQ_PE", "numKeybScenA", "numKeybScenB", "cmbKeyFascia1", "cmbKeyFascia2",
+                "cmbTastieraRip", "chkTastieraRadio", "chkTastieraAudioBelgio" }),
+            ("InitParUtente", new string[0], new[] { "cmbParUScadSim", "cmbParUScadSimA", "cmbParUScadSimB" }),
+            ("InitSireneRadio", new[] { "lstSireneRadio" }, new[] { "cmbTipoSirenaRadio", "cmbPSireneWTempoSuonata", "cmdPSireneWIntensSuono",
+                "cmbPSireneWTipoSuono", "cmbPSireneWAlimentazione", "cmbPSireneWSensVibr", "cmbPSireneWNumImp", "cmbPSireneWRip", "chkParamSirWTamper",
+                "chkParamSirWFlash", "chkSirenaRadioAttivatamper", "chkSirenaRadioAttivaFire", "chkSirenaRadioAttivaAntim", "qTimeSirenaEadio",
+                "chkParamSirWAttivaAcc", "chkParamSirWAbilitaSensVibr" }),
+            ("InitAccessi", new[] { "chkLstTouch" }, new[] { "numAccessoUtente" }),
+            ("InitSatelliti", new[] { "chkSatellitiABilitati" }, new[] { "cmbAssTel" }),
+            ("InitZone", new[] { "lstZoneLogiche" }, new[] { "cmbZoneColl", "numZonaCod", "chkZoneOcScenario", "chkZoneDisabDsq", "chkZonaA500ComStato",
+                "chkZonaA500ComZona" }),
+            ("InitUscite", new string[0], new[] { "chkUsciteReleCentraleAntimask" }),
+            ("InitInseritori", new[] { "chkLstInseritori", "lstAttA600" }, new[] { "numAccInsOC1", "numAccInsOC2", "chkAttZoneAccPO", "cmbAttivatoriZoneAcc",
+                "chkAttA600Opz", "numA600Codice", "numA600Em", "chkAttA600ON", "chkAttA600HO", "chkAttA600AR", "chkAttA600PE", "chkAttA600Dis" }),
+            ("InitXweb", new string[0], new[] { "txtIP", "txtSubNet", "txtGW", "txtDns1", "txtDns2", "txtXwebSysHost", "numPortSock", "numPortWeb",
+                "numPortHttps", "cmbDsnProvider", "txtDnsHost", "txtDnsUser", "txtDnsPass", "txtPwInst", "txtPwUser", "txtXWifiSsid", "txtXWifiKey",
+                "cmbXWifiReteType", "cmbXWifiOpt" }),
+            ("InitTelecamere", new string[0], new[] { "txtTelecameraServer", "txtTelecameraServer2", "txtTelecameraArcID", "numTelecameraAccountTel" }),
+            ("InitDomotica", new string[0], new[] { "dgDomCarico", "numDomCarico" }),
+        };
+
+        static void Apri(ctrlProgrammaEE ed, (string init, string[] liste, string[] controlli) scheda)
+        {
+            Init(ed, scheda.init);
+            foreach (string l in scheda.liste)
+                C<ListControl>(ed, l).SelectedIndex = 1;
+        }
+
+        // What the user sees in the control.
+        static string Stato(Control c)
+        {
+            if (c is CheckedListBox) return string.Concat(((CheckedListBox)c).Items.Cast<object>().Select((o, i) => ((CheckedListBox)c).GetItemChecked(i) ? "1" : "0"));
+            if (c is CheckBox) return ((CheckBox)c).Checked.ToString();
+            if (c is RadioButton) return ((RadioButton)c).Checked.ToString();
+            if (c is ComboBox) return ((ComboBox)c).SelectedIndex.ToString();
+            if (c is NumericUpDown) return ((NumericUpDown)c).Value.ToString();
+            if (c is DataGridView) return ((DataGridView)c)[1, 0].Value + "|" + ((DataGridView)c)[2, 0].Value;
+            return c is QTime ? c.ToString() : c.Text;
+        }
+
+        // An edit as the user makes it; a text box is left (its address is taken on leaving).
+        static void Modifica(Control c)
+        {
+            if (c is CheckedListBox) ((CheckedListBox)c).SetItemChecked(0, !((CheckedListBox)c).GetItemChecked(0));
+            else if (c is CheckBox) ((CheckBox)c).Checked = !((CheckBox)c).Checked;
+            else if (c is RadioButton) ((RadioButton)c).Checked = true;
+            else if (c is ComboBox) ((ComboBox)c).SelectedIndex = (((ComboBox)c).SelectedIndex + 1) % ((ComboBox)c).Items.Count;
+            else if (c is NumericUpDown) ((NumericUpDown)c).Value = ((NumericUpDown)c).Value == 2 ? 3 : 2;
+            else if (c is DataGridView)
+            {
+                DataGridView dg = (DataGridView)c;
+                dg[1, 0].Value = ((DataGridViewComboBoxCell)dg[1, 0]).Items[3];
+                dg[2, 0].Value = ((DataGridViewComboBoxCell)dg[2, 0]).Items[5];
+            }
+            else if (c is QTime) c.Controls.OfType<RadioButton>().ElementAt(2).Checked = true;
+            else
+            {
+                c.Text = c.Name.StartsWith("txtD") || c.Name == "txtIP" || c.Name == "txtSubNet" || c.Name == "txtGW" ? "10.0.0.7" : "AB12";
+                typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { System.EventArgs.Empty });
+            }
+        }
+
+        [Fact]
+        public void Every_control_of_the_tabs_shows_the_image_and_writes_an_edit_back()
+        {
+            RaptorEEprom ee = Immagine(0x200);
+            byte[] sensori = new byte[0x90 + 24];
+            sensori[0x91] = 0x41;                                            // type of DOM module 2
+            ee.SetDatiSensoriAsArray(sensori);
+            ctrlProgrammaEE ed = new ctrlProgrammaEE(ee, null);
+            var attesi = new System.Collections.Generic.Dictionary<string, string>();
+            foreach (var scheda in Schede)
+            {
+                Apri(ed, scheda);
+                foreach (string n in scheda.controlli)
+                {
+                    byte[] prima = ee.ToByteArray().Concat(ee.GetDatiSensoriAsArray()).ToArray();
+                    Modifica(C<Control>(ed, n));
+                    Assert.False(prima.SequenceEqual(ee.ToByteArray().Concat(ee.GetDatiSensoriAsArray())), n + " wrote nothing");
+                }
+            }
+            foreach (var scheda in Schede)                                   // edits of one tab may change another's
+            {
+                Apri(ed, scheda);
+                foreach (string n in scheda.controlli)
+                    attesi[n] = Stato(C<Control>(ed, n));
+            }
+
+            ed = new ctrlProgrammaEE(ee, null);
+            foreach (var scheda in Schede)
+            {
+                Apri(ed, scheda);
+                foreach (string n in scheda.controlli)
+                    Assert.True(attesi[n] == Stato(C<Control>(ed, n)), n + ": " + attesi[n] + " shows as " + Stato(C<Control>(ed, n)));
+            }
+            C<ListBox>(ed, "lstDomParam").SelectedIndex = 1;
+            Assert.Equal(0x41, ((CmbItem)C<ComboBox>(ed, "cmbModuloDomType").SelectedItem).chiave);
+            Init(ed, "InitSatelliti");                                       // flags built with a name only show it
+            Assert.DoesNotContain("", C<ComboBox>(ed, "cmbTipoSatellite").Items.Cast<object>().Select(o => o.ToString()));
         }
 
         [Fact]

@@ -77,11 +77,16 @@ namespace Raptor.EEprom.CustomBitmaps
     }
 
     /// <summary>
-    /// Camera triggers: for each camera the zones (one bit each) and four event bytes.
+    /// Camera triggers: for each camera the zones (one bit each) and four event bytes. The
+    /// security company that receives the pictures: account, servers and ARC ID.
     /// </summary>
     public class Telecamere
     {
         public readonly Trigger[] trg = new Trigger[RaptorEEprom.DIM_TELECAMERE];
+        public readonly BITMAP16 account = new BITMAP16("telecamere.account", "");
+        public readonly BITMAP8[] server = BITMAP8.GetBitmap8Array("telecamere.server", 32);
+        public readonly BITMAP8[] server2 = BITMAP8.GetBitmap8Array("telecamere.server2", 32);
+        public readonly BITMAP8[] arc_id = BITMAP8.GetBitmap8Array("telecamere.arc_id", 16);
 
         public readonly BITMAP8[] FLAG_EVENTI_TELECAMERE_0 = Flag.Bit(null, "Tamper");
         public readonly BITMAP8[] FLAG_EVENTI_TELECAMERE_1 = Flag.Bit("Inserimento ON", "Inserimento HOME", "Inserimento AREA", "Inserimento PERIMETRO",

@@ -29,7 +29,7 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly ExtraSiaIp extra_sia_ip_1 = new ExtraSiaIp("stringheEep.extra_sia_ip_1");
         public readonly ExtraSiaIp extra_sia_ip_2 = new ExtraSiaIp("stringheEep.extra_sia_ip_2");
         public readonly ExtraSiaIp extra_sia_ip_3 = new ExtraSiaIp("stringheEep.extra_sia_ip_3");
-        public readonly BITMAP8[] filler = BITMAP8.GetBitmap8Array("stringheEep.filler", 2834);
+        public readonly BITMAP8[] filler = BITMAP8.GetBitmap8Array("stringheEep.filler", 2303);
 
         /// <summary>
         /// AES password and addresses of one extra SIA IP receiver (ports in

@@ -3,13 +3,27 @@ using CoreLib.EEProm;
 namespace Raptor.EEprom.CustomBitmaps
 {
     /// <summary>
-    /// One keypad: abil[0], abil[1] bit lists, abil[2] bit 0 = A600 mode; settori one bit per
-    /// area.
+    /// One keypad: abil[0], abil[1] bit lists, abil[2] bit 0 = A600 mode, bit 1 radio keypad,
+    /// bit 2 audio; settori one bit per area. led/tasti: for each of the four LEDs and buttons
+    /// what it follows (FLAG_FUNZIONE) and the output or area number (255 none); quick arming
+    /// bits 0-3 ON/HOME/AREA/PERI; scenari A and B and fasce 1 and 2 (255 none). The A600
+    /// keypad: opz_inser (FLAG_OPZ_INSER), accens_a600 bits 0-4 ON/HOME/AREA/PERI/disarm,
+    /// oc_a600 the code and emergency outputs (255 none).
     /// </summary>
     public class Tastiere
     {
         public readonly BITMAP8[] abil;
         public readonly BITMAP8 settori;
+        public readonly BITMAP8[] led_tipo;
+        public readonly BITMAP8[] led_num;
+        public readonly BITMAP8[] tasti_tipo;
+        public readonly BITMAP8[] tasti_num;
+        public readonly BITMAP8 quick;
+        public readonly BITMAP8[] scenari;
+        public readonly BITMAP8[] fasce;
+        public readonly BITMAP8 opz_inser;
+        public readonly BITMAP8 accens_a600;
+        public readonly BITMAP8[] oc_a600;
 
         public readonly BITMAP8[] FLAG_ABIL_0 = Flag.Bit("Inserimento ON", "Inserimento HOME", "Inserimento AREA", "Inserimento PERIMETRO", "Disinserimento",
                                                          "Tasto panico", "Tasto fuoco", "Tasto soccorso");
@@ -20,12 +34,23 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly BITMAP8[] FLAG_ABIL_1_CEN_LC = Flag.Bit("Visualizza allarmi", "Visualizza guasti", "Visualizza zone aperte", "Buzzer tempo ingresso",
                                                                 "Buzzer tempo uscita");
         public readonly BITMAP8[] FLAG_OPZ_INSER = Flag.Bit("Modalità A600");
+        public readonly BITMAP8[] FLAG_FUNZIONE = Flag.Val("Non usato", "Uscita", "Settore");
 
         public Tastiere(int index)
         {
             string p = "tastiere[" + index + "].";
             abil = BITMAP8.GetBitmap8Array(p + "abil", 3);
             settori = new BITMAP8(p + "settori", "");
+            led_tipo = BITMAP8.GetBitmap8Array(p + "led_tipo", 4);
+            led_num = BITMAP8.GetBitmap8Array(p + "led_num", 4);
+            tasti_tipo = BITMAP8.GetBitmap8Array(p + "tasti_tipo", 4);
+            tasti_num = BITMAP8.GetBitmap8Array(p + "tasti_num", 4);
+            quick = new BITMAP8(p + "quick", "");
+            scenari = BITMAP8.GetBitmap8Array(p + "scenari", 2);
+            fasce = BITMAP8.GetBitmap8Array(p + "fasce", 2);
+            opz_inser = new BITMAP8(p + "opz_inser", "");
+            accens_a600 = new BITMAP8(p + "accens_a600", "");
+            oc_a600 = BITMAP8.GetBitmap8Array(p + "oc_a600", 2);
         }
     }
 
@@ -68,13 +93,14 @@ namespace Raptor.EEprom.CustomBitmaps
 
     /// <summary>
     /// One inserter: param low 2 bits the type (FLAG_PARAM_2lsb), upper bits FLAG_PARAM_MSB;
-    /// accens bits 0-3 ON/HOME/AREA/PERI.
+    /// accens bits 0-3 ON/HOME/AREA/PERI; oc the door outputs (255 none).
     /// </summary>
     public class Inswcpu
     {
         public readonly BITMAP8 param;
         public readonly BITMAP8 accens;
         public readonly BITMAP8 settori;
+        public readonly BITMAP8[] oc;
 
         public readonly BITMAP8[] FLAG_PARAM_2lsb = Flag.Val("Non usato", "Inseritore", "Lettore chiavi", "Lettore di prossimità");
         public readonly BITMAP8[] FLAG_PARAM_MSB = Flag.Bit(null, null, "Buzzer", "Led di stato", "Inserimento forzato", "Disinserimento da chiave");
@@ -85,6 +111,7 @@ namespace Raptor.EEprom.CustomBitmaps
             param = new BITMAP8(p + "param", "");
             accens = new BITMAP8(p + "accens", "");
             settori = new BITMAP8(p + "settori", "");
+            oc = BITMAP8.GetBitmap8Array(p + "oc", 2);
         }
     }
 }

@@ -5,7 +5,8 @@ namespace Raptor.EEprom.CustomBitmaps
     /// <summary>
     /// One logical zone. tipo 0 is an unused zone; zona_fisica with all 16 bits set is not
     /// assigned to a terminal; accensioni bits 0-3 are ON/HOME/AREA/PERI; oc[k] 255 = no output;
-    /// rele_sat and sirene hold one bit per satellite relay and per siren.
+    /// rele_sat and sirene hold one bit per satellite relay and per siren; conn the wiring
+    /// (FLAG_CONN), codifica the alarm coding.
     /// </summary>
     public class Zona
     {
@@ -18,7 +19,8 @@ namespace Raptor.EEprom.CustomBitmaps
         public readonly BITMAP8[] oc;
         public readonly BITMAP8 rele_sat;
         public readonly BITMAP8 sirene;
-        public readonly BITMAP8[] filler;
+        public readonly BITMAP8 conn;
+        public readonly BITMAP8 codifica;
 
         /// <summary>
         /// Bit list of attributi (bits 0 to 9).
@@ -29,7 +31,8 @@ namespace Raptor.EEprom.CustomBitmaps
                                                              "Segnalazione telefonica", "Zona doppia", "Tapparella", "Ritardo preallarme");
         public readonly BITMAP16[] FLAG_OPZIONI_BELGIO = Opzioni("Esclusione", "Chime", "Autoesclusione", "Allarme silenzioso", "Ronda", "Attiva sirene",
                                                                  "Segnalazione telefonica", "Zona doppia", "Tapparella", "Ritardo preallarme");
-        public readonly BITMAP8[] FLAG_ATTRIBUTI_HW = Flag.Bit("Segnala Tamper", "Zona in TEST", "Disabilita sopravvivenza radio", "Attiva Switch Alarm");
+        public readonly BITMAP8[] FLAG_ATTRIBUTI_HW = Flag.Bit("Segnala Tamper", "Zona in TEST", "Disabilita sopravvivenza radio", "Attiva Switch Alarm",
+                                                                "Disabilita DSQ", "OC4 come scenario", "A500 Plus stato", "A500 Plus zona");
         public readonly BITMAP8[] FLAG_TIPO = Flag.Val("Non usata", "Istantanea", "Ritardata", "Percorso", "24 ore", "Fuoco", "Panico", "Tecnologica", "Chiave");
         public readonly BITMAP8[] FLAG_TIPO_ESPRIT = Flag.Val("Non usata", "Istantanea", "Ritardata", "Percorso", "24 ore", "Fuoco", "Panico");
         public readonly BITMAP8[] FLAG_CONN = Flag.Val("NC", "NA", "Bilanciata", "Doppio bilanciamento");
@@ -47,7 +50,8 @@ namespace Raptor.EEprom.CustomBitmaps
             oc = BITMAP8.GetBitmap8Array(p + "oc", 4);
             rele_sat = new BITMAP8(p + "rele_sat", "");
             sirene = new BITMAP8(p + "sirene", "");
-            filler = BITMAP8.GetBitmap8Array(p + "filler", 2);
+            conn = new BITMAP8(p + "conn", "");
+            codifica = new BITMAP8(p + "codifica", "");
         }
 
         // The attributi word has 16 bits, so its list entries are 16-bit as well.

@@ -404,6 +404,16 @@ namespace Raptor.Windows.Panels
 
 			FillComboBox(cmbAttA600Modo, eeprom.tastiere[cod_tst].abil[2], msk, true, 0x01);
 
+			Tastiere t = eeprom.tastiere[cod_tst];
+			FillCheckListBox(chkAttA600Opz, t.opz_inser, t.FLAG_OPZ_INSER);
+			FillNumericUD(numA600Codice, t.oc_a600[0], 0, Raptor.EEprom.RaptorEEprom.MAX_OC, true);
+			FillNumericUD(numA600Em, t.oc_a600[1], 0, Raptor.EEprom.RaptorEEprom.MAX_OC, true);
+			FillCheckBox(chkAttA600ON, t.accens_a600, Raptor.EEprom.RaptorEEprom.bit_ACC_ON);
+			FillCheckBox(chkAttA600HO, t.accens_a600, Raptor.EEprom.RaptorEEprom.bit_ACC_HOME);
+			FillCheckBox(chkAttA600AR, t.accens_a600, Raptor.EEprom.RaptorEEprom.bit_ACC_AREA);
+			FillCheckBox(chkAttA600PE, t.accens_a600, Raptor.EEprom.RaptorEEprom.bit_ACC_PERI);
+			FillCheckBox(chkAttA600Dis, t.accens_a600, Raptor.EEprom.RaptorEEprom.bit_ACC_SPEGNIM);
+
 		}
 		#endregion
 

@@ -291,7 +291,7 @@ namespace Raptor.Windows.Panels {
 			nud.ForeColor = SystemColors.ControlText;
 			gestEventi.AddParametro(nud, "bitmap", bitmap);
 			gestEventi.AddParametro(nud, "oc_style", oc_style);
-			gestEventi.AddParametro(nud, "oc_style2", oc_style);
+			gestEventi.AddParametro(nud, "oc_style2", true);
 			gestEventi.AddParametro(nud, "mask", mask);
 			gestEventi.AddParametro(nud, "l_shift", l_shift);
 			nud.Minimum = minimo;

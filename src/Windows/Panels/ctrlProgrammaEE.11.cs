@@ -295,6 +295,7 @@ namespace Raptor.Windows.Panels
 
             BITMAP_N bitmap = (BITMAP_N)gestEventi.GetParametro(num, "bitmap", null);
             bool ocStyle = (bool)gestEventi.GetParametro(num, "oc_style", false);
+            bool ocStyle2 = (bool)gestEventi.GetParametro(num, "oc_style2", false);
             int mask = (int)gestEventi.GetParametro(num, "mask", (int)0xFFFF);
             int lShift = (int)gestEventi.GetParametro(num, "l_shift", 0);
 
@@ -309,6 +310,11 @@ namespace Raptor.Windows.Panels
                 {
                     if (val == 0) val = 0xFFFF;
                     else val--;
+                }
+                // FillNumericUD_NOFF shows the stored value plus one, with no "off" value.
+                else if (ocStyle2)
+                {
+                    val--;
                 }
                 int dato = (val << lShift);
 

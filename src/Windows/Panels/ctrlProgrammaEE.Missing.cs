@@ -109,12 +109,12 @@ namespace Raptor.Windows.Panels
 
         /// <summary>
         /// Riempie la combo dei tipi di modulo DOM e seleziona il tipo del modulo scelto nella lista:
-        /// i tipi dei moduli seguono quelli dei sensori delle zone nei dati sensori.
+        /// il tipo del modulo n e' nei dati sensori all'indice 0x90 + n, come in FrmAggiornaFWRadio.
         /// </summary>
         void cmbModuloDomLoad(ListBox lst, ComboBox cmb)
         {
             byte[] tipi = eeprom.GetDatiSensoriAsArray();
-            int idx = RaptorEEprom.MAX_ZONE + lst.SelectedIndex;
+            int idx = 0x90 + lst.SelectedIndex;
             int tipo = (idx >= 0 && idx < tipi.Length) ? tipi[idx] : 0;
             cmb.Items.Clear();
             foreach (KeyValuePair<int, string> kv in RaptorClass.GetNomiModuliDOM())
