@@ -23,10 +23,10 @@ namespace Raptor.Windows.Panels
         private Queue<Operation> coda = new Queue<Operation>();
         private DataSet nomi = new DataSet();
 
-        public List<DATI_ZONA> zone = new List<DATI_ZONA>();
-        public List<DATI_USCITA> uscite = new List<DATI_USCITA>();
-        public List<DATI_SETTORE> settori = new List<DATI_SETTORE>();
-        public DATI_SISTEMA sistema = new DATI_SISTEMA();
+        private List<DATI_ZONA> zone = new List<DATI_ZONA>();
+        private List<DATI_USCITA> uscite = new List<DATI_USCITA>();
+        private List<DATI_SETTORE> settori = new List<DATI_SETTORE>();
+        private DATI_SISTEMA sistema = new DATI_SISTEMA();
 
         String _TL(String s)
         {
