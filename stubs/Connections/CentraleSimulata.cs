@@ -17,8 +17,11 @@
 //   the other blocks past the image are the touch/NFC key area (type 4). It keeps no separate
 //   user (1) or App-manager (2) data: those maps are empty.
 // - Status memory (ProtocolloA4.RT_*): one byte per zone (DATI_ZONA bits), per output (1 active)
-//   and per sector (0 ON .. 4 SPENTO, new sectors are SPENTO), then a 12-byte system record.
-//   Commands other than reading it are refused before a real-time login.
+//   and per sector (0 ON .. 4 SPENTO, new sectors are SPENTO), then a 12-byte system record and
+//   one such record for each siren, radio siren and satellite (XGSM), marked with its type and
+//   number. Commands other than reading it are refused before a real-time login. Each dump reads
+//   the status again from the file: what the field changes there (tamper, batteries, fuses...)
+//   shows at the next dump.
 // - The USB radio programmer stick is simulated by this class too, in its own file: Firmware is
 //   the file it holds (NomeFirmware its name) and FirmwareRadio what it sent to each radio device code.
 using System;
@@ -39,7 +42,7 @@ namespace CoreLib.Connections
         public int VersioneFirmware = 0x02004131;
         public byte[] EEprom = new byte[0];
         private SortedDictionary<int, byte[]> AreeUtente = new SortedDictionary<int, byte[]>();
-        private byte[] Stato = StatoIniziale();
+        public byte[] Stato = StatoIniziale();
         public byte[] Firmware = new byte[0];
         public SortedDictionary<string, byte[]> Fonie = new SortedDictionary<string, byte[]>();
         public string NomeFirmware = "";
@@ -84,6 +87,11 @@ namespace CoreLib.Connections
             byte[] s = new byte[ProtocolloA4.RT_DIM_MEMORIA];
             for (int i = 0; i < ProtocolloA4.RT_NUM_SETTORI; i++)
                 s[ProtocolloA4.RT_OFS_SETTORI + i] = 4;
+            for (int r = 1; r <= ProtocolloA4.RT_INFO_XGSM * ProtocolloA4.RT_NUM_PERIFERICHE; r++)
+            {
+                s[ProtocolloA4.RT_OFS_SISTEMA + r * ProtocolloA4.RT_DIM_SISTEMA] = (byte)((r - 1) / ProtocolloA4.RT_NUM_PERIFERICHE + 1);
+                s[ProtocolloA4.RT_OFS_SISTEMA + r * ProtocolloA4.RT_DIM_SISTEMA + 1] = (byte)((r - 1) % ProtocolloA4.RT_NUM_PERIFERICHE + 1);
+            }
             return s;
         }
 
@@ -226,6 +234,7 @@ namespace CoreLib.Connections
                     login = true;
                     return ReciveStatus.OK;
                 case ProtocolloA4.RT_MEMORY_DUMP:
+                    Stato = new CentraleSimulata(NomeFile).Stato;
                     risposta = (byte[])Stato.Clone();
                     return ReciveStatus.OK;
             }

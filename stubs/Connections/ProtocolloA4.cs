@@ -13,6 +13,10 @@
 //   RT_SET_OC (output, 1 on / 0 off), RT_SET_SETT (sector, state 0 ON .. 4 SPENTO) and
 //   RT_MEMORY_DUMP (answers the status memory laid out as RT_OFS_*). A real-time login makes the
 //   protocol real-time only: a programming sync is then refused.
+// - From RT_OFS_SISTEMA the status memory is a run of RT_DIM_SISTEMA-byte records (DATI_SISTEMA):
+//   byte 0 is tipo_info, byte 1 numero_periferica (the decoders read from byte 2 on). The panel's
+//   own record is 0, 0; then one record for each siren, radio siren and satellite (RT_INFO_*,
+//   numbered from 1, RT_NUM_PERIFERICHE of each).
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -35,9 +39,11 @@ namespace CoreLib.Connections
         }
 
         public const int RT_LOGIN = 0, RT_SET_ZONA = 1, RT_SET_OC = 2, RT_SET_SETT = 3, RT_MEMORY_DUMP = 4;
-        public const int RT_NUM_ZONE = 128, RT_NUM_OC = 64, RT_NUM_SETTORI = 16, RT_DIM_SISTEMA = 12;
+        public const int RT_NUM_ZONE = 128, RT_NUM_OC = 64, RT_NUM_SETTORI = 16, RT_DIM_SISTEMA = 12, RT_NUM_PERIFERICHE = 8;
+        public const int RT_INFO_SIRENA = 1, RT_INFO_SIRENA_RADIO = 2, RT_INFO_XGSM = 3;
         public const int RT_OFS_ZONE = 0, RT_OFS_OC = RT_OFS_ZONE + RT_NUM_ZONE, RT_OFS_SETTORI = RT_OFS_OC + RT_NUM_OC,
-                         RT_OFS_SISTEMA = RT_OFS_SETTORI + RT_NUM_SETTORI, RT_DIM_MEMORIA = RT_OFS_SISTEMA + RT_DIM_SISTEMA;
+                         RT_OFS_SISTEMA = RT_OFS_SETTORI + RT_NUM_SETTORI,
+                         RT_DIM_MEMORIA = RT_OFS_SISTEMA + RT_DIM_SISTEMA * (1 + RT_INFO_XGSM * RT_NUM_PERIFERICHE);
 
         private readonly IConnectable conn;
         public bool NoTimeout;

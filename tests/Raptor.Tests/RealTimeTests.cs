@@ -1,5 +1,6 @@
-// Real-time mode (issue 8): ctrlRealTime as ActiveForm opens it, over the simulated panel, and
-// the rules of the status decoders.
+// Real-time mode (issues 8, 16): ctrlRealTime as ActiveForm opens it, over the simulated panel,
+// and the rules of the status decoders.
+using System.Linq;
 using System.Windows.Forms;
 using CoreLib.Connections;
 using CoreLib.Forms;
@@ -45,6 +46,60 @@ namespace Raptor.Tests
                 Assert.Equal("HOME", settori[2, 1].Value);
                 Assert.Equal("SPENTO", settori[2, 0].Value);
             }
+        }
+
+        [Fact]
+        public void Devices_and_fuses_show_on_their_own_rows_and_follow_the_panel()
+        {
+            RaptorClass lib = ArchiveTests.Avvia();
+            RaptorEEprom ee = (RaptorEEprom)lib.Eeprom;
+            ee.param_gen.bmp_sirene.IntValue = 0x02;        // siren 2 enabled
+            ee.param_gen.bmp_satelliti.IntValue = 0x06;     // satellites 2 and 3, only 3 an XGSM485
+            ee.tipo_satelliti[1].IntValue = 1;
+            ee.tipo_satelliti[2].IntValue = 13;
+            CentraleSimulata c = FirmwareTests.Centrale(true);
+            c.Stato[Record(c, ProtocolloA4.RT_INFO_SIRENA, 2) + 2] = 0x01;          // tamper
+            c.Stato[Record(c, ProtocolloA4.RT_INFO_SIRENA_RADIO, 1) + 2] = 0x04;    // low battery
+            c.Stato[Record(c, ProtocolloA4.RT_INFO_XGSM, 3) + 3] = 0x80;            // low battery
+            c.Stato[Record(c, ProtocolloA4.RT_INFO_XGSM, 3) + 4] = 138;             // 13.8 V
+            c.Stato[ProtocolloA4.RT_OFS_SISTEMA + 4] = 0x04;                        // fuse 3
+            c.Salva();
+            System.IO.Directory.CreateDirectory("Languages");
+            using (Form af = ArchiveTests.Mostra(lib.GetActiveForm()))
+            {
+                FirmwareTests.Esegui(() => ArchiveTests.Campo<Button>(af, "button4").PerformClick());
+                ctrlRealTime ctrl = ArchiveTests.Campo<Panel>(af, "pnlMain").Controls.OfType<ctrlRealTime>().Single();
+                ControlsTests.Chiama(ctrl, "tmrPolling_Tick");
+                DataGridView periferiche = ArchiveTests.Campo<DataGridView>(ctrl, "dgPeriferiche");
+                Assert.Equal(new[] { "Sirena 2", "Sirena radio 1", "Sirena radio 2", "Satellite 3 TIPO_SAT_XGSM485" },
+                             periferiche.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                Assert.Equal(new[] { "Sabotaggio", "Batteria bassa", "" }, Enumerable.Range(0, 3).Select(r => periferiche[1, r].Value));
+                Assert.StartsWith("Batteria bassa, " + 13.8.ToString("0.0") + " V., ", (string)periferiche[1, 3].Value);
+                Assert.Equal(true, Valore(ctrl, "Fusibile guasto 3"));
+                Assert.Equal(false, Valore(ctrl, "Fusibile guasto 2"));
+
+                c = FirmwareTests.Centrale();
+                c.Stato[Record(c, ProtocolloA4.RT_INFO_SIRENA, 2) + 2] = 0;
+                c.Stato[ProtocolloA4.RT_OFS_SISTEMA + 4] = 0;
+                c.Salva();
+                ControlsTests.Chiama(ctrl, "tmrPolling_Tick");
+                Assert.Equal("", periferiche[1, 0].Value);
+                Assert.Equal(false, Valore(ctrl, "Fusibile guasto 3"));
+            }
+        }
+
+        /// <summary>Where the panel keeps the status record of that device.</summary>
+        static int Record(CentraleSimulata c, int tipo, int numero)
+        {
+            int ofs = ProtocolloA4.RT_OFS_SISTEMA;
+            while (c.Stato[ofs] != tipo || c.Stato[ofs + 1] != numero)
+                ofs += ProtocolloA4.RT_DIM_SISTEMA;
+            return ofs;
+        }
+
+        static object Valore(ctrlRealTime ctrl, string segnalazione)
+        {
+            return ArchiveTests.Campo<DataGridView>(ctrl, "dgSistema").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == segnalazione).Cells[1].Value;
         }
 
         [Fact]

@@ -5,13 +5,15 @@ using System.Windows.Forms;
 
 using CoreLib.Connections;
 using CoreLib.EEProm;
+using Raptor.Class;
 using Raptor.EEprom;
 
 namespace Raptor.Windows.Panels
 {
     /// <summary>
-    /// Modalità REALTIME: vista in tempo reale di zone, uscite, settori e stato di sistema della
-    /// centrale, con i nomi del file realtimeString scritto dal form prima di aprirla. I comandi
+    /// Modalità REALTIME: vista in tempo reale di zone, uscite, settori, stato di sistema della
+    /// centrale e delle periferiche programmate (sirene abilitate, sirene radio, satelliti XGSM485),
+    /// con i nomi del file realtimeString scritto dal form prima di aprirla. I comandi
     /// (Login, SetZona, SetOc, SetSett) vanno in coda e il timer li invia con pa4, poi chiede un
     /// MemoryDump e mostra gli stati letti dai DATI_*.
     /// </summary>
@@ -27,6 +29,7 @@ namespace Raptor.Windows.Panels
         private List<DATI_USCITA> uscite = new List<DATI_USCITA>();
         private List<DATI_SETTORE> settori = new List<DATI_SETTORE>();
         private DATI_SISTEMA sistema = new DATI_SISTEMA();
+        private List<DATI_SISTEMA> periferiche = new List<DATI_SISTEMA>();
 
         String _TL(String s)
         {
@@ -52,12 +55,29 @@ namespace Raptor.Windows.Panels
                 uscite.Add(new DATI_USCITA() { numero_uscita = i + 1, numero_pagina = 1, numero_riga = dgUscite.Rows.Add(i + 1, GetNome("oc", i + 1)), numero_colonna = 2 });
             for (int i = 0; i < Math.Min(eeprom.stringhe.settore.Length, ProtocolloA4.RT_NUM_SETTORI); i++)
                 settori.Add(new DATI_SETTORE() { numero_settore = i + 1, numero_pagina = 2, numero_riga = dgSettori.Rows.Add(i + 1, GetNome("settori", i + 1)), numero_colonna = 2 });
+            // Le periferiche con i nomi dell'editor: ognuna legge il suo record di stato.
+            for (int i = 0; i < RaptorEEprom.MAX_SIRENE_L; i++)
+                if (eeprom.param_gen.bmp_sirene.GetAt(i))
+                    AggiungiPeriferica(ProtocolloA4.RT_INFO_SIRENA, i + 1, _TL("Sirena") + " " + (i + 1));
+            for (int i = 0; i < RaptorEEprom.MAX_SIR_WL; i++)
+                AggiungiPeriferica(ProtocolloA4.RT_INFO_SIRENA_RADIO, i + 1, _TL("Sirena radio") + " " + (i + 1));
+            for (int i = 0; i < RaptorEEprom.MAX_SATELLITI; i++)
+            {
+                Satellite sat = Satellite.GetSatellite(eeprom.tipo_satelliti[i].IntValue);
+                if (eeprom.param_gen.bmp_satelliti.GetAt(i) && sat is TIPO_SAT_XGSM485)
+                    AggiungiPeriferica(ProtocolloA4.RT_INFO_XGSM, i + 1, _TL("Satellite") + " " + (i + 1) + " " + sat.Nome);
+            }
             foreach (DATI_SETTORE.STATI_SETTORE s in Enum.GetValues(typeof(DATI_SETTORE.STATI_SETTORE)))
                 cmbStatoSettore.Items.Add(s);
             cmbStatoSettore.SelectedIndex = 0;
 
             pa4.GetConnection().Connect();
             tmrPolling.Start();
+        }
+
+        private void AggiungiPeriferica(int tipo, int numero, string nome)
+        {
+            periferiche.Add(new DATI_SISTEMA() { tipo_info = tipo, numero_periferica = numero, numero_pagina = 4, numero_riga = dgPeriferiche.Rows.Add(nome), numero_colonna = 1 });
         }
 
         private string GetNome(string tipologia, int ns)
@@ -125,10 +145,22 @@ namespace Raptor.Windows.Panels
                 dgSettori[st.numero_colonna, st.numero_riga].Value = st.isArmedON() ? "ON" : st.isArmedHO() ? "HOME" : st.isArmedAREA() ? "AREA"
                                                                    : st.isArmedPERI() ? "PERI" : st.isDisarmed() ? _TL("SPENTO") : "?";
             }
-            BITMAP_N stato = new BITMAP_N(8 * ProtocolloA4.RT_DIM_SISTEMA);
-            for (int i = 0; i < 8 * ProtocolloA4.RT_DIM_SISTEMA; i++)
-                stato.SetAt(i, (memoria[ProtocolloA4.RT_OFS_SISTEMA + i / 8] & (1 << (i % 8))) != 0);
-            sistema.stato = stato;
+            // Un record per la centrale (tipo_info e numero 0) e per ogni periferica, distinti dai
+            // primi due byte; ognuno si legge con i nomi del suo tipo.
+            for (int ofs = ProtocolloA4.RT_OFS_SISTEMA; ofs + ProtocolloA4.RT_DIM_SISTEMA <= memoria.Length; ofs += ProtocolloA4.RT_DIM_SISTEMA)
+            {
+                BITMAP_N stato = new BITMAP_N(8 * ProtocolloA4.RT_DIM_SISTEMA);
+                for (int i = 0; i < 8 * ProtocolloA4.RT_DIM_SISTEMA; i++)
+                    stato.SetAt(i, (memoria[ofs + i / 8] & (1 << (i % 8))) != 0);
+                if (memoria[ofs] == sistema.tipo_info && memoria[ofs + 1] == sistema.numero_periferica)
+                    sistema.stato = stato;
+                foreach (DATI_SISTEMA p in periferiche)
+                    if (memoria[ofs] == p.tipo_info && memoria[ofs + 1] == p.numero_periferica)
+                    {
+                        p.stato = stato;
+                        dgPeriferiche[p.numero_colonna, p.numero_riga].Value = StatoPeriferica(p);
+                    }
+            }
             dgSistema.Rows.Clear();
             dgSistema.Rows.Add(_TL("Mancanza rete"), sistema.isMancanzaRete());
             dgSistema.Rows.Add(_TL("Batteria bassa"), sistema.isBatteriaBassa());
@@ -138,14 +170,74 @@ namespace Raptor.Windows.Panels
             dgSistema.Rows.Add(_TL("Incendio"), sistema.isFire());
             dgSistema.Rows.Add(_TL("Interferenza"), sistema.isInterf());
             dgSistema.Rows.Add(_TL("Sopravvivenza"), sistema.isSopravviv());
+            dgSistema.Rows.Add(_TL("OC-TA"), sistema.isOcTa());
             dgSistema.Rows.Add(_TL("Sirena"), sistema.isSirena());
             dgSistema.Rows.Add(_TL("Relè"), sistema.isRele());
             dgSistema.Rows.Add(_TL("Anomalia GSM"), sistema.isAnomaliaGsm());
             dgSistema.Rows.Add(_TL("Mancanza linea telefonica"), sistema.isMancanzaLineaTel());
+            Func<bool>[] fusibili = { sistema.isFusubileGuasto1, sistema.isFusubileGuasto2, sistema.isFusubileGuasto3, sistema.isFusubileGuasto4,
+                                      sistema.isFusubileGuasto5, sistema.isFusubileGuasto6, sistema.isFusubileGuasto7, sistema.isFusubileGuasto8 };
+            for (int i = 0; i < fusibili.Length; i++)
+                dgSistema.Rows.Add(_TL("Fusibile guasto") + " " + (i + 1), fusibili[i]());
             dgSistema.Rows.Add(_TL("Assorbimento"), sistema.GetAssorbimeto() + " A");
             dgSistema.Rows.Add(_TL("Tensione linea"), sistema.GetVoltLineaTel());
             dgSistema.Rows.Add(_TL("Credito"), sistema.GetCredito());
             dgSistema.Rows.Add(_TL("Segnale GSM"), sistema.GetSegnaleGsm());
+        }
+
+        /// <summary>
+        /// Le segnalazioni attive di una periferica, lette con i nomi del suo tipo; per l'XGSM anche
+        /// tensione, segnale e credito delle due SIM.
+        /// </summary>
+        private string StatoPeriferica(DATI_SISTEMA p)
+        {
+            List<string> s = new List<string>();
+            if (p.tipo_info == ProtocolloA4.RT_INFO_SIRENA)
+            {
+                Segnala(s, p.sirena_isVibrazione(), "Vibrazione");
+                Segnala(s, p.sirena_isTemperatura(), "Temperatura");
+                Segnala(s, p.sirena_isAntischiuma(), "Antischiuma");
+                Segnala(s, p.sirena_isBatteriaManc(), "Batteria mancante");
+                Segnala(s, p.sirena_isBatteriaBassa(), "Batteria bassa");
+                Segnala(s, p.sirena_isMancanzaRete(), "Mancanza rete");
+                Segnala(s, p.sirena_isTamperComm(), "Sabotaggio comunicazione");
+                Segnala(s, p.sirena_isTamperSw(), "Sabotaggio");
+                Segnala(s, p.sirena_is_ALLARME(), "Allarme");
+                Segnala(s, p.sirena_is_GUASTO_ACCEL(), "Guasto accelerometro");
+                Segnala(s, p.sirena_is_GUASTO_LROSSO(), "Guasto led rosso");
+                Segnala(s, p.sirena_is_GUASTO_LVERDE(), "Guasto led verde");
+                Segnala(s, p.sirena_is_GUASTO_FLASH(), "Guasto flash");
+                Segnala(s, p.sirena_is_GUASTO_CORNETTO(), "Guasto cornetto");
+                Segnala(s, p.sirena_is_GUASTO_PONTE(), "Guasto ponte");
+            }
+            else if (p.tipo_info == ProtocolloA4.RT_INFO_SIRENA_RADIO)
+            {
+                Segnala(s, p.sirena_radio_isAllarme(), "Allarme");
+                Segnala(s, p.sirena_radio_isBatteriaBassa(), "Batteria bassa");
+                Segnala(s, p.sirena_radio_isSopravv(), "Sopravvivenza");
+                Segnala(s, p.sirena_radio_isTamperSw(), "Sabotaggio");
+            }
+            else
+            {
+                Segnala(s, p.xgsm_isTamperComm(), "Sabotaggio comunicazione");
+                Segnala(s, p.xgsm_isTamperSw(), "Sabotaggio");
+                Segnala(s, p.xgsm_isBatteriaBassa(), "Batteria bassa");
+                Segnala(s, p.xgsm_isAlimentazioneBassa(), "Alimentazione bassa");
+                Segnala(s, p.xgsm_isGuastoLineaSimulata(), "Guasto linea simulata");
+                Segnala(s, p.xgsm_isMancLineaTelefonica(), "Mancanza linea telefonica");
+                Segnala(s, p.xgsm_isAnomaliaGsm(), "Anomalia GSM");
+                Segnala(s, p.xgsm_getSimAttiva(), "SIM attiva");
+                s.Add(p.GetVolt_Xgsm());
+                s.Add(_TL("Segnale GSM") + " A " + p.GetSegnaleGsmA_Xgsm() + ", " + _TL("Credito") + " A " + p.GetCreditoA_Xgsm());
+                s.Add(_TL("Segnale GSM") + " B " + p.GetSegnaleGsmB_Xgsm() + ", " + _TL("Credito") + " B " + p.GetCreditoB_Xgsm());
+            }
+            return string.Join(", ", s.ToArray());
+        }
+
+        private void Segnala(List<string> segnalazioni, bool attiva, string testo)
+        {
+            if (attiva)
+                segnalazioni.Add(_TL(testo));
         }
 
         private void btnLogin_Click(object sender, EventArgs e)
@@ -187,6 +279,7 @@ namespace Raptor.Windows.Panels
         private DataGridView dgUscite;
         private DataGridView dgSettori;
         private DataGridView dgSistema;
+        private DataGridView dgPeriferiche;
         private TextBox txtCodice;
         private Button btnLogin;
         private Label lblEsito;
@@ -240,6 +333,7 @@ namespace Raptor.Windows.Panels
             this.dgUscite = NuovaGriglia("N.", "Nome", "Stato");
             this.dgSettori = NuovaGriglia("N.", "Nome", "Stato");
             this.dgSistema = NuovaGriglia("Segnalazione", "Valore");
+            this.dgPeriferiche = NuovaGriglia("Periferica", "Stato");
             this.txtCodice = new TextBox();
             this.btnLogin = new Button();
             this.lblEsito = new Label();
@@ -276,6 +370,7 @@ namespace Raptor.Windows.Panels
             this.tabRealTime.TabPages.Add(NuovaPagina("Uscite", this.dgUscite, this.btnAttiva, this.btnDisattiva));
             this.tabRealTime.TabPages.Add(NuovaPagina("Settori", this.dgSettori, this.cmbStatoSettore, this.btnImpostaSettore));
             this.tabRealTime.TabPages.Add(NuovaPagina("Sistema", this.dgSistema));
+            this.tabRealTime.TabPages.Add(NuovaPagina("Periferiche", this.dgPeriferiche));
             // 
             // tmrPolling
             // 
