@@ -57,6 +57,10 @@ namespace Raptor.Tests
             ee.param_gen.bmp_satelliti.IntValue = 0x06;     // satellites 2 and 3, only 3 an XGSM485
             ee.tipo_satelliti[1].IntValue = 1;
             ee.tipo_satelliti[2].IntValue = 13;
+            ee.InitDatiSensori();
+            byte[] sensori = ee.GetDatiSensoriAsArray();
+            sensori[RaptorEEprom.DIM_SENSORI_WL] = 0xc1;    // radio siren 1 (radio siren 2 has no type)
+            ee.SetDatiSensoriAsArray(sensori);
             CentraleSimulata c = FirmwareTests.Centrale(true);
             c.Stato[Record(c, ProtocolloA4.RT_INFO_SIRENA, 2) + 2] = 0x01;          // tamper
             c.Stato[Record(c, ProtocolloA4.RT_INFO_SIRENA_RADIO, 1) + 2] = 0x04;    // low battery
@@ -71,10 +75,10 @@ namespace Raptor.Tests
                 ctrlRealTime ctrl = ArchiveTests.Campo<Panel>(af, "pnlMain").Controls.OfType<ctrlRealTime>().Single();
                 ControlsTests.Chiama(ctrl, "tmrPolling_Tick");
                 DataGridView periferiche = ArchiveTests.Campo<DataGridView>(ctrl, "dgPeriferiche");
-                Assert.Equal(new[] { "Sirena 2", "Sirena radio 1", "Sirena radio 2", "Satellite 3 TIPO_SAT_XGSM485" },
+                Assert.Equal(new[] { "Sirena 2", "Sirena radio 1", "Satellite 3 TIPO_SAT_XGSM485" },
                              periferiche.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
-                Assert.Equal(new[] { "Sabotaggio", "Batteria bassa", "" }, Enumerable.Range(0, 3).Select(r => periferiche[1, r].Value));
-                Assert.StartsWith("Batteria bassa, " + 13.8.ToString("0.0") + " V., ", (string)periferiche[1, 3].Value);
+                Assert.Equal(new[] { "Sabotaggio", "Batteria bassa" }, Enumerable.Range(0, 2).Select(r => periferiche[1, r].Value));
+                Assert.StartsWith("Batteria bassa, " + 13.8.ToString("0.0") + " V., ", (string)periferiche[1, 2].Value);
                 Assert.Equal(true, Valore(ctrl, "Fusibile guasto 3"));
                 Assert.Equal(false, Valore(ctrl, "Fusibile guasto 2"));
 

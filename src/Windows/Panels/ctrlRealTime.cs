@@ -59,8 +59,11 @@ namespace Raptor.Windows.Panels
             for (int i = 0; i < RaptorEEprom.MAX_SIRENE_L; i++)
                 if (eeprom.param_gen.bmp_sirene.GetAt(i))
                     AggiungiPeriferica(ProtocolloA4.RT_INFO_SIRENA, i + 1, _TL("Sirena") + " " + (i + 1));
+            // Una sirena radio e' programmata quando ha un tipo, nei dati sensori dopo i sensori radio.
+            byte[] sensori = eeprom.GetDatiSensoriAsArray();
             for (int i = 0; i < RaptorEEprom.MAX_SIR_WL; i++)
-                AggiungiPeriferica(ProtocolloA4.RT_INFO_SIRENA_RADIO, i + 1, _TL("Sirena radio") + " " + (i + 1));
+                if (sensori.Length > RaptorEEprom.DIM_SENSORI_WL + i && sensori[RaptorEEprom.DIM_SENSORI_WL + i] != 0)
+                    AggiungiPeriferica(ProtocolloA4.RT_INFO_SIRENA_RADIO, i + 1, _TL("Sirena radio") + " " + (i + 1));
             for (int i = 0; i < RaptorEEprom.MAX_SATELLITI; i++)
             {
                 Satellite sat = Satellite.GetSatellite(eeprom.tipo_satelliti[i].IntValue);
