@@ -12,8 +12,8 @@ using StabilisciConnessione_Async = CoreLib.Connections.ProtocolloA4.StabilisciC
 namespace Raptor.Windows
 {
     /// <summary>
-    /// Aggiornamento delle fonie principali della centrale o della tastiera A500WS4: il file delle
-    /// fonie scelto viene inviato alla centrale tramite GestioneFonie, con avanzamento.
+    /// Update of the main voice prompts of the panel or of the A500WS4 keypad: the chosen voice
+    /// prompt file is sent to the panel through GestioneFonie, with progress.
     /// </summary>
     public class FrmAggiornamento : Form
     {

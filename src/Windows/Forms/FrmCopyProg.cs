@@ -8,8 +8,8 @@ using Raptor.EEprom.CustomBitmaps;
 namespace Raptor.Windows.Forms
 {
     /// <summary>
-    /// Copia la programmazione di una zona, uscita, utente o numero telefonico su quelli scelti.
-    /// Nome e morsetto fisico non si copiano: restano propri di ogni elemento.
+    /// Copies the programming of a zone, output, user or phone entry onto the chosen ones. Name
+    /// and physical terminal are not copied: each element keeps its own.
     /// </summary>
     public class FrmCopyProg : Form
     {
@@ -39,7 +39,7 @@ namespace Raptor.Windows.Forms
             btnAnnulla.Text = _TL("Annulla");
             for (int i = 0; i < n; i++)
             {
-                // L'elemento di partenza non e' una destinazione.
+                // The source element is not a destination.
                 if (i != selectedIndex) chkLstDest.Items.Add(new CoreLib.Class.Utils.CmbItem(i, nome(i)));
             }
         }
@@ -60,7 +60,7 @@ namespace Raptor.Windows.Forms
         }
 
         /// <summary>
-        /// Copia i valori di tutti i campi del record, le liste FLAG_ escluse.
+        /// Copies the values of every field of the record, the FLAG_ lists left out.
         /// </summary>
         public static void Copia(object src, object dst)
         {

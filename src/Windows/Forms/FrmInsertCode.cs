@@ -5,8 +5,8 @@ using Raptor.EEprom;
 namespace Raptor.Windows.Forms
 {
     /// <summary>
-    /// Inserimento di un codice, scritto due volte. Sono ammesse solo cifre (e A-F se consentite);
-    /// il controllo dei codici doppi lo fa chi apre la finestra.
+    /// Entry of a code, typed twice. Only digits are accepted (and A-F where allowed); the caller
+    /// checks for duplicate codes.
     /// </summary>
     public class FrmInsertCode : Form
     {

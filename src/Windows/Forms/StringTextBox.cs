@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace Raptor.Windows.Forms
 {
     /// <summary>
-    /// Casella di testo per le stringhe della EEPROM: passa da e verso la TextBox che avvolge.
+    /// Text box for the EEPROM strings: it hands text to and from the TextBox it wraps.
     /// </summary>
     public class StringTextBox
     {

@@ -6,8 +6,8 @@ using Raptor.EEprom;
 namespace Raptor.Windows.Forms
 {
     /// <summary>
-    /// Vista di debug della EEPROM: un albero dei bitmap diviso sui punti del nome
-    /// ("zona[3].tipo" sta sotto "zona[3]"); "Elenco" passa alla griglia ShowEEpromBitmap.
+    /// Debug view of the EEPROM: a tree of the bitmaps split at the dots of their names
+    /// ("zona[3].tipo" sits under "zona[3]"); "Elenco" switches to the ShowEEpromBitmap grid.
     /// </summary>
     public class ctrlTreeView : UserControl
     {

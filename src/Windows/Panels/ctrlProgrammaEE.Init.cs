@@ -13,7 +13,7 @@ namespace Raptor.Windows.Panels
 	public partial class ctrlProgrammaEE : UserControl, PreShowMethod
 	{
 		/// <summary>
-		/// Un flag per elemento: l'elemento i e' il bit i % 8 (del byte i / 8 con le liste di bitmap).
+		/// One flag per element: element i is bit i % 8 (of byte i / 8 with the lists of bitmaps).
 		/// </summary>
 		static BITMAP_N[] FlagBit(int n, Func<int, string> nome)
 		{
@@ -136,7 +136,7 @@ namespace Raptor.Windows.Panels
 			FillRadioButton(rdbInstCambioOraDiabilita, eeprom.param_gen.cambio_ora, 1);
 			FillRadioButton(rdbInstCambioOraManuale, eeprom.param_gen.cambio_ora, 2);
 
-			// Date del cambio ora: l'anno non e' memorizzato.
+			// Daylight saving change dates: the year is not stored.
 			DateTimePicker[] date = { dateInstallazioneSolLeg, dateInstallazioneLegSol };
 			CambioOrario[] cambio = { eeprom.cambio_sol_leg, eeprom.cambio_leg_sol };
 			for (int i = 0; i < date.Length; i++)
@@ -169,7 +169,7 @@ namespace Raptor.Windows.Panels
 			Tastiere t = eeprom.tastiere[k];
 			FillStringTextBox(txtNomeTastiera, eeprom.stringhe.tastiera[k]);
 			FillCheckListBox(chkListTastieraParam, t.abil[0], t.FLAG_ABIL_0);
-			// La tastiera 8 e' quella della centrale.
+			// Keypad 8 is the panel's own.
 			BITMAP_N[] flag_1 = k < 7 ? t.FLAG_ABIL_1 : (isRaptorLC() ? t.FLAG_ABIL_1_CEN_LC : t.FLAG_ABIL_1_CEN);
 			FillCheckListBox(chkLstTastParA600, t.abil[1], flag_1);
 			FillCheckListBox(chkLstTastiereSett, t.settori, FlagSettori());
@@ -434,7 +434,7 @@ namespace Raptor.Windows.Panels
 			FillDataGridComboBox(dgZoneAnd, 1, eeprom._PRIMA_CMB_ZONE_DOPPIA, eeprom._FLAG_TIPO_ZONE_DOPPIE_NO_TUTTE);
 			FillDataGridComboBox(dgZoneAnd, 2, eeprom._SECONDA_CMB_ZONE_DOPPIA, eeprom._FLAG_TIPO_ZONE_DOPPIE_NO_TUTTE);
 
-			// Zone radio: la chiave e' il numero della zona, da 1.
+			// Radio zones: the key is the zone number, from 1.
 			if (cmbTipoSensoreRadio.Items.Count == 0)
 			{
 				foreach (var s in HT_SENSORI_NAME)
@@ -483,7 +483,7 @@ namespace Raptor.Windows.Panels
 			FillDataGridLabel(dgZoneSirene, 0, sirene);
 			FillDataGridChekBox(dgZoneSirene, 1, zona.sirene, sirene);
 
-			// Settori della zona (vista semplificata): la zona n e' il bit n % 8 del byte n / 8.
+			// Areas of the zone (simple view): zone n is bit n % 8 of byte n / 8.
 			gestEventi.UnSet_ItemCheckEventHandler(chkZoneSett);
 			chkZoneSett.Items.Clear();
 			BITMAP_N flag = new BITMAP8();
@@ -506,7 +506,7 @@ namespace Raptor.Windows.Panels
 			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Uscite");
 			if (cmbPosizioneOc.Items.Count == 0)
 			{
-				// L'ordine segue GestoreOc.PosizioniOc: l'indice e' il valore.
+				// The order follows GestoreOc.PosizioniOc: the index is the value.
 				cmbPosizioneOc.Items.Add(new CmbItem(GestoreOc.PosizioniOc.NON_ASSEGNATO, _TL("Non assegnata")));
 				cmbPosizioneOc.Items.Add(new CmbItem(GestoreOc.PosizioniOc.CENTRALE, _TL("Centrale")));
 				cmbPosizioneOc.Items.Add(new CmbItem(GestoreOc.PosizioniOc.TASTIERA, _TL("Tastiera")));
@@ -522,7 +522,7 @@ namespace Raptor.Windows.Panels
 			gestEventi.Set_SelectedIndexChanged(lstUsciteOC, lstUsciteOC_SelectedIndexChanged);
 			lstUsciteOC.SelectedIndex = sel;
 
-			// Rele' della centrale e dei satelliti.
+			// Relays of the panel and of the satellites.
 			FillCheckBox(chkUsciteReleCentraleTamper, eeprom.tamper.param, 2);
 			FillCheckBox(chkUsciteReleCentraleFire, eeprom.fire.param, 2);
 			FillCheckBox(chkUsciteReleCentraleAntimask, eeprom.antimask.param, 2);
@@ -575,7 +575,7 @@ namespace Raptor.Windows.Panels
 			int k = chkLstInseritori.SelectedIndex;
 			if (k < 0) return;
 			Inswcpu ins = eeprom.inswcpu[k];
-			// Le liste dei flag sono prese dal primo attivatore, come in stampa.
+			// The flag lists are taken from the first inserter, as in the printout.
 			FillComboBox(cmbOpzIns, ins.param, eeprom.inswcpu[0].FLAG_PARAM_2lsb, true, 3);
 			FillCheckListBox(chkLstOpzIns, ins.param, eeprom.inswcpu[0].FLAG_PARAM_MSB);
 			FillCheckBox(chkAccInsON, ins.accens, RaptorEEprom.bit_ACC_ON);
@@ -641,7 +641,7 @@ namespace Raptor.Windows.Panels
 		void InitDomotica()
 		{
 			RaptorClass.mainP.GestoreLog.WriteLine("Carico GUI Domotica");
-			// Gli scenari valgono per ogni centrale; il resto solo per la EEPROM V2.
+			// Scenarios are there on every panel; the rest only on the V2 EEPROM.
 			gestEventi.UnSet_SelectedIndexChanged(lstDomNumScenario);
 			RiempiLista(lstDomNumScenario.Items, RaptorEEprom.MAX_SCENARI, eeprom.GetNomeScenario);
 			gestEventi.Set_SelectedIndexChanged(lstDomNumScenario, lstScenariDom_SelectedIndexChanged);

@@ -15,20 +15,20 @@ namespace Raptor.Windows.Panels
         #region private member (costruttori e appoggi)
         GestoreEventi gestEventi = new GestoreEventi();
         GestioneContextMenu gest_context = new GestioneContextMenu();
-        // Colore dei controlli modificati in modo SPOT e sfondo delle pagine in SPOT.
+        // Colour of the controls edited in SPOT mode, and background of the pages in SPOT.
         Color color_modify = Color.Red;
         Color spot_background = Color.LightYellow;
         Dictionary<BITMAP_N, Control> need_to_sync = new Dictionary<BITMAP_N, Control>();
         Dictionary<int, string> HT_SENSORI_NAME = RaptorClass.GetNomiSensoriWireless();
         Dictionary<int, BITMAP32> HT_SENSORI_PARAM = RaptorClass.GetParametriSensoriWireless();
         Dictionary<int, BITMAP32> HT_DOM_PARAM = RaptorClass.GetParametriModuliDOM();
-        // Gestore aggiuntivo dei tempi di link test SIA-IP: nessuno per ora.
+        // Extra handler of the SIA-IP link test times: none for now.
         EventHandler evt_numIntervalloLinkTestIp;
         ToolStripMenuItem mostraZoneToolStripMenuItem = new ToolStripMenuItem();
         #endregion
 
         /// <summary>
-        /// Apre l'elenco delle zone per morsetto: un doppio clic su una zona la apre qui (GotoZonaLogica).
+        /// Opens the list of zones by terminal: a double click on a zone opens it here (GotoZonaLogica).
         /// </summary>
         private void mostraZoneToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -36,7 +36,7 @@ namespace Raptor.Windows.Panels
         }
 
         /// <summary>
-        /// Editor della programmazione: activeForm e' null quando non c'e' una ActiveForm (XUser, SPOT).
+        /// Programming editor: activeForm is null where there is no ActiveForm (XUser, SPOT).
         /// </summary>
         public ctrlProgrammaEE(RaptorEEprom eeprom, ActiveForm activeForm)
         {
@@ -45,7 +45,7 @@ namespace Raptor.Windows.Panels
             brush_modify = new SolidBrush(color_modify);
             InitializeComponent();
 
-            // Il modo di visualizzazione si imposta senza ricostruire il pannello.
+            // The view mode is set without rebuilding the panel.
             rdbViewModeSimply.CheckedChanged -= rdbViewModeSimply_CheckedChanged;
             rdbViewModeExpert.CheckedChanged -= rdbViewModeExpert_CheckedChanged;
             rdbViewModeSimply.Checked = ModeViewSimply;
@@ -53,12 +53,12 @@ namespace Raptor.Windows.Panels
             rdbViewModeSimply.CheckedChanged += rdbViewModeSimply_CheckedChanged;
             rdbViewModeExpert.CheckedChanged += rdbViewModeExpert_CheckedChanged;
 
-            // La prima pagina non passa da SelectedIndexChanging.
+            // The first page does not go through SelectedIndexChanging.
             InitInstallazione();
         }
 
         /// <summary>
-        /// Modo SPOT: ogni modifica e' accodata e inviata alla centrale da SyncNow.
+        /// SPOT mode: every edit is queued and sent to the panel by SyncNow.
         /// </summary>
         public ctrlProgrammaEE(RaptorEEprom eeprom, ProtocolloA4 pa4, ActiveForm activeForm) : this(eeprom, activeForm)
         {
@@ -72,7 +72,7 @@ namespace Raptor.Windows.Panels
         }
 
         /// <summary>
-        /// Modo utente finale: restano le sole pagine di utenti, codici, telefonico e orari.
+        /// End user mode: only the pages of users, codes, phone and time program stay.
         /// </summary>
         public void SetXuserMode()
         {
@@ -97,8 +97,8 @@ namespace Raptor.Windows.Panels
         static bool isEspritG() { return RaptorClass.isEspritG(); }
 
         /// <summary>
-        /// Posizione della zona logica: localIndex e' il morsetto (per i sensori radio il numero
-        /// di sensore, da 1).
+        /// Position of the logical zone: localIndex is the terminal (for the radio sensors the sensor
+        /// number, from 1).
         /// </summary>
         void GetTipoSatFromIdLogico(int zona, out int localIndex, out GestoreZone.PosizioniZona pos)
         {
@@ -108,8 +108,8 @@ namespace Raptor.Windows.Panels
         }
 
         /// <summary>
-        /// Riempie la combo dei tipi di modulo DOM e seleziona il tipo del modulo scelto nella lista:
-        /// il tipo del modulo n e' nei dati sensori all'indice 0x90 + n, come in FrmAggiornaFWRadio.
+        /// Fills the combo of the DOM module types and selects the type of the module chosen in the
+        /// list: the type of module n is in the sensor data at index 0x90 + n, as in FrmAggiornaFWRadio.
         /// </summary>
         void cmbModuloDomLoad(ListBox lst, ComboBox cmb)
         {
@@ -150,8 +150,8 @@ namespace Raptor.Windows.Panels
         }
 
         /// <summary>
-        /// Zona su modulo domotico (indirizzo 416): le combo del morsetto non servono. Togliendo
-        /// la spunta la zona torna non assegnata.
+        /// Zone on a home automation module (address 416): the terminal combos are not needed.
+        /// Unticking it leaves the zone unassigned.
         /// </summary>
         private void chkZoneInMD_CheckedChanged(object sender, EventArgs e)
         {

@@ -11,11 +11,11 @@ using Raptor.EEprom;
 namespace Raptor.Windows.Panels
 {
     /// <summary>
-    /// Modalità REALTIME: vista in tempo reale di zone, uscite, settori, stato di sistema della
-    /// centrale e delle periferiche programmate (sirene abilitate, sirene radio, satelliti XGSM485),
-    /// con i nomi del file realtimeString scritto dal form prima di aprirla. I comandi
-    /// (Login, SetZona, SetOc, SetSett) vanno in coda e il timer li invia con pa4, poi chiede un
-    /// MemoryDump e mostra gli stati letti dai DATI_*.
+    /// REALTIME mode: live view of the zones, outputs, areas and system status of the panel and
+    /// of the programmed devices (enabled sirens, radio sirens, XGSM485 satellites), with the
+    /// names of the realtimeString file the form writes before opening it. The commands (Login,
+    /// SetZona, SetOc, SetSett) are queued and the timer sends them through pa4, then asks for a
+    /// MemoryDump and shows the states read by the DATI_* classes.
     /// </summary>
     public class ctrlRealTime : UserControl
     {
@@ -48,18 +48,18 @@ namespace Raptor.Windows.Panels
             if (System.IO.File.Exists(name))
                 nomi.ReadXml(name);
 
-            // Le righe seguono la programmazione, entro la memoria di stato della centrale.
+            // The rows follow the programming, within the panel's status memory.
             for (int i = 0; i < Math.Min(RaptorEEprom.MAX_ZONE, ProtocolloA4.RT_NUM_ZONE); i++)
                 zone.Add(new DATI_ZONA() { numero_zona = i + 1, numero_pagina = 0, numero_riga = dgZone.Rows.Add(i + 1, GetNome("zone", i + 1)), numero_colonna = 2 });
             for (int i = 0; i < Math.Min(RaptorEEprom.MAX_OC, ProtocolloA4.RT_NUM_OC); i++)
                 uscite.Add(new DATI_USCITA() { numero_uscita = i + 1, numero_pagina = 1, numero_riga = dgUscite.Rows.Add(i + 1, GetNome("oc", i + 1)), numero_colonna = 2 });
             for (int i = 0; i < Math.Min(eeprom.stringhe.settore.Length, ProtocolloA4.RT_NUM_SETTORI); i++)
                 settori.Add(new DATI_SETTORE() { numero_settore = i + 1, numero_pagina = 2, numero_riga = dgSettori.Rows.Add(i + 1, GetNome("settori", i + 1)), numero_colonna = 2 });
-            // Le periferiche con i nomi dell'editor: ognuna legge il suo record di stato.
+            // The devices with the editor's names: each reads its own status record.
             for (int i = 0; i < RaptorEEprom.MAX_SIRENE_L; i++)
                 if (eeprom.param_gen.bmp_sirene.GetAt(i))
                     AggiungiPeriferica(ProtocolloA4.RT_INFO_SIRENA, i + 1, _TL("Sirena") + " " + (i + 1));
-            // Una sirena radio e' programmata quando ha un tipo, nei dati sensori dopo i sensori radio.
+            // A radio siren is programmed when it has a type, in the sensor data after the radio sensors.
             byte[] sensori = eeprom.GetDatiSensoriAsArray();
             for (int i = 0; i < RaptorEEprom.MAX_SIR_WL; i++)
                 if (sensori.Length > RaptorEEprom.DIM_SENSORI_WL + i && sensori[RaptorEEprom.DIM_SENSORI_WL + i] != 0)
@@ -98,7 +98,7 @@ namespace Raptor.Windows.Panels
         }
 
         /// <summary>
-        /// Ad ogni giro si inviano i comandi in coda e si termina con un MemoryDump.
+        /// Each round sends the queued commands and ends with a MemoryDump.
         /// </summary>
         private void tmrPolling_Tick(object sender, EventArgs e)
         {
@@ -110,7 +110,7 @@ namespace Raptor.Windows.Panels
         private void Esegui(Operation op)
         {
             byte[] memoria;
-            // I tipi di comando hanno i codici del protocollo, nello stesso ordine.
+            // The command kinds have the protocol's codes, in the same order.
             ReciveStatus rs = pa4.ComandoRealTime((int)op.tipoOp, op.param1, op.param2, out memoria);
             if (rs == ReciveStatus.RIFIUTATO)
                 lblEsito.Text = op.tipoOp == Operation.TipoOp.Login ? _TL("Codice errato") : _TL("Comando rifiutato: effettuare prima il login");
@@ -148,8 +148,8 @@ namespace Raptor.Windows.Panels
                 dgSettori[st.numero_colonna, st.numero_riga].Value = st.isArmedON() ? "ON" : st.isArmedHO() ? "HOME" : st.isArmedAREA() ? "AREA"
                                                                    : st.isArmedPERI() ? "PERI" : st.isDisarmed() ? _TL("SPENTO") : "?";
             }
-            // Un record per la centrale (tipo_info e numero 0) e per ogni periferica, distinti dai
-            // primi due byte; ognuno si legge con i nomi del suo tipo.
+            // One record for the panel (tipo_info and number 0) and one for each device, told apart
+            // by their first two bytes; each is read with the names of its kind.
             for (int ofs = ProtocolloA4.RT_OFS_SISTEMA; ofs + ProtocolloA4.RT_DIM_SISTEMA <= memoria.Length; ofs += ProtocolloA4.RT_DIM_SISTEMA)
             {
                 BITMAP_N stato = new BITMAP_N(8 * ProtocolloA4.RT_DIM_SISTEMA);
@@ -189,8 +189,8 @@ namespace Raptor.Windows.Panels
         }
 
         /// <summary>
-        /// Le segnalazioni attive di una periferica, lette con i nomi del suo tipo; per l'XGSM anche
-        /// tensione, segnale e credito delle due SIM.
+        /// The active signals of a device, read with the names of its kind; for the XGSM also the
+        /// voltage, and signal and credit of the two SIMs.
         /// </summary>
         private string StatoPeriferica(DATI_SISTEMA p)
         {
