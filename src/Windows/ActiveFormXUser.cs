@@ -76,8 +76,7 @@ namespace Raptor.Windows
 
                 // *** Preparo sincronizzazione
                 ctrlSyncEEprom c = new ctrlSyncEEprom(ctrlSyncEEprom.SyncOperations.DOWNLOAD, eeprom, new ProtocolloA4(con));
-                // Only the download registers this callback. Afer_SyncEvent enables edit and
-                // upload on SYNC_DOWN_OK.
+                // Afer_SyncEvent enables edit and upload on SYNC_DOWN_OK.
                 c.SetEvent(new ctrlSyncEEprom.OnProgress(this.Afer_SyncEvent));
                 ShowPanel(c);
             }
@@ -313,7 +312,7 @@ namespace Raptor.Windows
 
                 // *** Preparo sincronizzazione
                 ctrlSyncEEprom c = new ctrlSyncEEprom(ctrlSyncEEprom.SyncOperations.UPLOAD, eeprom, new ProtocolloA4(con));
-                // Unlike the download, no progress callback is set for the upload.
+                c.SetEvent(new ctrlSyncEEprom.OnProgress(this.Afer_SyncEvent));
                 c.chkOverrideUserData.Hide();
                 ShowPanel(c);
             }

@@ -18,8 +18,8 @@ namespace Raptor.Tests
 {
     /// <summary>
     /// While alive, answers the modal dialogs that open (Mono's own forms): a message box gets the
-    /// button named Button ("Yes" by default, else its first), a file dialog gets FileName. The
-    /// message texts are kept in Messages.
+    /// button named Button ("Yes" by default, else its first), a file dialog gets FileName, the
+    /// connection dialog its OK. The message texts are kept in Messages.
     /// </summary>
     internal sealed class DialogAnswers : IDisposable
     {
@@ -46,6 +46,8 @@ namespace Raptor.Tests
                         f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
                         b.First(x => x.Text == "Save" || x.Text == "Open").PerformClick();
                     }
+                    else if (f is CoreLib.Forms.FrmChooseConnection)
+                        f.AcceptButton.PerformClick();   // the simulated panel
                 }
             };
             timer.Start();

@@ -60,6 +60,23 @@ namespace Raptor.Tests
         }
 
         [Fact]
+        public void XUser_upload_says_it_succeeded()
+        {
+            RaptorClass lib = ArchiveTests.Avvia();
+            NuovaCentrale();
+            Form xu = lib.GetActiveForm_XUser();
+            using (ArchiveTests.Mostra(xu))
+            using (DialogAnswers d = new DialogAnswers())
+            {
+                ControlsTests.Chiama(xu, "btnSyncCentrale_Click");   // "Allinea CENTRALE"
+                ctrlSyncEEprom c = ArchiveTests.Campo<Panel>(xu, "pnlMain").Controls.OfType<ctrlSyncEEprom>().Single();
+                ControlsTests.Chiama(c, "btnSync_Click");
+                for (int i = 0; i < 300 && d.Messages.Count == 0; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                Assert.Equal(new[] { "Programmazione correttamente avvenuta" }, d.Messages);
+            }
+        }
+
+        [Fact]
         public void Spot_sends_the_edits_and_ends_with_equal_crcs()
         {
             RaptorEEprom ee = (RaptorEEprom)ArchiveTests.Avvia().Eeprom;
