@@ -482,14 +482,13 @@ namespace Raptor
 
             eeprom1.versione_eep.major.IntValue = 1;
             eeprom1.versione_eep.minor.IntValue = 0;
-            // This loop writes to eeprom2, the source image, after its bytes were already copied
-            // into eeprom1, so these values do not reach the returned v1 image.
-            for (int i = 10; i < RaptorEEprom.MAX_OC; i++)
+            // Resets in the v1 image the outputs from index 10 up that the upgrade set.
+            for (int i = 10; i < RaptorEEprom.DIM_OC; i++)
             {
-                eeprom2.oc[i].settori.IntValue = 0xff;
-                eeprom2.oc[i].oc_fisico.IntValue = 0;
-                eeprom2.oc[i].param[2].IntValue = 0;
-                eeprom2.oc[i].tempo.IntValue = 0;
+                eeprom1.oc[i].settori.IntValue = 0xff;
+                eeprom1.oc[i].oc_fisico.IntValue = 0;
+                eeprom1.oc[i].param[2].IntValue = 0;
+                eeprom1.oc[i].tempo.IntValue = 0;
             }
 
             eeprom1.__TIPO_CONTRALE = eeprom2.__TIPO_CONTRALE;

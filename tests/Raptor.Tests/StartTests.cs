@@ -75,14 +75,14 @@ namespace Raptor.Tests
         }
 
         [Fact]
-        public void Upgrade_then_downgrade_keeps_the_v1_image()
+        public void Upgrade_then_downgrade_keeps_the_v1_image_and_resets_the_added_outputs()
         {
             new RaptorClass().Init(Avvio());
             RaptorEEprom v1 = new RaptorEEprom(177);
             v1.LoadDefault(177, 0x100, "t");
             v1.versione_eep.major.IntValue = 1;
             v1.versione_eep.minor.IntValue = 0;
-            // the values the upgrade gives the outputs from 10 up, so the v1 part must stay as it is
+            // the values the upgrade gives the outputs from 10 up, so the v1 part of v2 stays as it is
             for (int i = 10; i < RaptorEEprom.DIM_OC; i++)
             {
                 v1.oc[i].settori.IntValue = 0xff;
@@ -103,7 +103,14 @@ namespace Raptor.Tests
             RaptorEEprom back = RaptorClass.Downgrade_V2_V1(v2);
             Assert.IsNotType<RaptorEEpromV2>(back);
             Assert.Equal(0x100, back.__VERSIONE_EEPROM);
-            Assert.Equal(b1, back.ToByteArray());
+            // the downgrade resets those outputs: settori 0xff, the rest 0
+            for (int i = 10; i < RaptorEEprom.DIM_OC; i++)
+            {
+                v1.oc[i].oc_fisico.IntValue = 0;
+                v1.oc[i].param[2].IntValue = 0;
+                v1.oc[i].tempo.IntValue = 0;
+            }
+            Assert.Equal(v1.ToByteArray(), back.ToByteArray());
             Assert.Equal(new[] { 0x100, 0x6400 }, back.GetDatiTouch().Keys.OrderBy(k => k));
         }
 
