@@ -7,6 +7,7 @@ using CoreLib.CentraleLIB;
 using CoreLib.EEProm;
 using Raptor.EEprom;
 using Raptor.EEprom.CustomBitmaps;
+using CoreLib.Class;
 using System.Collections.Generic;
 
 

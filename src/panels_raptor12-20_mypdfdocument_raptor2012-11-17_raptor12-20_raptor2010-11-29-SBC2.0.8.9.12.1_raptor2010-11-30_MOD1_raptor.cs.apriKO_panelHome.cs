@@ -7,7 +7,9 @@ using Raptor ;
 using Raptor.EEprom.CustomBitmaps ;
 
 
+using QSoft ;
 
+using CoreLib ;
 using CoreLib . Class . Utils ;
 
 using CoreLib . EEProm ;

@@ -9,7 +9,10 @@ using System.Threading;
 using System.IO;
 using System.Diagnostics;
 using System.Linq;
+using CoreLib.EEProm;
 using PosizioniZona = Raptor.Class.GestoreZone.PosizioniZona;
+using QSoft;
+using CoreLib.Class;
 
 namespace Raptor.Windows
 {

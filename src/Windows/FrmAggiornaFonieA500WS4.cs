@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Raptor;
 using Raptor.Windows.Panels;
 using Raptor.Class;
+using QSoft;
 
 namespace Raptor.Windows
 {

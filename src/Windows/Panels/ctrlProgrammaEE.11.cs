@@ -3,8 +3,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using CoreLib.EEProm;
+using QSoft;
 using Raptor.EEprom;
+using CoreLib.Connections;
 using System.Threading;
+using Dotnetrix.Controls;
+using XPExplorerBar;
 using CoreLib.Class.Utils;
 
 namespace Raptor.Windows.Panels

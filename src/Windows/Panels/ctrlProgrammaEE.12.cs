@@ -1,6 +1,8 @@
 namespace Raptor.Windows.Panels
 {
+    using CoreLib;
     using CoreLib.Class.Utils;
+    using CoreLib.Connections;
     using CoreLib.EEProm;
     using Dotnetrix.Controls;
     using Raptor;
@@ -8,6 +10,7 @@ namespace Raptor.Windows.Panels
     using Raptor.EEprom.CustomBitmaps;
     using Raptor.MyUserControls;
     using Raptor.Windows.Forms;
+    using QSoft;
     using System;
     using System.Collections.Generic;
     using System.Data;

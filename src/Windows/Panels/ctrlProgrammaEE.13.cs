@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Raptor;
 using Raptor.MyUserControls;
 using Raptor.Windows;
+using Dotnetrix.Controls;
 
 namespace Raptor.Windows.Panels
 {

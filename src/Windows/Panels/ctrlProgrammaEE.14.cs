@@ -8,8 +8,11 @@ using System.Xml.XPath;
 
 using Raptor.Windows;
 using Raptor;
+using Raptor.Windows.Forms;
+using Raptor.Properties;
 using Raptor.Windows.Panels;
 
+using ICSharpCode.SharpZipLib.Zip;
 
 
 namespace Raptor.Windows.Panels

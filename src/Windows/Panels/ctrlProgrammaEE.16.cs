@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using Raptor.Windows.Forms;
 
 namespace Raptor.Windows.Panels
 {

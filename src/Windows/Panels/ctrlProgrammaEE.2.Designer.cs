@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
+using XPExplorerBar;
+using QSoft;
 
 namespace Raptor.Windows.Panels
 {

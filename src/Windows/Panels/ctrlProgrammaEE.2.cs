@@ -1,8 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Raptor.EEprom;
+using QSoft;
+using CoreLib;
+using CoreLib.Class;
 using CoreLib.Class.Utils;
 using CoreLib.EEProm;
+using Raptor.Properties;
 using Raptor.Windows;
 using Raptor.Class;
 using System.Drawing;

@@ -1,5 +1,7 @@
 namespace Raptor.Windows.Panels
 {
+    using CoreLib;
+    using CoreLib.Class;
     using CoreLib.Class.Utils;
     using CoreLib.EEProm;
     using Raptor;

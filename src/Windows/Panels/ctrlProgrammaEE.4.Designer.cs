@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Raptor;
+using Raptor.Properties;
 using System.ComponentModel;
 using Raptor.Windows.Panels;
 using System.Collections.Generic;

@@ -6,6 +6,7 @@
 /*---------------------------------------------------------------------------*/
 using System;
 using System.Windows.Forms;
+using CoreLib;
 using CoreLib.EEProm;
 using Raptor.EEprom.CustomBitmaps;
 using Raptor.Class;

@@ -6,6 +6,7 @@ using CoreLib.Class.Utils;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using CoreLib;
 using Raptor.EEprom;
 using Raptor.EEprom.CustomBitmaps;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using QSoft;
 using Raptor.Class;
 using Raptor.EEprom;
 using CoreLib.Class.Utils;

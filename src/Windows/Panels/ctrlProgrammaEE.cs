@@ -5,6 +5,7 @@ using Raptor;
 using Raptor.MyUserControls;
 using Raptor.EEprom;
 using CoreLib.Class;
+using Dotnetrix.Controls;
 using CoreLib.Connections;
 
 
