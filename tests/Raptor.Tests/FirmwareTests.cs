@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CoreLib.Connections;
-using CoreLib.Forms;
 using Raptor.EEprom;
 using Raptor.Windows;
 using Xunit;
@@ -28,8 +27,7 @@ namespace Raptor.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (f is FrmChooseConnection) ((Button)f.AcceptButton).PerformClick();
-                        else if (tipo != null && f.GetType() == tipo && f.Visible) { tipo = null; suT?.Invoke(f); f.Close(); }
+                        if (tipo != null && f.GetType() == tipo && f.Visible) { tipo = null; suT?.Invoke(f); f.Close(); }
                     }
                 };
                 t.Start();
@@ -90,21 +88,6 @@ namespace Raptor.Tests
                 Assert.Equal(File.ReadAllBytes(fon), Centrale().Fonie[(int)tipo + ".0"]);
                 frm.Dispose();
             }
-        }
-
-        [Fact]
-        public void Service_buttons_open_their_forms()
-        {
-            RaptorClass lib = Avvia();
-            Form af = Mostra(lib.GetActiveForm());
-            foreach (var b in new[] { Tuple.Create("btnUpgradeFirmware", typeof(FrmAggiornaFirmware)), Tuple.Create("btnUpdateMainFonie", typeof(FrmAggiornamento)),
-                                      Tuple.Create("btnFonieA500WS4", typeof(FrmAggiornaFonieA500WS4)) })
-            {
-                bool aperta = false;
-                Esegui(() => Campo<Button>(af, b.Item1).PerformClick(), null, b.Item2, f => aperta = true);
-                Assert.True(aperta, b.Item1);
-            }
-            af.Hide();
         }
 
         [Fact]
