@@ -1,5 +1,5 @@
 // The editor's controls and dialogs: grid editing (FrmFastGui), one property for all zones
-// (FrmPropietaZone), siren LED outputs (FrmConfLedSirena), QTime, physical zone mapping.
+// (FrmPropietaZone), siren LED outputs (FrmConfLedSirena), physical zone mapping.
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -7,7 +7,6 @@ using CoreLib.CentraleLIB;
 using CoreLib.EEProm;
 using Raptor.Class;
 using Raptor.EEprom;
-using Raptor.MyUserControls;
 using Raptor.Windows;
 using Xunit;
 
@@ -104,30 +103,6 @@ namespace Raptor.Tests
             Assert.True(GestoreZone.ReverseSearch(id, out p, out s, out m, out doppia));
             Assert.Equal(pz, p); Assert.Equal(sat, s); Assert.Equal(morsetto, m);
             Assert.Equal(-1, GestoreZone.GetIndirizzoFisico(GestoreZone.PosizioniZona.SATELLITE, 0, 5, false));
-        }
-
-        [Fact]
-        public void QTime_writes_the_command_into_its_bitmap()
-        {
-            BITMAP8 tempo = new BITMAP8();
-            QTime q = new QTime();
-            int cmd = -1;
-            q.ComandValueChanged += (s, e) => cmd = e.cmdValue;
-            q.AssignBitmap(tempo);
-            Assert.Equal(0, cmd);
-            RadioButton[] rdb = q.Controls.OfType<RadioButton>().ToArray();
-            NumericUpDown num = q.Controls.OfType<NumericUpDown>().Single();
-            rdb[3].Checked = true;
-            num.Value = 5;
-            Assert.Equal(0x85, tempo.IntValue);
-            Assert.Equal(3, cmd);
-            Assert.Equal("5 Minuti", q.ToString());
-            rdb[1].Checked = true;
-            Assert.Equal(0x80, tempo.IntValue);
-            tempo.IntValue = 30;
-            q.AssignBitmap(tempo);
-            Assert.True(rdb[2].Checked);
-            Assert.Equal(30, num.Value);
         }
     }
 }

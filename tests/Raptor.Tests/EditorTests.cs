@@ -114,6 +114,10 @@ namespace Raptor.Tests
             bool lampeggia = ee.oc[1].param[4].GetAt(1);
             Seleziona(C<ComboBox>(ed, "cmbPosizioneOc"), GestoreOc.PosizioniOc.CENTRALE);
             Seleziona(C<ComboBox>(ed, "cmbMorsettoOc"), 6);          // the panel offers 5 and 6
+            QTime tempo = C<QTime>(ed, "qTimeOc");
+            tempo.Controls.OfType<RadioButton>().Last().Checked = true;   // "Minuti"
+            tempo.Controls.OfType<NumericUpDown>().Single().Value = 5;
+            Assert.Equal(0x85, ee.oc[1].tempo.IntValue);
             int fisico = ee.oc[1].oc_fisico.IntValue;
             GestoreOc.PosizioniOc p; int sat, m;
             GestoreOc.ReverseSearch(fisico, out p, out sat, out m);
@@ -127,6 +131,8 @@ namespace Raptor.Tests
             Init(ed, "InitUscite");
             C<ListBox>(ed, "lstUsciteOC").SelectedIndex = 1;
             Assert.Equal(lampeggia, C<CheckBox>(ed, "chkOcLampeggia").Checked);
+            Assert.True(C<QTime>(ed, "qTimeOc").Controls.OfType<RadioButton>().Last().Checked);
+            Assert.Equal(5, C<QTime>(ed, "qTimeOc").Controls.OfType<NumericUpDown>().Single().Value);
             Init(ed, "InitSirene");
             Assert.Equal(sirena, C<CheckedListBox>(ed, "chkSireneAbil").GetItemChecked(1));
         }

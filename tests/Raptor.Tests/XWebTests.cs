@@ -1,12 +1,13 @@
-// X-WEB (issue 11): the pictures of users, zones, sectors and outputs (FrmImage).
+// X-WEB (issue 11): ActiveForm's X-WEB button opens ctrlXWeb, whose "Immagini" opens FrmImage, the
+// pictures of users, zones, sectors and outputs.
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Raptor.EEprom;
 using Raptor.Windows.XWeb;
 using Xunit;
+using static Raptor.Tests.ArchiveTests;
 
 namespace Raptor.Tests
 {
@@ -16,24 +17,26 @@ namespace Raptor.Tests
         [Fact]
         public void FrmImage_adds_a_resized_picture_and_deletes_it()
         {
-            RaptorEEprom ee = ControlsTests.Immagine(990011);
-            string dir = Path.Combine(".", "xweb", "images", "990011");
+            RaptorClass lib = Avvia();
+            string file = Path.Combine("xweb", "images", "4242", "u1.jpg");
             string src = Path.Combine(Path.GetTempPath(), "h7_foto.jpg");
             using (Bitmap b = new Bitmap(1600, 1200)) b.Save(src, ImageFormat.Jpeg);
-            using (FrmImage frm = new FrmImage(ee))
+            Form af = Mostra(lib.GetActiveForm());
+            Campo<Button>(af, "btnGMap").PerformClick();
+            ctrlXWeb ctrl = Campo<Panel>(af, "pnlMain").Controls.OfType<ctrlXWeb>().Single();
+            Size? aggiunta = null;
+            bool tolta = false;
+            FirmwareTests.Esegui(() => Campo<Button>(ctrl, "btnImmagini").PerformClick(), src, typeof(FrmImage), f =>
             {
-                ListBox lst = ControlsTests.Campo<ListBox>(frm, "lstIndex");
-                PictureBox pct = ControlsTests.Campo<PictureBox>(frm, "pctBox");
-                Assert.Equal(ee.GetNomeUtente(0), lst.Items[0].ToString());
-                frm.ResizeImage(src, Path.Combine(dir, "u1.jpg"), 640, 480, true);
-                lst.SelectedIndex = 1;
-                lst.SelectedIndex = 0;
-                Assert.Equal(new Size(640, 480), pct.Image.Size);
-                ControlsTests.Chiama(frm, "lblRemove_Click");
-                Assert.False(File.Exists(Path.Combine(dir, "u1.jpg")));
-                Assert.Null(pct.Image);
-            }
-            Directory.Delete(dir, true);
+                Campo<ListBox>(f, "lstIndex").SelectedIndex = 0;
+                ControlsTests.Chiama(f, "lblAdd_Click");
+                aggiunta = Campo<PictureBox>(f, "pctBox").Image?.Size;
+                ControlsTests.Chiama(f, "lblRemove_Click");
+                tolta = !File.Exists(file) && Campo<PictureBox>(f, "pctBox").Image == null;
+            });
+            af.Hide();
+            Assert.Equal(new Size(640, 480), aggiunta);
+            Assert.True(tolta);
         }
     }
 }
