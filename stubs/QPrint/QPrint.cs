@@ -1,5 +1,6 @@
 // Stand-in for the maker's print library QPrintFacility.QPrint: a document of pages (QPage) laid
-// out in mm on A4 sheets, printed through System.Drawing.Printing (with an optional preview) or
+// out in mm on A4 sheets, printed through System.Drawing.Printing (with an optional preview; each
+// sheet is drawn on a bitmap first, as libgdiplus draws no text in a rectangle on a printer) or
 // written as a multipage TIFF (150 dpi, RGB, uncompressed; libgdiplus can't add frames to a TIFF).
 // Page settings (margins in mm, orientation) are kept in an XML file:
 // <QPrint sinistro="10" alto="10" destro="10" basso="10" orizzontale="False" />.
@@ -16,6 +17,7 @@ namespace QPrintFacility
 {
     public class QPrint
     {
+        private const int DPI = 150; // sheets rendered as pictures: the TIFF and the printed pages
         private static int[] margini_salvati = { 10, 10, 10, 10 };
         private static bool orizzontale_salvato = false;
 
@@ -123,7 +125,9 @@ namespace QPrintFacility
             doc.BeginPrint += (s, e) => i = 0;
             doc.PrintPage += (s, e) =>
             {
-                fogli[i++](e.Graphics);
+                // libgdiplus draws no text in a rectangle on a printer's Graphics: each sheet goes as a picture.
+                using (Bitmap b = Immagine(fogli[i++], e.PageBounds.Width * DPI / 100, e.PageBounds.Height * DPI / 100))
+                    e.Graphics.DrawImage(b, e.PageBounds);
                 e.HasMorePages = i < fogli.Count;
             };
             if (anteprima)
@@ -135,8 +139,7 @@ namespace QPrintFacility
 
         public void PrintToMultiPageTiff(string file)
         {
-            const int dpi = 150;
-            int w = (int)((PaginOrrizzontale ? 297 : 210) * dpi / 25.4), h = (int)((PaginOrrizzontale ? 210 : 297) * dpi / 25.4);
+            int w = (int)((PaginOrrizzontale ? 297 : 210) * DPI / 25.4), h = (int)((PaginOrrizzontale ? 210 : 297) * DPI / 25.4);
             using (BinaryWriter bw = new BinaryWriter(File.Create(file)))
             {
                 bw.Write((ushort)0x4949); // "II": little-endian
@@ -146,23 +149,15 @@ namespace QPrintFacility
                 foreach (Action<Graphics> disegno in Fogli())
                 {
                     byte[] dati;
-                    using (Bitmap b = new Bitmap(w, h, PixelFormat.Format24bppRgb))
-                    {
-                        b.SetResolution(dpi, dpi);
-                        using (Graphics g = Graphics.FromImage(b))
-                        {
-                            g.Clear(Color.White);
-                            disegno(g);
-                        }
+                    using (Bitmap b = Immagine(disegno, w, h))
                         dati = Rgb(b);
-                    }
                     uint strip = (uint)bw.BaseStream.Position;
                     bw.Write(dati);
                     if (bw.BaseStream.Position % 2 == 1) bw.Write((byte)0);
                     uint bps = (uint)bw.BaseStream.Position;
                     bw.Write((ushort)8); bw.Write((ushort)8); bw.Write((ushort)8);
                     uint res = (uint)bw.BaseStream.Position;
-                    bw.Write(dpi); bw.Write(1);
+                    bw.Write(DPI); bw.Write(1);
                     uint ifd = (uint)bw.BaseStream.Position;
                     bw.Seek((int)link, SeekOrigin.Begin);
                     bw.Write(ifd);
@@ -183,6 +178,19 @@ namespace QPrintFacility
                     bw.Write(0);
                 }
             }
+        }
+
+        /// <summary>A sheet drawn on a white bitmap of w x h pixels at DPI.</summary>
+        private static Bitmap Immagine(Action<Graphics> disegno, int w, int h)
+        {
+            Bitmap b = new Bitmap(w, h, PixelFormat.Format24bppRgb);
+            b.SetResolution(DPI, DPI);
+            using (Graphics g = Graphics.FromImage(b))
+            {
+                g.Clear(Color.White);
+                disegno(g);
+            }
+            return b;
         }
 
         /// <summary>The bitmap's rows as RGB, one after the other.</summary>
