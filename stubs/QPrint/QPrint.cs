@@ -106,8 +106,6 @@ namespace QPrintFacility
                         // Drawn in pixels: libgdiplus mislays text in a rectangle given in mm.
                         g.PageUnit = GraphicsUnit.Pixel;
                         float k = g.DpiX / 25.4f;
-                        // Mono's print controller hands the same Graphics to every page.
-                        g.ResetTransform();
                         g.TranslateTransform(margini[0] * k, margini[1] * k);
                         p.Disegna(g, k, posizioni, foglio, numero);
                     });
