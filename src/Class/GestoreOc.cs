@@ -121,7 +121,7 @@ namespace Raptor.Class
                         // returned.
                         numero_sat_tast = 0;
                         numero_morsetto = idZOnaFisica + 1;
-                        if (numero_morsetto > 0 && numero_morsetto < 8)
+                        if (numero_morsetto > 0 && numero_morsetto <= 8)
                         {
                             return true;
                         }
