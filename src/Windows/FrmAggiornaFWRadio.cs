@@ -238,8 +238,8 @@ namespace Raptor.Windows
         /// <returns></returns>
         private byte[] GetCodeDom(int nMod)
         {
-            // Only positive module numbers are accepted; 0 or below returns null.
-            if (nMod <= 0)
+            // Module numbers are zero-based; a negative number returns null.
+            if (nMod < 0)
             {
                 return null;
             }
