@@ -139,7 +139,7 @@ namespace Raptor.Windows
             // Kept in the field so that Disconnetti can close this connection later.
             gf = new GestioneFonie(pa4);
 
-            EffettuaConnessione(pa4);
+            if (EffettuaConnessione(pa4) != 1) return;
 
             AddFoniaParam add_param = new AddFoniaParam();
             add_param.gf = gf;
