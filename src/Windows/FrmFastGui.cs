@@ -384,17 +384,20 @@ namespace Raptor.Windows
 
 			// colonne dinamiche
 			CoreLib.EEProm.BITMAP8[] flags_OC = new CoreLib.EEProm.BITMAP8[RaptorEEprom.MAX_OC];
-			CoreLib.EEProm.BITMAP8[] bm_oc0 = new CoreLib.EEProm.BITMAP8[RaptorEEprom.MAX_OC];
-			CoreLib.EEProm.BITMAP8[] bm_oc1 = new CoreLib.EEProm.BITMAP8[RaptorEEprom.MAX_OC];
-			CoreLib.EEProm.BITMAP8[] bm_oc2 = new CoreLib.EEProm.BITMAP8[RaptorEEprom.MAX_OC];
-			CoreLib.EEProm.BITMAP8[] bm_oc3 = new CoreLib.EEProm.BITMAP8[RaptorEEprom.MAX_OC];
+			CoreLib.EEProm.BITMAP8[] bm_oc0 = new CoreLib.EEProm.BITMAP8[RaptorEEprom.MAX_ZONE];
+			CoreLib.EEProm.BITMAP8[] bm_oc1 = new CoreLib.EEProm.BITMAP8[RaptorEEprom.MAX_ZONE];
+			CoreLib.EEProm.BITMAP8[] bm_oc2 = new CoreLib.EEProm.BITMAP8[RaptorEEprom.MAX_ZONE];
+			CoreLib.EEProm.BITMAP8[] bm_oc3 = new CoreLib.EEProm.BITMAP8[RaptorEEprom.MAX_ZONE];
 
-			for (int a = 0; a < flags_OC.Length; a++)
+			for (int a = 0; a < bm_oc0.Length; a++)
 			{
 				bm_oc0[a] = eeprom.zona[a].oc[0];
 				bm_oc1[a] = eeprom.zona[a].oc[1];
 				bm_oc2[a] = eeprom.zona[a].oc[2];
 				bm_oc3[a] = eeprom.zona[a].oc[3];
+			}
+			for (int a = 0; a < flags_OC.Length; a++)
+			{
                 if (a > 0)
                 {
                     // Choice list for the output slots: the entry labelled a stores a-1, and the
