@@ -352,7 +352,7 @@ namespace Raptor.Windows.Panels
 		#region AUTORIZZAZIONI
 		private void chkLstTouch_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if(chkLstTouch.SelectedItems == null)
+			if(chkLstTouch.SelectedItem == null)
 				return;
 
 			int num_aut = (int)((CmbItem)(chkLstTouch.SelectedItem)).chiave;
@@ -368,7 +368,7 @@ namespace Raptor.Windows.Panels
 
 		private void chkLstTouch_ItemCheck(object sender, ItemCheckEventArgs e)
 		{
-			if(chkLstTouch.SelectedItems == null)
+			if(chkLstTouch.SelectedItem == null)
 				return;
 
 			int cod_tastiera = (int)((CmbItem)chkLstTouch.SelectedItem).chiave;
