@@ -369,7 +369,7 @@ namespace Raptor.Windows.Panels
             t.InsertCell(1);
             t.AddLeftText(_TL("PARAMETRI GENERALI"), fontU);
             FlagContainer[] p1 = GetParaters(eeprom.param_gen.param[0], eeprom.param_gen.FLAG_PARAM_0);
-            FlagContainer[] p2 = GetParaters(eeprom.param_gen.param[0], eeprom.param_gen.FLAG_PARAM_1);
+            FlagContainer[] p2 = GetParaters(eeprom.param_gen.param[1], eeprom.param_gen.FLAG_PARAM_1);
             // Rows run to the longer of the two lists. Cells beyond the end of the shorter list
             // stay blank.
             int maxCount = p1.Length > p2.Length ? p1.Length : p2.Length;
@@ -674,6 +674,7 @@ namespace Raptor.Windows.Panels
                     int maxCount = pp.Length;
                     for (int j = 0; j < maxCount; j++)
                     {
+                        if (!pp[j].Get()) continue;
                         t.InsertRow(5, false);
                         t.InsertCell(2);
                         t.AddLeftText("  " + pp[j].descrizione, fontI);
@@ -941,6 +942,7 @@ namespace Raptor.Windows.Panels
             all.AddRange(GetParaters(eeprom.tastiere_audio.eventi[3], eeprom.tastiere_audio.FLAG_EVENTI_AUDIO_3));
             foreach (FlagContainer p in all)
             {
+                if (!p.Get()) continue;
                 t.InsertRow(4, false);
                 t.InsertCell(2);
                 t.AddLeftText("  " + p.descrizione, font);
