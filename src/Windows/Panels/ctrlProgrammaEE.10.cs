@@ -482,10 +482,10 @@ namespace Raptor.Windows.Panels {
 		}
 
 		private void FillDataGridChekBox(DataGridView dgv, int numeroColonna, BITMAP_N bitmap) {
-			// Builds one single-bit flag per byte count, so only bits 0..ByteCount-1 get rows: a
-			// 2-byte bitmap yields rows for bits 0 and 1.
-			BITMAP_N[] flag = new BITMAP_N[bitmap.ByteCount];
-			for (int j = 0; j < bitmap.ByteCount; j++) {
+			// Builds one single-bit flag per bit, so every bit gets a row: a 2-byte bitmap yields
+			// rows for bits 0 to 15.
+			BITMAP_N[] flag = new BITMAP_N[bitmap.ByteCount * 8];
+			for (int j = 0; j < bitmap.ByteCount * 8; j++) {
 				flag[j] = new BITMAP_N(bitmap.ByteCount * 8);
 				flag[j].SetAt(j, true);
 			}
