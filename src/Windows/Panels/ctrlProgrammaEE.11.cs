@@ -322,10 +322,9 @@ namespace Raptor.Windows.Panels
                 }
                 int dato = (val << lShift);
 
-                // Note that this masks val after dato has already been computed, so the mask does
-                // not limit dato.
+                // The mask limits the shifted value to the bits this field owns.
                 if (mask != 0xFFFF)
-                    val &= mask;
+                    dato &= mask;
 
                 // Passing the value through a bitmap of the field's width cuts dato to that many
                 // bits.
@@ -710,7 +709,7 @@ namespace Raptor.Windows.Panels
                             {
                                 string prev = BITMAP8.GetCrossNibbleNumericString((BITMAP8[])bitmaps[e.RowIndex]);
 
-                                BITMAP8.SetCrossNibbleNumericString((BITMAP8[])bitmaps[e.RowIndex], cell.Value.ToString());
+                                BITMAP8.SetCrossNibbleNumericString((BITMAP8[])bitmaps[e.RowIndex], cell.Value != null ? cell.Value.ToString() : "");
 
                                 string act = BITMAP8.GetCrossNibbleNumericString((BITMAP8[])bitmaps[e.RowIndex]);
 
