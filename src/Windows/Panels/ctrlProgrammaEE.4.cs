@@ -368,10 +368,13 @@ namespace Raptor.Windows.Panels
                 cmbDomTempOffsetT.Enabled = enabled;
                 if (enabled)
                 {
-                    // In thermal zone mode the item value is zone index + 1 and is used as is to
-                    // index sensoriR.
+                    // In thermal zone mode the item value is zone index + 1; the zone's 1-based
+                    // logical sensor position gives the sensoriR slot.
                     int idx = (cmbDomModuloLetturaTemp.SelectedItem as FlagContainer).bitmap.IntValue;
-                    FillComboBox(cmbDomTempOffsetT, eeprom.sensoriR[idx][1], lst_offset_temp, true, 63);
+                    int localIndex;
+                    GestoreZone.PosizioniZona pos;
+                    GetTipoSatFromIdLogico(idx - 1, out localIndex, out pos);
+                    FillComboBox(cmbDomTempOffsetT, eeprom.sensoriR[localIndex - 1][1], lst_offset_temp, true, 63);
                 }
             }
         }
