@@ -320,12 +320,12 @@ namespace Raptor.Windows.Panels
                     end = new DateTime(anno, mese_sup, giorno_sup);
                 }
                 catch { }
-                // The holiday is stored before the picker values are set, so the ValueChanged
-                // handlers, once attached, write to this holiday. On the first selection they are
-                // attached only after the values are set, so that first load writes nothing back.
-                gestEventi.AddParametro(dt_inizio_fest, "FEST", fest);
+                // The holiday is stored only after the picker values are set, so loading them
+                // writes nothing back; later ValueChanged events write to this holiday.
+                gestEventi.AddParametro(dt_inizio_fest, "FEST", (Festivita)null);
                 dt_inizio_fest.Value = start;
                 dt_fine_fest.Value = end;
+                gestEventi.AddParametro(dt_inizio_fest, "FEST", fest);
                 if (!(bool)gestEventi.GetParametro(dt_inizio_fest, "CUSTOM_EVENT", false))
                 {
                     gestEventi.AddParametro(dt_inizio_fest, "CUSTOM_EVENT", true);
