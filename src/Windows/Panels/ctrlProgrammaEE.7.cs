@@ -176,8 +176,9 @@ namespace Raptor.Windows.Panels
         private void cmbScenarioOp_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBox cmb = (ComboBox)sender;
-            // Only the item's flag is cast to BITMAP8; the rest of this method dereferences sel
-            // without a null check, so an empty selection fails here or further down.
+            // Only the item's flag is cast to BITMAP8; an empty selection leaves nothing to show.
+            if (cmb.SelectedItem == null)
+                return;
             BITMAP8 sel = (BITMAP8)((FlagContainer)cmb.SelectedItem).flag;
             BITMAP8 num = (BITMAP8)gestEventi.GetParametro(cmb, "OP_NUM", null);
             NumericUpDown numUd = (NumericUpDown)cmb.Tag;
