@@ -290,6 +290,18 @@ namespace Raptor.Windows.Panels
                 ((BITMAP_N)bitmap.settore_account[5].account[2]).IntValue = parolaS6;
                 ((BITMAP_N)bitmap.settore_account[6].account[2]).IntValue = parolaS7;
                 ((BITMAP_N)bitmap.settore_account[7].account[2]).IntValue = parolaS8;
+
+                if (monitor_mode)
+                {
+                    for (int s = 0; s < 8; ++s)
+                    {
+                        for (int a = 0; a < 3; ++a)
+                        {
+                            AddToSync(bitmap.settore_account[s].account[a], (Control)sender);
+                        }
+                    }
+                    ((Control)sender).ForeColor = color_modify;
+                }
             }
             catch { }
         }
