@@ -183,16 +183,14 @@ namespace Raptor.Windows.Panels
                 sat = Satellite.GetSatellite(tipo_satellite);
                 cmbNumeroSat.Items.Clear();
                 cmbNumeroSat.SelectedIndex = -1;
-                // len grows by one for each skipped unit, so the loop keeps going until one usable
-                // unit has been listed; types 10 and 11 are never offered as choices. A unit left
-                // out in Belgium mode does not grow len, so the loop can end with nothing listed.
-                for (int i = 0, len = 1; i < len; i++)
+                // Every unit in the table is considered; types 10 and 11 are never offered as
+                // choices, and units not enabled in Belgium mode are left out.
+                for (int i = 0; i < eeprom.tipo_satelliti.Length; i++)
                 {
                     if (!(isBelgioMode() && !eeprom.param_gen.bmp_satelliti.GetAt(i)))
                     {
                         if (eeprom.tipo_satelliti[i].IntValue == 10 || eeprom.tipo_satelliti[i].IntValue == 11)
                         {
-                            len++;
                             continue;
                         }
                         string des = _TL("Sat.") + " {0} [{1}]";
@@ -504,8 +502,8 @@ namespace Raptor.Windows.Panels
             {
                 int riga_r = e.RowIndex;
                 int colonna_c = e.ColumnIndex;
-                // Column 0 is the description column and has no bit.
-                if (colonna_c == 0)
+                // Column 0 is the description column and has no bit; header row -1 has no option.
+                if (colonna_c == 0 || riga_r < 0)
                     return;
 
                 bool[] accOnC = new bool[RaptorEEprom.MAX_ZONE];
@@ -588,7 +586,7 @@ namespace Raptor.Windows.Panels
 
         private void dgZoneRele_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.ColumnIndex > 0)
+            if (e.Button == MouseButtons.Right && e.ColumnIndex > 0 && e.RowIndex >= 0)
             {
                 int riga_r = e.RowIndex;
                 int colonna_c = e.ColumnIndex;
@@ -629,7 +627,7 @@ namespace Raptor.Windows.Panels
 
         private void dgZoneSirene_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.ColumnIndex > 0)
+            if (e.Button == MouseButtons.Right && e.ColumnIndex > 0 && e.RowIndex >= 0)
             {
                 int riga_r = e.RowIndex;
                 int colonna_c = e.ColumnIndex;
