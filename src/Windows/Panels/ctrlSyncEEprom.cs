@@ -220,7 +220,7 @@ namespace Raptor.Windows.Panels
                 esito = (int)ProtocolloA4.ApriConnessione_res.ERRORE_STRATO_FISICO_118;
 
             bool success = esito == (int)ProtocolloA4.ApriConnessione_res.OK_117;
-            if (esitoConnessione == (int)ProtocolloA4.ApriConnessione_res.OK_NON_PROGRAMMATO_122)
+            if (esito == (int)ProtocolloA4.ApriConnessione_res.OK_NON_PROGRAMMATO_122)
                 success = true;
 
             // An EEPROM version mismatch is handled by converting the local image and starting
