@@ -222,7 +222,10 @@ namespace Raptor.Windows.XWeb
             {
                 using (FileStream fs = new FileStream(dir_images + name, FileMode.Open, FileAccess.Read))
                 {
-                    return Image.FromStream(fs);
+                    using (Image img = Image.FromStream(fs))
+                    {
+                        return new Bitmap(img);
+                    }
                 }
             }
             return null;
