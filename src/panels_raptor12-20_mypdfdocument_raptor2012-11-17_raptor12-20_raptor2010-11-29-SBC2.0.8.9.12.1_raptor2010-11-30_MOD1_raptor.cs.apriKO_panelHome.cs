@@ -159,11 +159,11 @@ namespace Raptor . Windows . Panels
                 gestEventi . Set_SelectedIndexChanged ( cmbNtelInter , new EventHandler ( cmbNtelInter_SelectedIndexChanged ) );
                     
                 // With protocol 7, only interfaces 1, 4 and 5 are kept. Any other interface is
-                // replaced by 1 if the list holds it. This cast assumes an interface is selected,
-                // and it fails if none is.
+                // replaced by 1 if the list holds it. If no interface is selected, the same
+                // replacement applies.
                 if  ( (  cmbNetlProto.SelectedItem  !=  null )  &&  ( ( int ) ( ( CmbItem )  cmbNetlProto.SelectedItem ) . chiave  ==  7 ) )
                   {
-                    switch  ( ( int ) ( ( CmbItem )  cmbNtelInter.SelectedItem ) . chiave )
+                    switch  ( cmbNtelInter.SelectedItem  ==  null  ?  -1  :  ( int ) ( ( CmbItem )  cmbNtelInter.SelectedItem ) . chiave )
                       {
                         case  1 : 
                         case  4 : 
