@@ -367,7 +367,7 @@ namespace Raptor.Windows.Panels
 
             if (cmbNetlProto.SelectedItem != null && (int)((CmbItem)cmbNetlProto.SelectedItem).chiave == 7)
             {
-                switch ((int)((CmbItem)cmbNtelInter.SelectedItem).chiave)
+                switch (cmbNtelInter.SelectedItem == null ? -1 : (int)((CmbItem)cmbNtelInter.SelectedItem).chiave)
                 {
                     case 1:
                     case 4:
