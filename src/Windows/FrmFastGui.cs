@@ -665,10 +665,10 @@ namespace Raptor.Windows
 
 		private void FillDataGridChekBox(DataGridView dgv, int numeroColonna, BITMAP_N bitmap)
 		{
-            // This builds one mask per byte of the bitmap, and mask a has only bit a set. Row a is
+            // This builds one mask per bit of the bitmap, and mask a has only bit a set. Row a is
             // then checked when bit a of the bitmap is set.
-            CoreLib.EEProm.BITMAP_N[] flag = new CoreLib.EEProm.BITMAP_N[bitmap.ByteCount];
-            for (int a = 0; a < bitmap.ByteCount; a++)
+            CoreLib.EEProm.BITMAP_N[] flag = new CoreLib.EEProm.BITMAP_N[bitmap.ByteCount * 8];
+            for (int a = 0; a < bitmap.ByteCount * 8; a++)
             {
                 flag[a] = new CoreLib.EEProm.BITMAP_N(bitmap.ByteCount * 8);
                 flag[a].SetAt(a, true);
