@@ -41,10 +41,13 @@ namespace Raptor.Tests
                 dg[1, 0].Value = "GARAGE";
                 dg[1, 2].Value = "CUCINA";
                 Assert.Equal("Zona 001", ee.GetNomeZona(0));
+                Campo<ListBox>(frm, "lstPropZone").SelectedIndex = 5;          // common properties: four outputs a zone
+                dg[dg.ColumnCount - 1, RaptorEEprom.MAX_OC + 4].Value = "3";
                 Chiama(frm, "button1_Click");
             }
             Assert.Equal("[Z.1] GARAGE", ee.GetNomeZona(0));
             Assert.Equal("[Z.3] CUCINA", ee.GetNomeZona(2));
+            Assert.Equal(2, ee.zona[RaptorEEprom.MAX_OC + 4].oc[3].IntValue);
         }
 
         [Fact]

@@ -101,6 +101,10 @@ namespace Raptor.Tests
             Assert.Equal(GestoreZone.PosizioniZona.CENTRALE, ((CmbItem)C<ComboBox>(ed, "cmbPosizioneZona").SelectedItem).chiave);
             Assert.Equal(3, ((CmbItem)C<ComboBox>(ed, "cmbMorsettoZona").SelectedItem).chiave);
             Assert.Equal(5, (int)C<NumericUpDown>(ed, "numZoneOc1").Value);
+            Seleziona(C<ComboBox>(ed, "cmbPosizioneZona"), GestoreZone.PosizioniZona.SATELLITE);   // every unit is offered
+            Assert.Equal(ee.tipo_satelliti.Count(t => t.IntValue != 10 && t.IntValue != 11), C<ComboBox>(ed, "cmbNumeroSat").Items.Count);
+            typeof(ctrlProgrammaEE).GetMethod("dgOpzioniZona_CellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ed,
+                new object[] { null, new DataGridViewCellMouseEventArgs(1, -1, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)) });   // header row
         }
 
         [Fact]
@@ -123,6 +127,8 @@ namespace Raptor.Tests
             GestoreOc.ReverseSearch(fisico, out p, out sat, out m);
             Assert.Equal(GestoreOc.PosizioniOc.CENTRALE, p);
             Assert.Equal(6, m);
+            Assert.True(GestoreOc.ReverseSearch(GestoreOc.GetIndirizzoFisico(GestoreOc.PosizioniOc.CENTRALE, 0, 8), out p, out sat, out m));
+            Assert.Equal(8, m);
             Init(ed, "InitSirene");
             C<CheckedListBox>(ed, "chkSireneAbil").SetItemChecked(1, !ee.param_gen.bmp_sirene.GetAt(1));
             bool sirena = ee.param_gen.bmp_sirene.GetAt(1);
@@ -177,6 +183,8 @@ namespace Raptor.Tests
             C<CheckedListBox>(ed, "chkLstTouch").SelectedIndex = 10;             // the list edits the selected key
             C<CheckedListBox>(ed, "chkLstTouch").SetItemChecked(10, true);
             Assert.True(ee.attuatEnable[1].GetAt(2));
+            C<NumericUpDown>(ed, "numAccessoUtente").Value = 0;
+            Assert.False(ee.attuat2user[10].GetAt(7));                      // the emergency flag is another field
             Init(ed, "InitInseritori");
             C<CheckBox>(ed, "chkAccInsHO").Checked = !ee.inswcpu[0].accens.GetAt(1);
             bool ho = ee.inswcpu[0].accens.GetAt(1);
@@ -297,6 +305,19 @@ namespace Raptor.Tests
             Assert.Equal(0x41, ((CmbItem)C<ComboBox>(ed, "cmbModuloDomType").SelectedItem).chiave);
             Init(ed, "InitSatelliti");                                       // flags built with a name only show it
             Assert.DoesNotContain("", C<ComboBox>(ed, "cmbTipoSatellite").Items.Cast<object>().Select(o => o.ToString()));
+        }
+
+        [Fact]
+        public void Showing_a_holiday_of_a_leap_day_keeps_it()
+        {
+            RaptorEEprom ee = Immagine();
+            ee.festivita[0].giorno_inf.IntValue = 6; ee.festivita[0].mese_inf.IntValue = 1;
+            Festivita fest = ee.festivita[1];
+            fest.giorno_inf.IntValue = 29; fest.mese_inf.IntValue = 2; fest.giorno_sup.IntValue = 1; fest.mese_sup.IntValue = 3;
+            ctrlProgrammaEE ed = new ctrlProgrammaEE(ee, null);
+            Init(ed, "InitProgOrario");                                      // shows holiday 1
+            C<CheckedListBox>(ed, "chkLstFestivita").SelectedIndex = 1;
+            Assert.Equal(new[] { 29, 2, 1, 3 }, new[] { fest.giorno_inf.IntValue, fest.mese_inf.IntValue, fest.giorno_sup.IntValue, fest.mese_sup.IntValue });
         }
 
         [Fact]

@@ -62,6 +62,7 @@ namespace Raptor.Tests
             Campo<TextBox>(frm, "txtCodiceAcc").Text = "111111";
             string[] m = Esegui(() => Campo<Button>(frm, "btnUpgradeCentrale").PerformClick(), bin);
             Assert.Contains(m, s => s.Contains("Codice di accesso errato"));
+            Assert.DoesNotContain("Si è verificato un errore nella programmazione del firmware.", m);   // nothing is sent
             Assert.Empty(Centrale().Firmware);
 
             Campo<TextBox>(frm, "txtCodiceAcc").Text = "123456";

@@ -55,6 +55,8 @@ namespace Raptor.Tests
             ee.autotest.ora_primo.IntValue = 18;
             string b = EsportaPdf(ee, "Installazione", "Tastiera");
             Assert.NotEqual(Corpo(a), Corpo(b));
+            ee.param_gen.param[1].SetAt(2, !ee.param_gen.param[1].GetAt(2));   // second column of the general parameters
+            Assert.NotEqual(Corpo(b), Corpo(EsportaPdf(ee, "Installazione", "Tastiera")));
         }
 
         [Fact]
