@@ -1,4 +1,4 @@
-// Archive browser and file save/load (issue 5): ctrlShowLogDBEEprom over the DB archive and
+// Archive browser and file save/load: ctrlShowLogDBEEprom over the DB archive and
 // FrmLoadSaveFile with .prg and .xml files, each driven through its own buttons; the modal
 // dialogs they open are answered by DialogAnswers.
 using System;

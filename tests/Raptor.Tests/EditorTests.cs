@@ -1,4 +1,4 @@
-// The programming editor ctrlProgrammaEE (issue 3), built as ActiveFormXUser builds it: every tab
+// The programming editor ctrlProgrammaEE, built as ActiveFormXUser builds it: every tab
 // group loads the image, an edit changes the image and shows again in a new editor; plus the
 // rules the tabs rest on (physical zone/output mapping, code clash check, copy of a zone).
 using System.Linq;

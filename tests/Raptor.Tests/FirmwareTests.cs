@@ -1,4 +1,4 @@
-// Firmware and voice-prompt updates (issue 9), driven through the forms' own buttons against the
+// Firmware and voice-prompt updates, driven through the forms' own buttons against the
 // simulated panel that FrmChooseConnection offers. The updater programs of .\FirmwareUpgrade\ are
 // not here: their buttons reach the point where the program would start.
 using System;

@@ -1,4 +1,4 @@
-// Custom voice messages (issue 10): ctrlFonie, opened by ActiveForm's "FONIE" button, sends a
+// Custom voice messages: ctrlFonie, opened by ActiveForm's "FONIE" button, sends a
 // message to the simulated panel. The dialogs are answered by FirmwareTests' helpers.
 using System;
 using System.IO;

@@ -1,4 +1,4 @@
-// Print and PDF export (issue 6): ctrlPrint through its own buttons.
+// Print and PDF export: ctrlPrint through its own buttons.
 using System;
 using System.Drawing;
 using System.IO;

@@ -1,4 +1,4 @@
-// Real-time mode (issues 8, 16): ctrlRealTime as ActiveForm opens it, over the simulated panel,
+// Real-time mode: ctrlRealTime as ActiveForm opens it, over the simulated panel,
 // and the rules of the status decoders.
 using System.Linq;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// The start (issue 4): Init with the host's parameters, the archive in the DB, Close, and the
+// The start: Init with the host's parameters, the archive in the DB, Close, and the
 // EEPROM layout change v1 <-> v2.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Talking to the panel (issue 7): ctrlSyncEEprom as ActiveForm creates it, over the simulated
+// Talking to the panel: ctrlSyncEEprom as ActiveForm creates it, over the simulated
 // panel that FrmChooseConnection offers: upload, download, SPOT, and the rules they rest on.
 using System.IO;
 using System.Linq;

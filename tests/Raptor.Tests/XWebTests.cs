@@ -1,4 +1,4 @@
-// X-WEB (issue 11): ActiveForm's X-WEB button opens ctrlXWeb, whose "Immagini" opens FrmImage, the
+// X-WEB: ActiveForm's X-WEB button opens ctrlXWeb, whose "Immagini" opens FrmImage, the
 // pictures of users, zones, sectors and outputs.
 using System.Drawing;
 using System.Drawing.Imaging;
