@@ -227,7 +227,7 @@ namespace Raptor.Windows.Panels
         {
             bool useMask = (bool)gestEventi.GetParametro((Control)sender, "USE_MASK", false);
             // The default mask 0xFFFF covers the low 16 bits.
-            int mask = (int)gestEventi.GetParametro((Control)sender, "MASK", (int)0xFFFF);
+            int mask = (int)gestEventi.GetParametro((Control)sender, "MASK", 0xFFFF);
 
             if (((ComboBox)sender).SelectedItem != null)
             {
@@ -300,7 +300,7 @@ namespace Raptor.Windows.Panels
             BITMAP_N bitmap = (BITMAP_N)gestEventi.GetParametro(num, "bitmap", null);
             bool ocStyle = (bool)gestEventi.GetParametro(num, "oc_style", false);
             bool ocStyle2 = (bool)gestEventi.GetParametro(num, "oc_style2", false);
-            int mask = (int)gestEventi.GetParametro(num, "mask", (int)0xFFFF);
+            int mask = (int)gestEventi.GetParametro(num, "mask", 0xFFFF);
             int lShift = (int)gestEventi.GetParametro(num, "l_shift", 0);
 
             if (bitmap != null)

@@ -338,7 +338,6 @@ namespace Raptor.Windows.Panels
         private void dt_fine_fest_ValueChanged(object sender, EventArgs e)
         {
             Festivita fest = (Festivita)gestEventi.GetParametro(dt_inizio_fest, "FEST");
-            DateTime dt = ((DateTimePicker)sender).Value;
             // Only day and month are written back; the picker's year is discarded.
             if (fest == null)
                 return;
@@ -351,7 +350,6 @@ namespace Raptor.Windows.Panels
         private void dt_inizio_fest_ValueChanged(object sender, EventArgs e)
         {
             Festivita fest = (Festivita)gestEventi.GetParametro(dt_inizio_fest, "FEST");
-            DateTime dt = ((DateTimePicker)sender).Value;
             if (fest == null)
                 return;
             int day = ((DateTimePicker)sender).Value.Day;

@@ -354,12 +354,6 @@ namespace Raptor.Windows.Panels
         /// </summary>
         private void cmbNetlProto_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int netltelmod = lstNTel.SelectedIndex;
-            if (netltelmod >= 0)
-            {
-                // The selected Ntel is read into a local variable that is never used afterwards.
-                Raptor.EEprom.CustomBitmaps.Ntel tmpntel = (Raptor.EEprom.CustomBitmaps.Ntel)((CmbItem)lstNTel.Items[netltelmod]).chiave;
-            }
             BITMAP8 bitmap = (BITMAP8)gestEventi.GetParametro(cmbNetlProto, "BITMAP", new BITMAP8());
             // Only the low 4 bits of the protocol key are stored, so keys above 15 would alias.
             int parD2 = ((int)((CmbItem)cmbNetlProto.SelectedItem).chiave) & 15;
