@@ -31,8 +31,8 @@ namespace Raptor.Windows.Panels
             }
 
             int x;
-            string[] system_label_prog_orario = new string[16];
-            for (x = 0; x < 16; x++)
+            string[] system_label_prog_orario = new string[RaptorEEprom.DIM_OPERAZIONI_PO_GIORN];
+            for (x = 0; x < RaptorEEprom.DIM_OPERAZIONI_PO_GIORN; x++)
             {
                 system_label_prog_orario[x] = "N° " + (x + 1).ToString();
             }
@@ -74,13 +74,13 @@ namespace Raptor.Windows.Panels
                 _PROG_ORARIO_MODULI[x].FromInt(x);
             }
 
-            BITMAP8[] _PROG_ORARIO_ORA_COPY = new BITMAP8[16];
-            BITMAP8[] _PROG_ORARIO_MINUTO_COPY = new BITMAP8[16];
-            BITMAP8[] _PROG_ORARIO_OPERAZIONE_TIPO = new BITMAP8[16];
-            BITMAP8[] _PROG_ORARIO_OPERAZIONE_MODULI = new BITMAP8[16];
+            BITMAP8[] _PROG_ORARIO_ORA_COPY = new BITMAP8[RaptorEEprom.DIM_OPERAZIONI_PO_GIORN];
+            BITMAP8[] _PROG_ORARIO_MINUTO_COPY = new BITMAP8[RaptorEEprom.DIM_OPERAZIONI_PO_GIORN];
+            BITMAP8[] _PROG_ORARIO_OPERAZIONE_TIPO = new BITMAP8[RaptorEEprom.DIM_OPERAZIONI_PO_GIORN];
+            BITMAP8[] _PROG_ORARIO_OPERAZIONE_MODULI = new BITMAP8[RaptorEEprom.DIM_OPERAZIONI_PO_GIORN];
             // These hold the day's own bitmaps, not copies, so grid edits write straight into the
             // selected day.
-            for (x = 0; x < 16; x++)
+            for (x = 0; x < RaptorEEprom.DIM_OPERAZIONI_PO_GIORN; x++)
             {
                 _PROG_ORARIO_ORA_COPY[x] = giorno.operazione[x].ora;
                 _PROG_ORARIO_MINUTO_COPY[x] = giorno.operazione[x].minuto;
@@ -240,7 +240,7 @@ namespace Raptor.Windows.Panels
                 Progr_orario.Giorno src = (Progr_orario.Giorno)((CmbItem)lstProgOrarioGiorni.SelectedItem).chiave;
                 for (int c1 = 0; c1 < 5; c1++)
                 {
-                    for (int c2 = 0; c2 < 16; c2++)
+                    for (int c2 = 0; c2 < RaptorEEprom.DIM_OPERAZIONI_PO_GIORN; c2++)
                     {
                         eeprom.progr_orario.giorno[c1].operazione[c2].ora.CopyFrom(src.operazione[c2].ora);
                         eeprom.progr_orario.giorno[c1].operazione[c2].minuto.CopyFrom(src.operazione[c2].minuto);
@@ -261,7 +261,7 @@ namespace Raptor.Windows.Panels
                 Progr_orario.Giorno src = (Progr_orario.Giorno)((CmbItem)lstProgOrarioGiorni.SelectedItem).chiave;
                 for (int c1 = 0; c1 < 7; c1++)
                 {
-                    for (int c2 = 0; c2 < 16; c2++)
+                    for (int c2 = 0; c2 < RaptorEEprom.DIM_OPERAZIONI_PO_GIORN; c2++)
                     {
                         eeprom.progr_orario.giorno[c1].operazione[c2].ora.CopyFrom(src.operazione[c2].ora);
                         eeprom.progr_orario.giorno[c1].operazione[c2].minuto.CopyFrom(src.operazione[c2].minuto);

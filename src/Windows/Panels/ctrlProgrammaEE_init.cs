@@ -500,7 +500,7 @@ namespace Raptor.Windows.Panels
 			chkLstFestivita.Items.Clear();
 			// There are always ten holiday slots. A slot is checked when its lower-day field reads
 			// as a value above zero, so a zero value means the holiday is not set.
-			for (int i = 0; i < 10; i++)
+			for (int i = 0; i < EEprom.RaptorEEprom.DIM_FESTIVITA_PO; i++)
 			{
 				chkLstFestivita.Items.Add(_TL("Festività n.") + (i + 1).ToString());
 				if(((BITMAP_N)eeprom.festivita[i].giorno_inf).ToInt() > 0)
