@@ -8,7 +8,6 @@ using CoreLib.EEProm;
 using Raptor.EEprom;
 using Raptor.EEprom.CustomBitmaps;
 using CoreLib.Class;
-using System.Collections.Generic;
 
 
 namespace Raptor
