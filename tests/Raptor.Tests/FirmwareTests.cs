@@ -150,6 +150,22 @@ namespace Raptor.Tests
         }
 
         [Fact]
+        public void Radio_update_offers_the_first_dom_module()
+        {
+            RaptorEEpromV2 ee = (RaptorEEpromV2)Avvia(0x200).Eeprom;
+            byte[] tipi = new byte[0x90 + 24];
+            tipi[0x90] = 0x41;                          // DOM module 1: DOM2 RELAY
+            ee.SetDatiSensoriAsArray(tipi);
+            var touch = ee.GetDatiTouch();
+            for (int i = 0; i < 16; i++) touch[0x020480 + i * 24] = new byte[24];
+            touch[0x020480 + 6 * 24][0] = 0x11; touch[0x020480 + 6 * 24][1] = 0x22; touch[0x020480 + 6 * 24][2] = 0x33;   // its code, at byte 144
+            touch[0x020420] = new byte[] { 0x12, 0x34, 0x56 };
+            ee.SetDatiTouch(touch);
+            using (FrmAggiornaFWRadio frm = new FrmAggiornaFWRadio(ee))
+                Assert.Equal("DOM2 RELAY - Modulo DOM 001", string.Join("|", Campo<ComboBox>(frm, "cmbDispo").Items.Cast<object>()));
+        }
+
+        [Fact]
         public void Fsoft_mode_hides_spot_and_the_other_makers_devices()
         {
             RaptorClass lib = Avvia();
