@@ -322,7 +322,7 @@ namespace Raptor.Windows.Panels
                 catch { }
                 // The holiday is stored only after the picker values are set, so loading them
                 // writes nothing back; later ValueChanged events write to this holiday.
-                gestEventi.AddParametro(dt_inizio_fest, "FEST", (Festivita)null);
+                gestEventi.AddParametro(dt_inizio_fest, "FEST", null);
                 dt_inizio_fest.Value = start;
                 dt_fine_fest.Value = end;
                 gestEventi.AddParametro(dt_inizio_fest, "FEST", fest);
