@@ -66,11 +66,12 @@ namespace Raptor.Class
 		}
 
         /// <summary>
-        /// Terminals 1-10 are on the base board; everything above counts as expansion.
+        /// Terminals 1-16 (1-10 and their doubles 11-16) are on the base board; everything above
+        /// counts as expansion.
         /// </summary>
         public bool IsBase(int num_morsetto)
         {
-            if (num_morsetto > 0 && num_morsetto <= 10) return true;
+            if (num_morsetto > 0 && num_morsetto <= 16) return true;
             return false;
         }
 
@@ -97,8 +98,8 @@ namespace Raptor.Class
 
         /// <summary>
         /// Builds the label from translated parts and a number local to its group. Examples: 5
-        /// gives base n. 5, 20 gives expansion n. 4 (20 - 16), 30 gives expansion double n. 2 (30 -
-        /// 28). Unavailable terminals yield an empty string.
+        /// gives base n. 5, 12 gives base double n. 2 (12 - 10), 20 gives expansion n. 4 (20 - 16), 30
+        /// gives expansion double n. 6 (30 - 24). Unavailable terminals yield an empty string.
         /// </summary>
         public virtual string GetDescrizioneMorsetto(int morsetto)
         {
@@ -112,12 +113,10 @@ namespace Raptor.Class
 
             d += " n. ";
 
-            // A base terminal is never double (1-10 and 11-16 do not overlap), so the second
-            // branch is never taken.
             if (IsBase(morsetto) && !IsDoppio(morsetto)) d += (morsetto).ToString();
             else if (IsBase(morsetto) && IsDoppio(morsetto)) d += (morsetto - 10).ToString();
             else if (!IsBase(morsetto) && !IsDoppio(morsetto)) d += (morsetto - 16).ToString();
-            else if (!IsBase(morsetto) && IsDoppio(morsetto)) d += (morsetto - 28).ToString();
+            else if (!IsBase(morsetto) && IsDoppio(morsetto)) d += (morsetto - 24).ToString();
 
             return d;
         }

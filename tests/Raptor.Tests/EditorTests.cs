@@ -101,8 +101,13 @@ namespace Raptor.Tests
             Assert.Equal(GestoreZone.PosizioniZona.CENTRALE, ((CmbItem)C<ComboBox>(ed, "cmbPosizioneZona").SelectedItem).chiave);
             Assert.Equal(3, ((CmbItem)C<ComboBox>(ed, "cmbMorsettoZona").SelectedItem).chiave);
             Assert.Equal(5, (int)C<NumericUpDown>(ed, "numZoneOc1").Value);
+            ee.tipo_satelliti[0].IntValue = 5;                                // SAT03P: base, expansion and double terminals
             Seleziona(C<ComboBox>(ed, "cmbPosizioneZona"), GestoreZone.PosizioniZona.SATELLITE);   // every unit is offered
             Assert.Equal(ee.tipo_satelliti.Count(t => t.IntValue != 10 && t.IntValue != 11), C<ComboBox>(ed, "cmbNumeroSat").Items.Count);
+            Seleziona(C<ComboBox>(ed, "cmbNumeroSat"), 1);
+            string[] morsetti = C<ComboBox>(ed, "cmbMorsettoZona").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+            Assert.Equal(32, morsetti.Distinct().Count());
+            Assert.DoesNotContain(morsetti, m => m.Contains("-") || m.EndsWith(" 0"));
             typeof(ctrlProgrammaEE).GetMethod("dgOpzioniZona_CellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ed,
                 new object[] { null, new DataGridViewCellMouseEventArgs(1, -1, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)) });   // header row
         }
