@@ -344,14 +344,14 @@ namespace Raptor.Windows
 			{
 				DataGridViewCheckBoxColumn dgct44 = new DataGridViewCheckBoxColumn();
 				dgct44.FillWeight = 10;
-				dgct44.HeaderText = real_eeprom.zona[0].FLAG_OPZIONI[7].Descrizione;
+				dgct44.HeaderText = real_eeprom.zona[0].FLAG_OPZIONI[8].Descrizione;
 				dgct44.HeaderCell.Style.Alignment = DataGridViewContentAlignment.TopLeft;
 				idgvt3[0] = dgPropZone.Columns.Add(dgct44);
 			}
 			{
 				DataGridViewCheckBoxColumn dgct45 = new DataGridViewCheckBoxColumn();
 				dgct45.FillWeight = 10;
-				dgct45.HeaderText = real_eeprom.zona[0].FLAG_OPZIONI[8].Descrizione;
+				dgct45.HeaderText = real_eeprom.zona[0].FLAG_OPZIONI[9].Descrizione;
 				dgct45.HeaderCell.Style.Alignment = DataGridViewContentAlignment.TopLeft;
 				idgvt3[1] = dgPropZone.Columns.Add(dgct45);
 			}

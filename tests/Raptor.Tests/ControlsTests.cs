@@ -43,11 +43,13 @@ namespace Raptor.Tests
                 Assert.Equal("Zona 001", ee.GetNomeZona(0));
                 Campo<ListBox>(frm, "lstPropZone").SelectedIndex = 5;          // common properties: four outputs a zone
                 dg[dg.ColumnCount - 1, RaptorEEprom.MAX_OC + 4].Value = "3";
+                dg[dg.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == ee.zona[0].FLAG_OPZIONI[8].Descrizione).Index, 6].Value = true;
                 Chiama(frm, "button1_Click");
             }
             Assert.Equal("[Z.1] GARAGE", ee.GetNomeZona(0));
             Assert.Equal("[Z.3] CUCINA", ee.GetNomeZona(2));
             Assert.Equal(2, ee.zona[RaptorEEprom.MAX_OC + 4].oc[3].IntValue);
+            Assert.Equal(1 << 8, ee.zona[6].attributi.IntValue & (3 << 8));   // the option its header names
         }
 
         [Fact]
